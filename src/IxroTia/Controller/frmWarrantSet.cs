@@ -2145,7 +2145,7 @@ namespace IxroTia.Controller
 
         private void button4_Click(object sender, EventArgs e)      // 查询权限
         {
-            frmQueryWarrant fq = new frmQueryWarrant();
+            frmWarrantList fq = new frmWarrantList();
             fq.ShowDialog();
         }
 
