@@ -1,5 +1,5 @@
 /* Stand-in for CastleBZ.dll, the elevator controller SDK: Login, GetQXNum, QueryElevatorQX,
-   SetElevatorQX and Logout, the five entries the program calls. Every controller (IP and port)
+   SetElevatorQX, SetElevatorParam and Logout, the six entries the program calls. Every controller (IP and port)
    keeps its permission records, 32 bytes each; a record set replaces the one with the same card
    (bytes 0-6) or is appended. When CASTLEBZ_FILE names a file, the records are read from it at
    each Login and written back after each SetElevatorQX, one "ip:port hex" line a record. */
@@ -101,4 +101,10 @@ int SetElevatorQX(int h, int Num, unsigned char *Data)
     }
     save();
     return 0;
+}
+
+/* The floor layout (floors above and below ground, a byte each) of a logged-in controller. */
+int SetElevatorParam(int h, int UpNum, int DownNum)
+{
+    return controller(h) && UpNum >= 0 && UpNum < 256 && DownNum >= 0 && DownNum < 256 ? 0 : -1;
 }

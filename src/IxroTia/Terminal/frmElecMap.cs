@@ -1212,7 +1212,7 @@ namespace IxroTia.Terminal
             {
                 gFunction.Trade funTrade = new gFunction.Trade();//转换
                 byte[] RecvBuff = null; //主动上发数据处理，返回数据无法解密，如需进行数据判断需先解密。
-                string xCtrlUTC = funTrade.Decoder(DataBuff, out RecvBuff);
+                string xCtrlUTC = funTrade.Decoder(DataBuff, ref RecvBuff);
                 int tNum = (RecvBuff[2] << 8) + RecvBuff[3]; //当前门的终端编号
                 string binaryType = "";
                 foreach (DataRow drRow in dtDoor.Rows)
@@ -1442,7 +1442,7 @@ namespace IxroTia.Terminal
                 if (comClient.ComOpen(Convert.ToInt32(xIP), Convert.ToInt32(xSetting.Split(',')[0]), 1000))
                     TransBuff = comClient.SendMsg(TxBuff, 3);
             }
-            if (TransBuff != null) funTrade.Decoder(TransBuff, tNum, out TransBuff);
+            if (TransBuff != null) funTrade.Decoder(TransBuff, tNum, ref TransBuff);
             return TransBuff;
         }
 

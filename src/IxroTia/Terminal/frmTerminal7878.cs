@@ -708,7 +708,7 @@ namespace IxroTia.Terminal
         /// <param name="e"></param>
         private void frmTerminal7878_Load(object sender, System.EventArgs e)
         {
-            gFunction.NormalFunction fun = new IxroTia.gFunction.NormalFunction();
+            gFunction.NormalFunction fun = new gFunction.NormalFunction();
             // The model list is filled only when HaveTxcode() is true.
             if (fun.HaveTxcode())
             {
