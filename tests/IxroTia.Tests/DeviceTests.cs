@@ -9,7 +9,8 @@ using Xunit;
 
 namespace IxroTia.Tests
 {
-    /// <summary>Starts the device stand-in (stubs/device, copied beside the tests) on 127.0.0.1:20001.</summary>
+    /// <summary>Starts the device stand-in (stubs/device, copied beside the tests) on 127.0.0.1:20001
+    /// once for every test class in the "Device" collection (it also holds TCP 1001 and UDP 65535).</summary>
     public class DeviceFixture : IDisposable
     {
         public const int Port = 20001;
@@ -34,7 +35,11 @@ namespace IxroTia.Tests
         public void Dispose() { device.Kill(); }
     }
 
-    public class DeviceTests : IClassFixture<DeviceFixture>
+    [CollectionDefinition("Device")]
+    public class DeviceCollection : ICollectionFixture<DeviceFixture> { }
+
+    [Collection("Device")]
+    public class DeviceTests
     {
         // One command on an open session, as frmMain.CommitTcpTrade sends it; returns Decoder's hex.
         static string Send(ToSocket s, int terminal, byte code, int snr, byte[] data, ref byte[] reply)
