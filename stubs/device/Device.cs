@@ -10,6 +10,9 @@
 //   <terminal> record <card hex> <yyyy-MM-dd> <HH:mm:ss> <door 0-3> <event code>
 //   <terminal> <Txcode hex> [<payload hex>]   applied as if the program had sent that write,
 //       e.g. "20001 1C 25061507134530" sets the clock, "20001 10 <16 bytes>" stores a warrant.
+//   <terminal> push <port>   where swipes are pushed (UDP 127.0.0.1:<port>, if push mode 0x93 is 0 or 2)
+// Lines typed on standard input while it runs are applied the same way; a "record" line then
+// is a swipe happening now, and it is pushed.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -46,6 +49,11 @@ namespace Device
             Udp(Port, ChangeIp);
             if (com != null) Serial.Open(com, Reply);
             Console.WriteLine("device: TCP 127.0.0.1:{0} and :1001, UDP 65535 and {0}, terminals {1}", Port, string.Join(",", Terms.Keys));
+            string line;
+            while ((line = Console.ReadLine()) != null)
+                lock (Lock)
+                    try { Apply(line, true); }
+                    catch (Exception e) { Console.WriteLine("? {0}: {1}", line, e.Message); }
             Thread.Sleep(Timeout.Infinite);
         }
 
@@ -62,25 +70,36 @@ namespace Device
 
         static void Seed(string file)
         {
-            foreach (string line in File.ReadAllLines(file))
+            foreach (string line in File.ReadAllLines(file)) Apply(line, false);
+        }
+
+        static void Apply(string line, bool live)
+        {
+            string[] w = line.Split('#')[0].Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
+            if (w.Length < 2) return;
+            Term t = Get(Addr(w[0]));
+            switch (w[1])
             {
-                string[] w = line.Split('#')[0].Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
-                if (w.Length < 2) continue;
-                Term t = Get(Addr(w[0]));
-                switch (w[1])
-                {
-                    case "version": t.Version = Hex.Parse(w[2]); break;
-                    case "sn": t.Sn = w[2]; break;
-                    case "login": t.User = w[2]; t.Pwd = w.Length > 3 ? w[3] : ""; break;
-                    case "ip": t.Ip = IPAddress.Parse(w[2]).GetAddressBytes(); break;
-                    case "port": t.Port = int.Parse(w[2]); break;
-                    case "record":
-                        t.Records.Add(new Record { Card = w[2], Time = DateTime.Parse(w[3] + " " + w[4]), Rb = (byte)(int.Parse(w[5]) << 6 | int.Parse(w[6])) });
-                        break;
-                    default:
-                        Txcodes.Handle(t, new Req { Type = 1, Code = Convert.ToByte(w[1], 16), P = Hex.Parse(w.Length > 2 ? w[2] : "") });
-                        break;
-                }
+                case "version": t.Version = Hex.Parse(w[2]); break;
+                case "sn": t.Sn = w[2]; break;
+                case "login": t.User = w[2]; t.Pwd = w.Length > 3 ? w[3] : ""; break;
+                case "ip": t.Ip = IPAddress.Parse(w[2]).GetAddressBytes(); break;
+                case "port": t.Port = int.Parse(w[2]); break;
+                case "push": t.PushPort = int.Parse(w[2]); break;
+                case "record":
+                    Record r = new Record { Card = w[2], Time = DateTime.Parse(w[3] + " " + w[4]), Rb = (byte)(int.Parse(w[5]) << 6 | int.Parse(w[6])) };
+                    t.Records.Add(r);
+                    if (live && t.PushPort > 0 && t.Get("93", null)[0] % 2 == 0)
+                    {
+                        // The swipe as the real-time monitor reads it: code 0x11, card, time, reader/event.
+                        byte[] f = Frame(0x01, (byte)(t.Num >> 8), (byte)t.Num, new byte[] { 0x11 }.Concat(r.Bytes(false)).ToArray());
+                        using (UdpClient u = new UdpClient()) u.Send(f, f.Length, new IPEndPoint(IPAddress.Loopback, t.PushPort));
+                        Console.WriteLine("[{0}] push 11 -> udp {1}", t.Num, t.PushPort);
+                    }
+                    break;
+                default:
+                    Txcodes.Handle(t, new Req { Type = 1, Code = Convert.ToByte(w[1], 16), P = Hex.Parse(w.Length > 2 ? w[2] : "") });
+                    break;
             }
         }
 

@@ -25,7 +25,7 @@ namespace Device
         public byte[] Version = { 0x22, 0x01 };
         public string Sn = "SN0000000001", User, Pwd;
         public byte[] Mac, Ip = { 127, 0, 0, 1 };
-        public int Port = 20001;
+        public int Port = 20001, PushPort;
         public TimeSpan ClockOffset;
         public byte DoorState, Linkage;
         public List<Record> Records = new List<Record>();

@@ -24,7 +24,7 @@ namespace IxroTia.Tests
                 "20003 record 123456 2025-06-15 13:45:30 0 0",
                 "20003 record 654321 2025-06-16 08:00:00 1 2" });
             string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Device.exe");
-            device = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + Port + " --seed \"" + seed + "\"") { UseShellExecute = false });
+            device = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + Port + " --seed \"" + seed + "\"") { UseShellExecute = false, RedirectStandardInput = true });
             for (int i = 0; i < 50; i++)
             {
                 try { new TcpClient("127.0.0.1", Port).Close(); return; }
