@@ -13,7 +13,8 @@ namespace System.Data.SqliteEngine
 {
     internal static class Engine
     {
-        static readonly string ProgramDir = Path.GetDirectoryName(typeof(Engine).Assembly.Location);
+        // CodeBase, not Location: a test runner may run a shadow copy of the program.
+        static readonly string ProgramDir = Path.GetDirectoryName(new Uri(typeof(Engine).Assembly.CodeBase).LocalPath);
 
         internal static string Item(string connectionString, string key)
         {
@@ -35,12 +36,13 @@ namespace System.Data.SqliteEngine
                 return OpenExcel(source.Replace('\\', Path.DirectorySeparatorChar));
             string file = sqlServer ? Path.Combine(ProgramDir, (Item(connectionString, "Initial Catalog") ?? Item(connectionString, "Database") ?? "CastleWin") + ".db")
                                     : source.Replace('\\', Path.DirectorySeparatorChar);
-            bool create = !File.Exists(file);
             SqliteConnection conn = new SqliteConnection("Data Source=" + file + ";Version=3;Default Timeout=5");
-            conn.Open();
-            if (create)
-                using (SqliteCommand cmd = new SqliteCommand(File.ReadAllText(Path.Combine(ProgramDir, "CastleWin.sql")), conn))
-                    cmd.ExecuteNonQuery();
+            lock (ProgramDir)
+            {
+                bool create = !File.Exists(file);
+                conn.Open();
+                if (create) Run(conn, File.ReadAllText(Path.Combine(ProgramDir, "CastleWin.sql")));
+            }
             return conn;
         }
 
@@ -191,6 +193,8 @@ namespace System.Data.SqliteEngine
             // Jet Yes/No: never Null, False unless told
             s = Regex.Replace(s, @"\bbit\b(\s+(not\s+)?null)?(\s+default\b)?", m => "BIT NOT NULL" + (m.Groups[3].Success ? m.Groups[3].Value : " DEFAULT 0"), I);
             s = Regex.Replace(s, @"\bmemo\b", "TEXT", I);
+            if (Regex.IsMatch(s, @"^\s*(create|alter)\s+table\b", I))
+                s = Regex.Replace(s, @"(?>\b(text|varchar)\b(\s*\(\s*\d+\s*\))?)(?!\s*collate)", "$0 COLLATE NOCASE", I);
             // AutoNumber: counter → INTEGER PRIMARY KEY; another primary key becomes UNIQUE
             Match counter = Regex.Match(s, @"\b(\w+)\s+counter\b(\s*\(\s*\d+\s*,\s*\d+\s*\))?", I);
             if (counter.Success)

@@ -49,17 +49,16 @@ namespace IxroTia.Tools
                 // CompactDatabase takes the source connection string first and the destination
                 // second. Engine Type=5 writes the destination in Jet 4.x format.
                 object[] oMyProps = { connectionString, "Jet OLEDB:Database Password=YOUR_DB_PASSWORD;Provider=Microsoft.Jet.OLEDB.4.0;Data Source=TempDB.mdb;Jet OLEDB:Engine Type=5" };
-                // The engine is bound late by ProgID, so the JRO COM component must be registered
-                // on the machine. If it is not, CreateInstance throws and the catch below reports
-                // it.
-                Type myType = Type.GetTypeFromProgID("JRO.JetEngine");
+                // The engine is bound late by name. Mono has no COM activation by ProgID, so the
+                // class JRO.JetEngine is looked up in the program itself; it is not a COM object
+                // and needs no release.
+                Type myType = Type.GetType("JRO.JetEngine");
                 object o = Activator.CreateInstance(myType);
                 o.GetType().InvokeMember("CompactDatabase", System.Reflection.BindingFlags.InvokeMethod, null, o, oMyProps);
                 // Execution reaches the swap only after CompactDatabase has returned without an
                 // exception. Any earlier failure leaves the original file as it was.
                 File.Delete(mdwfilename);
                 File.Move("TempDB.mdb", mdwfilename);
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(o);
                 o = null;
 
                 MessageBox.Show("数据库压缩完毕！", "压缩数据库……", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -181,10 +180,9 @@ namespace IxroTia.Tools
             {
                 File.Delete(NewFileName);
                 object[] oMyProps = { connectionString, "Jet OLEDB:Database Password=YOUR_DB_PASSWORD;Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + NewFileName + ";Jet OLEDB:Engine Type=5" };
-                Type myType = Type.GetTypeFromProgID("JRO.JetEngine");
+                Type myType = Type.GetType("JRO.JetEngine");
                 object o = Activator.CreateInstance(myType);
                 o.GetType().InvokeMember("CompactDatabase", System.Reflection.BindingFlags.InvokeMethod, null, o, oMyProps);
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(o);
                 o = null;
 
                 MessageBox.Show("数据库备份完毕！", "备份数据库……", MessageBoxButtons.OK, MessageBoxIcon.Information);
