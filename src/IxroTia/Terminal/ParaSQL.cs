@@ -8,7 +8,7 @@ namespace IxroTia.Terminal
     /// <summary>
     /// 带参数的SQL语句：参数依次命名为 @P0、@P1……，Access 与 SQL Server 两种数据库
     /// </summary>
-    public static class ParaSQL
+    static class ParaSQL
     {
         /// <summary>
         /// 执行SQL语句，返回影响的行数
@@ -19,23 +19,12 @@ namespace IxroTia.Terminal
             {
                 using (SqlConnection conn = new SqlConnection(SQLDAL.SQLHelper.CONN_SQL))
                 {
-                    SqlCommand cmd = new SqlCommand(strSql, conn);
-                    for (int i = 0; i < values.Length; i++)
-                    {
-                        SqlParameter para = new SqlParameter("@P" + i, SqlDbType.VarChar);
-                        para.Value = values[i];
-                        cmd.Parameters.Add(para);
-                    }
                     conn.Open();
-                    return cmd.ExecuteNonQuery();
+                    return SqlCmd(strSql, conn, values).ExecuteNonQuery();
                 }
             }
             OleDbParameter[] paras = new OleDbParameter[values.Length];
-            for (int i = 0; i < values.Length; i++)
-            {
-                paras[i] = new OleDbParameter("@P" + i, OleDbType.VarChar);
-                paras[i].Value = values[i];
-            }
+            for (int i = 0; i < values.Length; i++) paras[i] = new OleDbParameter("@P" + i, values[i]);
             return ADODAL.ADOHelper.ExecuteNonQuery(ADODAL.ADOHelper.CONN_ACCESS, CommandType.Text, strSql, paras);
         }
 
@@ -48,30 +37,23 @@ namespace IxroTia.Terminal
             if (gFunction.Reg.isNet_DataBase())
             {
                 using (SqlConnection conn = new SqlConnection(SQLDAL.SQLHelper.CONN_SQL))
-                {
-                    SqlCommand cmd = new SqlCommand(strSql, conn);
-                    for (int i = 0; i < values.Length; i++)
-                    {
-                        SqlParameter para = new SqlParameter("@P" + i, SqlDbType.VarChar);
-                        para.Value = values[i];
-                        cmd.Parameters.Add(para);
-                    }
-                    new SqlDataAdapter(cmd).Fill(ds);
-                }
+                    new SqlDataAdapter(SqlCmd(strSql, conn, values)).Fill(ds);
                 return ds;
             }
             using (OleDbConnection conn = new OleDbConnection(ADODAL.ADOHelper.CONN_ACCESS))
             {
                 OleDbCommand cmd = new OleDbCommand(strSql, conn);
-                for (int i = 0; i < values.Length; i++)
-                {
-                    OleDbParameter para = new OleDbParameter("@P" + i, OleDbType.VarChar);
-                    para.Value = values[i];
-                    cmd.Parameters.Add(para);
-                }
+                for (int i = 0; i < values.Length; i++) cmd.Parameters.AddWithValue("@P" + i, values[i]);
                 new OleDbDataAdapter(cmd).Fill(ds);
             }
             return ds;
+        }
+
+        private static SqlCommand SqlCmd(string strSql, SqlConnection conn, object[] values)
+        {
+            SqlCommand cmd = new SqlCommand(strSql, conn);
+            for (int i = 0; i < values.Length; i++) cmd.Parameters.AddWithValue("@P" + i, values[i]);
+            return cmd;
         }
     }
 }
