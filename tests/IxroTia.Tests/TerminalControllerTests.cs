@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using IxroTia.Controller;
@@ -37,8 +36,9 @@ namespace IxroTia.Tests
 
         public TerminalControllerTests()
         {
-            File.Delete(gFunction.Reg.getRegValue("Data Source", "ADOConnString"));
-            dal.ExecSQL(new[] {
+            // 只把本类用到的表和记录恢复成新建数据库的样子
+            dal.ExecSQL(new[] { "Delete from sHoliday", "Delete from sGroupDoor", "Delete from mDoorOftenStatus Where TerminalNum = 20001",
+                "Delete from sTimeArea Where TerminalNum = 20001", "Delete from sTerminal Where TerminalNum in (20001,30001)", "Delete from sDoor Where TerminalNum in (20001,30001)",
                 "Insert into sTerminal(TerminalNum,TerminalName,tComID,PortNum,ListenPortNum,InnerVersion) Values(20001,'一号控制器','127.0.0.1',20001,20002,'2201')",
                 "Insert into sDoor(TerminalNum,DoorNum,DoorName) Values(20001,1,'1号门')",
                 "Insert into sDoor(TerminalNum,DoorNum,DoorName) Values(20001,2,'2号门')" });
@@ -100,9 +100,10 @@ namespace IxroTia.Tests
             {
                 if (!(d is frmTerminalList)) return false;
                 TreeView tv = C<TreeView>(d, "tvData");
-                if (tv.Nodes.Count == 0 || tv.Nodes[0].Nodes.Count == 0) return false;
-                tv.Nodes[0].Nodes[0].Checked = true;
-                tv.Nodes[0].Nodes[0].Nodes[1].Checked = true;             // 2号门
+                TreeNode t = tv.Nodes.Count == 0 ? null : tv.Nodes[0].Nodes.Cast<TreeNode>().FirstOrDefault(n => n.Text.StartsWith("20001"));
+                if (t == null) return false;
+                t.Checked = true;
+                t.Nodes[1].Checked = true;             // 2号门
                 C<Button>(d, "btnOk").PerformClick();
                 return true;
             });
