@@ -102,8 +102,7 @@ namespace IxroTia.Tests
                 TreeView tv = C<TreeView>(d, "tvData");
                 TreeNode t = tv.Nodes.Count == 0 ? null : tv.Nodes[0].Nodes.Cast<TreeNode>().FirstOrDefault(n => n.Text.StartsWith("20001"));
                 if (t == null) return false;
-                t.Checked = true;
-                t.Nodes[1].Checked = true;             // 2号门
+                tv.Nodes[0].Checked = t.Checked = t.Nodes[1].Checked = true;     // 根、控制器、2号门（点击时逐级勾选）
                 C<Button>(d, "btnOk").PerformClick();
                 return true;
             });
