@@ -13,11 +13,11 @@ namespace IxroTia.Tests
     {
         static ADODAL.ADOFactory dal = new ADODAL.ADOFactory();
 
-        static T C<T>(Form f, string name) where T : Control { return (T)f.Controls.Find(name, true)[0]; }
+        internal static T C<T>(Form f, string name) where T : Control { return (T)f.Controls.Find(name, true)[0]; }
         static DataTable Q(string sql) { return dal.GetDataSet(sql).Tables[0]; }
 
         /// <summary>Answers the next modal form that answer accepts (returns true for).</summary>
-        static void OnModal(Func<Form, bool> answer)
+        internal static void OnModal(Func<Form, bool> answer)
         {
             Timer t = new Timer { Interval = 50 };
             t.Tick += (s, e) =>
@@ -29,7 +29,7 @@ namespace IxroTia.Tests
         }
 
         /// <summary>Closes the next message box with the given result.</summary>
-        static void OnMessageBox(DialogResult r)
+        internal static void OnMessageBox(DialogResult r)
         {
             OnModal(f => { if (f.GetType().Name != "MessageBoxForm") return false; f.DialogResult = r; return true; });
         }
@@ -170,6 +170,41 @@ namespace IxroTia.Tests
             Assert.Equal(DialogResult.OK, a.DialogResult);
             Assert.Equal(new[] { "1层", "2层", "3层" },
                 Q("Select DoorName from sDoor Where TerminalNum = 30001 Order by DoorNum").Rows.Cast<DataRow>().Select(d => d[0].ToString()));
+        }
+    }
+
+    /// <summary>Controller settings sent to the device stand-in.</summary>
+    [Collection("Device")]
+    public class TerminalDeviceTests
+    {
+        [Fact]
+        public void TransType_SetsAndQueriesUploadMode()
+        {
+            DataTable t = new DataTable();
+            foreach (string c in new[] { "TerminalNum", "tComID", "PortNum", "BaudRate", "InnerVersion" }) t.Columns.Add(c);
+            frmTransType f = new frmTransType { CurrRow = t.Rows.Add(20009, "127.0.0.1", DeviceFixture.Port, "", "2201") };
+            f.Show();
+            TerminalControllerTests.C<RadioButton>(f, "rbUDPTCP").Checked = true;
+            TerminalControllerTests.OnMessageBox(DialogResult.OK);
+            TerminalControllerTests.C<Button>(f, "btnSet").PerformClick();
+            TerminalControllerTests.C<RadioButton>(f, "rbClose").Checked = true;
+            TerminalControllerTests.C<Button>(f, "btnQuery").PerformClick();
+            Assert.True(TerminalControllerTests.C<RadioButton>(f, "rbUDPTCP").Checked);
+            f.Close();
+        }
+
+        [Fact]
+        public void NetDeviceConfig_LogsInSetsAddressAndRestarts()
+        {
+            DataGridView dg = new DataGridView();
+            foreach (string c in new[] { "xTerminalNum", "xIP", "xMac", "xPort", "xGateWay", "xSubNet", "xDesIP", "xDesIP2", "xDesPort" }) dg.Columns.Add(c, c);
+            dg.Rows.Add("20001", "127.0.0.1", "0.1.2.3.4.5", DeviceFixture.Port, "127.0.0.1", "255.0.0.0", "127.0.0.1", "0.0.0.0", "20002");
+            frmNetDeviceConfig f = new frmNetDeviceConfig { CurrRow = dg.Rows[0] };
+            f.Show();
+            Assert.Equal("0.1.2.3.4.5", TerminalControllerTests.C<TextBox>(f, "txtMac").Text);
+            TerminalControllerTests.OnMessageBox(DialogResult.OK);
+            TerminalControllerTests.C<Button>(f, "btnSave").PerformClick();      // 同一地址：不改变其他测试所用的设备
+            Assert.Equal(DialogResult.OK, f.DialogResult);
         }
     }
 }
