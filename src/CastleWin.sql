@@ -9,8 +9,11 @@
 -- DEFAULT, as an Access Number/Yes-No field made in the designer would have.
 -- Keys declared by the program's own Access DDL are kept (as UNIQUE when the
 -- table also has an AutoNumber); keys that are only inferred are comments.
--- Date strings written to DATETIME columns must be ISO ('yyyy-MM-dd',
--- 'yyyy-MM-dd HH:mm[:ss]', 'HH:mm[:ss]'), or Mono.Data.Sqlite throws on read.
+-- Date strings in DATETIME columns must be ISO ('yyyy-MM-dd',
+-- 'yyyy-MM-dd HH:mm[:ss]', 'HH:mm[:ss]'), or Mono.Data.Sqlite throws on read;
+-- the data stand-in (stubs/Data) turns a literal the machine's culture wrote
+-- ('2024/1/5 13:04:05') into ISO before it is stored.
+-- The Jet stand-in runs this file when it opens a database file that does not exist.
 
 -- --------------------------------------------------------------- operators
 -- Operators of frmLogin / frmUser / frmChangePwd. OperaRole: 0 administrator (every menu),

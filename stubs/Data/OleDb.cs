@@ -68,7 +68,7 @@ namespace System.Data.OleDb
             return Engine.Command(CommandText, Connection.Inner, Transaction == null ? null : Transaction.Inner, false, values);
         }
 
-        public int ExecuteNonQuery() { using (SqliteCommand cmd = Make()) return cmd.ExecuteNonQuery(); }
+        public int ExecuteNonQuery() { using (SqliteCommand cmd = Make()) return Engine.NonQuery(cmd); }
         public object ExecuteScalar() { using (SqliteCommand cmd = Make()) return cmd.ExecuteScalar(); }
         public OleDbDataReader ExecuteReader(CommandBehavior behavior) { return new OleDbDataReader(Make().ExecuteReader(behavior)); }
         public void Dispose() { }

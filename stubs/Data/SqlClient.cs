@@ -73,7 +73,7 @@ namespace System.Data.SqlClient
             return Engine.Command(CommandText, Connection.Inner, Transaction == null ? null : Transaction.Inner, true, values);
         }
 
-        public int ExecuteNonQuery() { using (SqliteCommand cmd = Make()) return cmd.ExecuteNonQuery(); }
+        public int ExecuteNonQuery() { using (SqliteCommand cmd = Make()) return Engine.NonQuery(cmd); }
         public void Dispose() { }
     }
 

@@ -121,6 +121,13 @@ namespace System.Data.SqliteEngine
             return cmd;
         }
 
+        /// <summary>ExecuteNonQuery as ADO.NET reports it: rows affected by INSERT, UPDATE and DELETE, -1 for other statements.</summary>
+        internal static int NonQuery(SqliteCommand cmd)
+        {
+            int n = cmd.ExecuteNonQuery();
+            return Regex.IsMatch(cmd.CommandText, @"^\s*(insert|update|delete)\b", I) ? n : -1;
+        }
+
         const char Open_ = '\u0001', Close_ = '\u0002';
         const RegexOptions I = RegexOptions.IgnoreCase;
 
