@@ -167,7 +167,7 @@ namespace System.Data.SqliteEngine
         {
             string text = literal.Substring(1, literal.Length - 2);
             DateTime d;
-            if (text.IndexOf('/') < 0 || !Regex.IsMatch(text, @"^[\d/\-:. ]+(AM|PM|上午|下午)?$", I) || !DateTime.TryParse(text, CultureInfo.CurrentCulture, DateTimeStyles.None, out d)) return literal;
+            if (!Regex.IsMatch(text, @"^(?=.*\d{4})\d{1,4}/\d{1,2}/\d{1,4}( \d{1,2}:\d{2}(:\d{2})?( ?(AM|PM|上午|下午))?)?$", I) || !DateTime.TryParse(text, CultureInfo.CurrentCulture, DateTimeStyles.None, out d)) return literal;
             return "'" + d.ToString(text.IndexOf(':') < 0 ? "yyyy-MM-dd" : "yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + "'";
         }
 
