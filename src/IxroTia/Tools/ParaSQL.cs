@@ -19,11 +19,7 @@ namespace IxroTia.Tools
             if (gFunction.Reg.isNet_DataBase())
             {
                 SqlParameter[] sqlParas = new SqlParameter[n];
-                for (int i = 0; i < n; i++)
-                {
-                    sqlParas[i] = new SqlParameter((string)nameValues[2 * i], nameValues[2 * i + 1] is int ? SqlDbType.Int : SqlDbType.VarChar, 50);
-                    sqlParas[i].Value = nameValues[2 * i + 1];
-                }
+                for (int i = 0; i < n; i++) sqlParas[i] = new SqlParameter((string)nameValues[2 * i], nameValues[2 * i + 1]);
                 using (SqlConnection conn = new SqlConnection(SQLDAL.SQLHelper.CONN_SQL))
                 {
                     conn.Open();
@@ -36,11 +32,7 @@ namespace IxroTia.Tools
                 }
             }
             OleDbParameter[] oleParas = new OleDbParameter[n];
-            for (int i = 0; i < n; i++)
-            {
-                oleParas[i] = new OleDbParameter((string)nameValues[2 * i], nameValues[2 * i + 1] is int ? OleDbType.Integer : OleDbType.VarChar, 50);
-                oleParas[i].Value = nameValues[2 * i + 1];
-            }
+            for (int i = 0; i < n; i++) oleParas[i] = new OleDbParameter((string)nameValues[2 * i], nameValues[2 * i + 1]);
             return ADODAL.ADOHelper.ExecuteNonQuery(ADODAL.ADOHelper.CONN_ACCESS, CommandType.Text, tSQL, oleParas);
         }
     }
