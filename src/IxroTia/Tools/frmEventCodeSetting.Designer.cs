@@ -17,16 +17,13 @@ namespace IxroTia.Tools
 
         private void InitializeComponent()
         {
-            this.components = new System.ComponentModel.Container();
             this.dgData = new System.Windows.Forms.DataGridView();
             this.EventCode = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.EventName = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.EventType = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.bsEventCode = new System.Windows.Forms.BindingSource(this.components);
             this.btnSave = new System.Windows.Forms.Button();
             this.btnClose = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.dgData)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.bsEventCode)).BeginInit();
             this.SuspendLayout();
             // 
             // dgData
@@ -41,7 +38,6 @@ namespace IxroTia.Tools
             this.EventCode,
             this.EventName,
             this.EventType});
-            this.dgData.DataSource = this.bsEventCode;
             this.dgData.Location = new System.Drawing.Point(12, 12);
             this.dgData.Name = "dgData";
             this.dgData.RowTemplate.Height = 23;
@@ -111,7 +107,6 @@ namespace IxroTia.Tools
             this.Text = "事件操作码设置";
             this.Load += new System.EventHandler(this.frmEventCodeSetting_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dgData)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.bsEventCode)).EndInit();
             this.ResumeLayout(false);
 
         }
@@ -122,7 +117,6 @@ namespace IxroTia.Tools
         private System.Windows.Forms.DataGridViewTextBoxColumn EventCode;
         private System.Windows.Forms.DataGridViewTextBoxColumn EventName;
         private System.Windows.Forms.DataGridViewTextBoxColumn EventType;
-        private System.Windows.Forms.BindingSource bsEventCode;
         private System.Windows.Forms.Button btnSave;
         private System.Windows.Forms.Button btnClose;
     }

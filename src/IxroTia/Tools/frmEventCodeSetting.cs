@@ -21,13 +21,13 @@ namespace IxroTia.Tools
         {
             dtEventCode = dal.GetDataSet("Select * from sEventCode Order by EventType,EventCode").Tables[0];
             dgData.AutoGenerateColumns = false;
-            bsEventCode.DataSource = dtEventCode;
+            dgData.DataSource = dtEventCode;
         }
 
         private void btnSave_Click(object sender, EventArgs e)
         {
             dgData.EndEdit();
-            bsEventCode.EndEdit();
+            this.BindingContext[dtEventCode].EndCurrentEdit();
             foreach (DataRow dr in dtEventCode.Rows)
             {
                 if (dr.RowState != DataRowState.Modified) continue;

@@ -1,0 +1,162 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using IxroTia.Tools;
+using Xunit;
+
+namespace IxroTia.Tests
+{
+    /// <summary>登录、操作员、卡类、事件码和初始化数据库：各用真实窗口和按钮，在新建的数据库上。</summary>
+    [Collection("Database")]
+    public class LoginToolsTests
+    {
+        readonly ADODAL.ADOFactory dal = new ADODAL.ADOFactory();
+
+        public LoginToolsTests()
+        {
+            File.Delete(ADODAL.ADOHelper.GetDbName());   // 下次打开时按 CastleWin.sql 新建
+        }
+
+        /// <summary>模态显示 form，显示后运行 step；其间弹出的消息框以 answer 回答并计数。</summary>
+        static DialogResult Show(Form form, Action<Func<int>> step, DialogResult answer = DialogResult.OK)
+        {
+            System.Collections.Generic.HashSet<Form> boxes = new System.Collections.Generic.HashSet<Form>();
+            Exception error = null;
+            Timer t = new Timer { Interval = 50 };
+            t.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                    if (f != form && f.Modal && boxes.Add(f)) f.DialogResult = answer;
+            };
+            form.Shown += delegate
+            {
+                t.Start();
+                try { step(() => boxes.Count); }
+                catch (Exception e) { error = e; }
+                if (form.Visible && form.DialogResult == DialogResult.None) form.Close();
+            };
+            DialogResult r = form.ShowDialog();
+            t.Dispose();
+            if (error != null) throw new Exception(error.Message, error);
+            return r;
+        }
+
+        static T C<T>(Form f, string name) where T : Control { return (T)f.Controls.Find(name, true)[0]; }
+
+        DataRow Operator(string name)
+        {
+            return dal.GetDataSet("Select * from sOperator").Tables[0].Select("OperaName = '" + name + "'").FirstOrDefault();
+        }
+
+        [Fact]
+        public void Login_RefusesWrongPasswordThenLogsIn()
+        {
+            frmLogin f = new frmLogin();
+            frmLogin.CurrOperaName = "";
+            Assert.Equal(DialogResult.OK, Show(f, boxes =>
+            {
+                C<TextBox>(f, "txtOperaPwd").Text = "bad";
+                C<Button>(f, "btnOK").PerformClick();
+                Assert.Equal(1, boxes());
+                Assert.True(f.Visible);
+                Assert.Equal("", frmLogin.CurrOperaName);
+                C<Button>(f, "btnOK").PerformClick();   // admin 的初始密码为空
+            }));
+            Assert.Equal("admin", frmLogin.CurrOperaName);
+            Assert.Equal(0, frmLogin.GetOperaRole());
+        }
+
+        [Fact]
+        public void User_AddsAndDeletesOperator()
+        {
+            frmLogin.CurrOperaName = "admin";
+            frmUser f = new frmUser();
+            Show(f, boxes =>
+            {
+                C<TextBox>(f, "txtOperaName").Text = "张三";
+                C<TextBox>(f, "txtOperaPwd").Text = "123";
+                C<ComboBox>(f, "cmbOperaRole").SelectedIndex = 1;
+                C<Button>(f, "btnAdd").PerformClick();
+                DataRow dr = Operator("张三");
+                Assert.Equal("123", dr["OperaPwd"]);
+                Assert.Equal(1, Convert.ToInt32(dr["OperaRole"]));
+
+                ListView lv = C<ListView>(f, "lvOperator");
+                lv.Items.Cast<ListViewItem>().First(i => i.Text == "admin").Selected = true;
+                C<Button>(f, "btnDelete").PerformClick();   // 当前操作员不可删除
+                Assert.NotNull(Operator("admin"));
+                lv.Items.Cast<ListViewItem>().First(i => i.Text == "张三").Selected = true;
+                C<Button>(f, "btnDelete").PerformClick();
+                Assert.Equal(2, boxes());
+            });
+            Assert.Null(Operator("张三"));
+        }
+
+        [Fact]
+        public void ChangePwd_RefusesWrongOldPasswordThenChanges()
+        {
+            frmLogin.CurrOperaName = "admin";
+            frmChangePwd f = new frmChangePwd();
+            Assert.Equal(DialogResult.OK, Show(f, boxes =>
+            {
+                C<TextBox>(f, "txtOldPwd").Text = "bad";
+                C<TextBox>(f, "txtNewPwd").Text = "n1";
+                C<TextBox>(f, "txtConfirmPwd").Text = "n1";
+                C<Button>(f, "btnOK").PerformClick();
+                Assert.Equal("", Operator("admin")["OperaPwd"]);
+                C<TextBox>(f, "txtOldPwd").Text = "";
+                C<Button>(f, "btnOK").PerformClick();
+            }));
+            Assert.Equal("n1", Operator("admin")["OperaPwd"]);
+        }
+
+        [Fact]
+        public void SelectCardType_WritesSetupAndMainStatic()
+        {
+            RWini.ClassIniFile ini = new RWini.ClassIniFile(Application.StartupPath + "\\Setup.ini");
+            int old = ini.GetInt("UserCardAB", "UserCardAB", 99);
+            frmSelectCardType f = new frmSelectCardType();
+            try
+            {
+                Assert.Equal(DialogResult.OK, Show(f, boxes =>
+                {
+                    C<RadioButton>(f, "rbCardB").Checked = true;
+                    C<Button>(f, "btnOK").PerformClick();
+                }));
+                Assert.Equal(1, typeof(frmLogin).Assembly.GetType("IxroTia.frmMain").GetField("UserCardAB").GetValue(null));   // frmMain 的静态字段
+                Assert.Equal(1, new RWini.ClassIniFile(Application.StartupPath + "\\Setup.ini").GetInt("UserCardAB", "UserCardAB", 99));
+            }
+            finally { ini.WriteInt("UserCardAB", "UserCardAB", old); }
+        }
+
+        [Fact]
+        public void EventCodeSetting_SavesEditedName()
+        {
+            dal.ExecSQL(new string[] { "Insert into sEventCode(EventCode,EventName,EventType) Values(0,'正常通过',0)",
+                                       "Insert into sEventCode(EventCode,EventName,EventType) Values(1,'超级密码开门',0)" });
+            frmEventCodeSetting f = new frmEventCodeSetting();
+            Show(f, boxes =>
+            {
+                C<DataGridView>(f, "dgData").Rows[1].Cells["EventName"].Value = "超级密码";
+                C<Button>(f, "btnSave").PerformClick();
+            });
+            DataTable dt = dal.GetDataSet("Select * from sEventCode Order by EventCode").Tables[0];
+            Assert.Equal("正常通过", dt.Rows[0]["EventName"]);
+            Assert.Equal("超级密码", dt.Rows[1]["EventName"]);
+        }
+
+        [Fact]
+        public void InitDatabase_ClearsPersonnelAndKeepsRoot()
+        {
+            dal.ExecSQL(new string[] { "Insert into sDepartment(DepartmentID,DepartmentName,ParentID) Values('001002','财务部','001')",
+                                       "Insert into sEmployee(Account,EmployeeID,EmployeeName,DepartmentID,CardID) Values(1,'0001','李四','001002','00012345')" });
+            frmInitDatabase f = new frmInitDatabase();
+            Assert.Equal(DialogResult.OK, Show(f, boxes => C<Button>(f, "btnOK").PerformClick(), DialogResult.Yes));
+            Assert.Equal(0, dal.GetDataSet("Select * from sEmployee").Tables[0].Rows.Count);
+            DataTable dt = dal.GetDataSet("Select * from sDepartment").Tables[0];
+            Assert.Equal("001", Assert.Single(dt.Rows.Cast<DataRow>())["DepartmentID"]);
+        }
+    }
+}
