@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using IxroTia.Tools;
@@ -16,7 +15,8 @@ namespace IxroTia.Tests
 
         public LoginToolsTests()
         {
-            File.Delete(ADODAL.ADOHelper.GetDbName());   // 下次打开时按 CastleWin.sql 新建
+            // 数据库由程序按 CastleWin.sql 新建；这里只把本类用到的表恢复成新建时的样子（删除文件会打断并行测试中打开的连接）
+            dal.ExecSQL(new string[] { "Delete from sOperator", "Insert into sOperator(OperaName,OperaPwd,OperaRole) Values('admin','',0)", "Delete from sEventCode" });
         }
 
         /// <summary>模态显示 form，显示后运行 step；其间弹出的消息框以 answer 回答并计数。</summary>
