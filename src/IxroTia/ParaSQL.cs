@@ -41,8 +41,12 @@ namespace IxroTia
             }
             else
             {
-                using (OleDbDataReader dr = ADODAL.ADOHelper.ExecuteReader(ADODAL.ADOHelper.CONN_ACCESS, CommandType.Text, sql, OleParas(values)))
-                    dt.Load(dr);
+                using (OleDbConnection con = new OleDbConnection(ADODAL.ADOHelper.CONN_ACCESS))
+                {
+                    OleDbCommand cmd = new OleDbCommand(sql, con);
+                    cmd.Parameters.AddRange(OleParas(values));
+                    new OleDbDataAdapter(cmd).Fill(dt);
+                }
             }
             return dt;
         }

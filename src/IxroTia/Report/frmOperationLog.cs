@@ -25,8 +25,11 @@ namespace IxroTia.Report
         private void btnQuery_Click(object sender, EventArgs e)
         {
             string xSql = "Select * from sHistory Where OperaTime >= @P0 and OperaTime < @P1";
-            if (txtOperaName.Text.Trim().Length > 0) xSql += " and OperaName = @P2";
-            DataTable dt = ParaSQL.GetTable(xSql + " Order by OperaTime DESC", dtpStart.Value.Date, dtpEnd.Value.Date.AddDays(1), txtOperaName.Text.Trim());
+            DataTable dt;
+            if (txtOperaName.Text.Trim().Length > 0)
+                dt = ParaSQL.GetTable(xSql + " and OperaName = @P2 Order by OperaTime DESC", dtpStart.Value.Date, dtpEnd.Value.Date.AddDays(1), txtOperaName.Text.Trim());
+            else
+                dt = ParaSQL.GetTable(xSql + " Order by OperaTime DESC", dtpStart.Value.Date, dtpEnd.Value.Date.AddDays(1));
             dgData.AutoGenerateColumns = false;
             dgData.DataSource = dt;
             tsInfo.Text = "共 " + dt.Rows.Count + " 条操作记录";

@@ -35,8 +35,11 @@ namespace IxroTia.Report
         {
             string xSql = "Select d.*,e.EmployeeID,e.EmployeeName,t.TerminalName from (mData d Left Join sEmployee e On d.Account = e.Account) Left Join sTerminal t On d.TerminalNum = t.TerminalNum";
             xSql += " Where d.sDateTime >= @P0 and d.sDateTime < @P1";
-            if (chkThisTime.Checked) xSql += " and d.ID > @P2";
-            DataTable dt = ParaSQL.GetTable(xSql + " Order by d.ID", dtpStart.Value.Date, dtpEnd.Value.Date.AddDays(1), _FirstID);
+            DataTable dt;
+            if (chkThisTime.Checked)
+                dt = ParaSQL.GetTable(xSql + " and d.ID > @P2 Order by d.ID", dtpStart.Value.Date, dtpEnd.Value.Date.AddDays(1), _FirstID);
+            else
+                dt = ParaSQL.GetTable(xSql + " Order by d.ID", dtpStart.Value.Date, dtpEnd.Value.Date.AddDays(1));
             dgData.AutoGenerateColumns = false;
             dgData.DataSource = dt;
             tsInfo.Text = "共 " + dt.Rows.Count + " 条刷卡记录";

@@ -1,0 +1,305 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using Xunit;
+
+namespace IxroTia.Tests
+{
+    /// <summary>人员、部门、卡类型、报表、组队、6730读卡与指纹参数：各用真实窗口和按钮，在新建的数据库上。</summary>
+    [Collection("Database")]
+    public class AccountReportTests
+    {
+        readonly ADODAL.ADOFactory dal = new ADODAL.ADOFactory();
+
+        public AccountReportTests()
+        {
+            File.Delete(ADODAL.ADOHelper.GetDbName());   // 下次打开时按 CastleWin.sql 新建
+        }
+
+        /// <summary>模态显示 form，显示后运行 step；其间弹出的模态窗口以 answer 回答，step 可读到已回答的个数。</summary>
+        static DialogResult Show(Form form, Action<Func<int>> step, DialogResult answer = DialogResult.OK)
+        {
+            var boxes = new System.Collections.Generic.HashSet<Form>();
+            Exception error = null;
+            Timer t = new Timer { Interval = 50 };
+            t.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                    if (f != form && f.Modal && boxes.Add(f)) f.DialogResult = answer;
+            };
+            form.Shown += delegate
+            {
+                t.Start();
+                try { step(() => boxes.Count); }
+                catch (Exception e) { error = e; }
+                if (form.Visible && form.DialogResult == DialogResult.None) form.Close();
+            };
+            DialogResult r = form.ShowDialog();
+            t.Dispose();
+            if (error != null) throw new Exception(error.Message, error);
+            return r;
+        }
+
+        static T C<T>(Form f, string name) where T : Control { return (T)f.Controls.Find(name, true)[0]; }
+        static void Click(Form f, string name) { C<Button>(f, name).PerformClick(); }
+
+        DataTable Rows(string sql) { return dal.GetDataSet(sql).Tables[0]; }
+
+        void Employees()
+        {
+            dal.ExecSQL(new[] {
+                "Insert into sDepartment(DepartmentID,DepartmentName,ParentID,iDepartmentID) Values('001','总部','000',1)",
+                "Insert into sDepartment(DepartmentID,DepartmentName,ParentID,iDepartmentID) Values('002','财务','001',2)",
+                "Insert into sEmployee(Account,EmployeeID,EmployeeName,DepartmentID,CardID,Status) Values(1,'E1','张三','001','00A1B2C3','N')",
+                "Insert into sEmployee(Account,EmployeeID,EmployeeName,DepartmentID,CardID,Status) Values(2,'E2','李四','002','00D4E5F6','N')" });
+        }
+
+        [Fact]
+        public void EmployeeList_ReturnsCheckedPeopleAsAccountCardAndIdName()
+        {
+            Employees();
+            var f = new Account.frmEmployeeList();
+            Assert.Equal(DialogResult.OK, Show(f, boxes =>
+            {
+                Click(f, "btnOK");
+                Assert.Equal(1, boxes());   // 未勾选任何人
+                TreeView tv = C<TreeView>(f, "tvData");
+                tv.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text == "002-财务").Checked = true;   // 勾选部门即勾选其下人员
+                tv.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text == "E1-张三").Checked = true;
+                Click(f, "btnOK");
+            }));
+            Assert.Equal(new[] { "1-00A1B2C3", "2-00D4E5F6" }, f.EmployeeList.Split(',').OrderBy(x => x));
+            Assert.Equal(new[] { "E1-张三", "E2-李四" }, f.EmployeeShowList.Split(',').OrderBy(x => x));
+        }
+
+        [Fact]
+        public void Department_AddsUniqueNumericSubDepartment()
+        {
+            Employees();
+            var f = new Account.frmDepartment();
+            f.ParentID = "001";
+            Assert.Equal(DialogResult.OK, Show(f, boxes =>
+            {
+                C<TextBox>(f, "txtDepartmentID").Text = "002";
+                C<TextBox>(f, "txtDepartmentName").Text = "销售";
+                Click(f, "btnSave");
+                Assert.Equal(1, boxes());   // 编号已存在
+                C<TextBox>(f, "txtDepartmentID").Text = "003";
+                C<TextBox>(f, "txtDepartmentName").Text = "销售-北";
+                Click(f, "btnSave");
+                Assert.Equal(2, boxes());   // 名称含“-”
+                C<TextBox>(f, "txtDepartmentName").Text = "销售";
+                Click(f, "btnSave");
+            }));
+            Assert.Equal("003", f.DepartmentID);
+            DataRow r = Rows("Select * from sDepartment Where DepartmentID = '003'").Rows[0];
+            Assert.Equal(new object[] { "销售", "001", 3 }, new[] { r["DepartmentName"], r["ParentID"], Convert.ToInt32(r["iDepartmentID"]) });
+        }
+
+        [Fact]
+        public void DepartmentList_PicksTargetAndStaysEmptyOnCancel()
+        {
+            Employees();
+            var f = new Account.frmDepartmentList();
+            Show(f, boxes => Click(f, "btnCancel"));
+            Assert.Equal("", f.DepartmentID);
+            f = new Account.frmDepartmentList();
+            Show(f, boxes =>
+            {
+                TreeView tv = C<TreeView>(f, "tvData");
+                tv.SelectedNode = tv.Nodes[0].Nodes[0];
+                Click(f, "btnOK");
+            });
+            Assert.Equal("002", f.DepartmentID);
+        }
+
+        [Fact]
+        public void EditCardType_AddsUpdatesAndDeletes()
+        {
+            var f = new Account.frmEditCardType();
+            Show(f, boxes =>
+            {
+                C<TextBox>(f, "txtCardType").Text = "5";
+                C<TextBox>(f, "txtCardTypeName").Text = "临时卡";
+                Click(f, "btnAdd");
+                Click(f, "btnAdd");
+                Assert.Equal(1, boxes());   // 编号重复
+                DataGridView dg = C<DataGridView>(f, "dgData");
+                dg.CurrentCell = dg.Rows.Cast<DataGridViewRow>().First(r => r.Cells["colCardType"].Value.ToString() == "5").Cells["colCardTypeName"];
+                C<TextBox>(f, "txtCardTypeName").Text = "访客卡";
+                Click(f, "btnUpdate");
+            });
+            Assert.Equal("访客卡", Rows("Select * from mCardType Where CardType = '5'").Rows[0]["CardTypeName"]);
+            f = new Account.frmEditCardType();
+            Show(f, boxes =>
+            {
+                DataGridView dg = C<DataGridView>(f, "dgData");
+                dg.CurrentCell = dg.Rows.Cast<DataGridViewRow>().First(r => r.Cells["colCardType"].Value.ToString() == "5").Cells["colCardTypeName"];
+                Click(f, "btnDelete");
+            }, DialogResult.Yes);
+            Assert.Equal(0, Rows("Select * from mCardType Where CardType = '5'").Rows.Count);
+        }
+
+        [Fact]
+        public void SetDevice_StoresOneIssuingDevice()
+        {
+            dal.ExecSQL(new[] { "Insert into sTerminal(TerminalNum,TerminalName,tComID,PortNum) Values(7,'大门','127.0.0.1',20001)",
+                "Insert into sDoor(TerminalNum,DoorNum,DoorName) Values(7,2,'后门')" });
+            var f = new Account.frmSetDevice();
+            Show(f, boxes =>
+            {
+                C<RadioButton>(f, "rbTerminal").Checked = true;
+                C<ComboBox>(f, "cmbDoorNum").SelectedIndex = 0;
+                Click(f, "btnSave");
+            });
+            f = new Account.frmSetDevice();
+            Show(f, boxes => { C<RadioButton>(f, "rbD3").Checked = true; Click(f, "btnSave"); });
+            DataTable t = Rows("Select * from sSignCardDevice");
+            Assert.Equal(1, t.Rows.Count);
+            Assert.Equal(new object[] { 3, "韦根26" }, new[] { Convert.ToInt32(t.Rows[0]["SignType"]), t.Rows[0]["SignPara"] });
+        }
+
+        [Fact]
+        public void QueryData_ListsSwipesByDateAndThisCollection()
+        {
+            Employees();
+            dal.ExecSQL(new[] {
+                "Insert into mData(CardID,sDateTime,rDateTime,TerminalNum,DoorNum,Account) Values('00A1B2C3','" + DateTime.Today.AddDays(-3).ToString("yyyy-MM-dd 08:00:00") + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',7,1,1)",
+                "Insert into mData(CardID,sDateTime,rDateTime,TerminalNum,DoorNum,Account) Values('00A1B2C3','" + DateTime.Today.ToString("yyyy-MM-dd 08:00:00") + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',7,1,1)",
+                "Insert into mData(CardID,sDateTime,rDateTime,TerminalNum,DoorNum,Account) Values('00D4E5F6','" + DateTime.Today.ToString("yyyy-MM-dd 09:00:00") + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',7,1,2)" });
+            int firstID = Convert.ToInt32(Rows("Select Min(ID) from mData").Rows[0][0]) + 1;
+            var f = new Report.frmQueryData();
+            f.FirstID = firstID;
+            Show(f, boxes =>
+            {
+                DataGridView dg = C<DataGridView>(f, "dgData");
+                Assert.Equal(new[] { "张三", "李四" }, dg.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["colEmployeeName"].Value.ToString()));
+                C<CheckBox>(f, "chkThisTime").Checked = false;
+                C<DateTimePicker>(f, "dtpStart").Value = DateTime.Today.AddDays(-3);
+                C<DateTimePicker>(f, "dtpEnd").Value = DateTime.Today.AddDays(-1);
+                Click(f, "btnQuery");
+                Assert.Equal(1, dg.Rows.Count);
+            });
+        }
+
+        [Fact]
+        public void OperationLog_ListsHistoryByDateAndOperator()
+        {
+            dal.ExecSQL(new[] {
+                "Insert into sHistory(OperaName,OperaTime,OperaType,Remark) Values('admin','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','设置权限','')",
+                "Insert into sHistory(OperaName,OperaTime,OperaType,Remark) Values('张三','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','退出管理软件','')",
+                "Insert into sHistory(OperaName,OperaTime,OperaType,Remark) Values('admin','" + DateTime.Today.AddDays(-30).ToString("yyyy-MM-dd HH:mm:ss") + "','远程开门','')" });
+            var f = new Report.frmOperationLog();
+            Show(f, boxes =>
+            {
+                DataGridView dg = C<DataGridView>(f, "dgData");
+                Assert.Equal(2, dg.Rows.Count);
+                C<TextBox>(f, "txtOperaName").Text = "admin";
+                C<DateTimePicker>(f, "dtpStart").Value = DateTime.Today.AddDays(-60);
+                Click(f, "btnQuery");
+                Assert.Equal(new[] { "设置权限", "远程开门" }, dg.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["colOperaType"].Value.ToString()));
+            });
+        }
+
+        [Fact]
+        public void CompareWarrant_ShowsControllerRightsBesideDatabaseRights()
+        {
+            Employees();
+            dal.ExecSQL(new[] {
+                "Insert into mWarrant(Account,CardID,TerminalNum,DoorNum,Warrant) Values(1,'00A1B2C3',7,1,1)",
+                "Insert into mWarrant(Account,CardID,TerminalNum,DoorNum,Warrant) Values(2,'00D4E5F6',7,1,1)",
+                "Insert into mInnerWarrant2013(TerminalNum,CardID,DoorNum,Warrant) Values(7,'00A1B2C3',1,1)" });
+            var f = new Report.frmCompareWarrant();
+            f.xTerminalNum = 7;
+            Show(f, boxes =>
+            {
+                DataGridView dg = C<DataGridView>(f, "dgData");
+                Assert.Equal(2, dg.Rows.Count);
+                C<RadioButton>(f, "rbDiff").Checked = true;
+                Assert.Equal("李四", dg.Rows.Cast<DataGridViewRow>().Single().Cells["colEmployeeName"].Value);
+                Assert.Equal("0", dg.Rows[0].Cells["colxWarrant"].Value.ToString());
+            });
+        }
+
+        [Fact]
+        public void TeamSet_FormsTeamOfTwoDifferentPeople()
+        {
+            Employees();
+            var f = new Terminal7202.frmTeamSet();
+            f.TerminalNum = 7;
+            Show(f, boxes =>
+            {
+                C<ComboBox>(f, "cmbEmployee1").SelectedIndex = 0;
+                C<ComboBox>(f, "cmbEmployee2").SelectedIndex = 0;
+                Click(f, "btnAdd");
+                Assert.Equal(1, boxes());   // 自己不能跟自己组队
+                C<ComboBox>(f, "cmbEmployee2").SelectedIndex = 1;
+                Click(f, "btnAdd");
+                Assert.Equal("李四", C<DataGridView>(f, "dgData").Rows[0].Cells["colEmployeeName2"].Value);
+            });
+            DataRow r = Rows("Select * from mOpenDoorTeam2014 Where TerminalNum = 7").Rows[0];
+            Assert.Equal(new object[] { 0, "1", "00A1B2C3", "2", "00D4E5F6", 1 },
+                new[] { Convert.ToInt32(r["TeamID"]), r["Account1"], r["CardID1"], r["Account2"], r["CardID2"], Convert.ToInt32(r["dFlag"]) });
+        }
+
+        [Fact]
+        public void RosterImport_NumbersTeamsPerControllerAndWrapsAfter63()
+        {
+            Employees();
+            dal.ExecSQL("Insert into mOpenDoorTeam2014(TeamID,TerminalNum,Account1,CardID1,Account2,CardID2,sTime,eTime,isCopy,dFlag) Values(63,8,'1','00A1B2C3','2','00D4E5F6','2026-01-01 08:00','2027-01-01 08:00',0,1)");
+            string file = Path.GetTempFileName();
+            File.WriteAllLines(file, new[] { "网点编号,1号卡号,2号卡号,起始时间,结束时间", "7,00A1B2C3,00D4E5F6,2026-01-01 08:00,2027-01-01 08:00",
+                "8,00D4E5F6,00A1B2C3,2026-01-01 08:00,2027-01-01 08:00", "7,00A1B2C3,99999999,2026-01-01 08:00,2027-01-01 08:00" });
+            var f = new frmGetDataFromFile_72x2();
+            Assert.Equal(DialogResult.OK, Show(f, boxes =>
+            {
+                C<TextBox>(f, "txtFileName").Text = file;
+                Click(f, "btnPreview");
+                Assert.Equal("查无此人", C<DataGridView>(f, "dgData").Rows[2].Cells["colResult"].Value);
+                Click(f, "btnImport");
+            }));
+            DataTable t = Rows("Select * from mOpenDoorTeam2014 Order by TerminalNum,TeamID");
+            Assert.Equal(new[] { "7-0-1", "8-0-1", "8-63-0" }, t.Rows.Cast<DataRow>().Select(r => r["TerminalNum"] + "-" + r["TeamID"] + "-" + r["dFlag"]));
+        }
+
+        [Fact]
+        public void ReadCard_ReturnsCommunityOfSystemCardOnly()
+        {
+            MyReader.csRD800.Card = new MyReader.Card(0x1234ABCD);
+            var f = new PublicCase.frmReadCard();
+            Assert.Equal(DialogResult.OK, Show(f, boxes =>
+            {
+                Click(f, "btnRead");
+                Assert.Equal(1, boxes());   // 空白卡：此卡非本系统卡
+                byte[] xq = Encoding.GetEncoding("GB2312").GetBytes("0101,阳光小区");
+                Array.Copy(xq, MyReader.csRD800.Card.Blocks[1], xq.Length);
+                MyReader.csRD800.Card.Blocks[2][0] = (byte)'I';
+                Click(f, "btnRead");
+            }));
+            Assert.Equal("1234ABCD", f.AccessibleDescription);
+            Assert.Equal("0101,阳光小区,I", f.AccessibleName);
+        }
+
+        [Fact]
+        public void FingerServer_SavesReaderParametersToSetupIni()
+        {
+            var f = new MyFinger.frmFingerServer();
+            Show(f, boxes =>
+            {
+                C<NumericUpDown>(f, "nudComID").Value = 5;
+                C<NumericUpDown>(f, "nudInputCount").Value = 4;
+                C<RadioButton>(f, "rbHID").Checked = true;
+                C<TextBox>(f, "txtHID").Text = "\\\\?\\HID#XCRE";
+                Click(f, "btnSave");
+            });
+            var ini = new RWini.ClassIniFile(Application.StartupPath + "\\Setup.ini");
+            Assert.Equal(5, ini.GetInt("Server", "FingerComID", 0));
+            Assert.Equal(4, ini.GetInt("Server", "FingerInputCount", 0));
+            Assert.Equal("\\\\?\\HID#XCRE", ini.GetString("Server", "FingerHID", ""));
+            ini.WriteString("Server", "FingerHID", "xcre");
+        }
+    }
+}
