@@ -29,14 +29,14 @@ namespace IxroTia
 
         public static DataTable GetTable(string sql, params object[] values)
         {
-            DataTable dt = new DataTable();
+            DataSet ds = new DataSet();
             if (gFunction.Reg.isNet_DataBase())
             {
                 using (SqlConnection con = new SqlConnection(SQLDAL.SQLHelper.CONN_SQL))
                 {
                     SqlCommand cmd = new SqlCommand(sql, con);
                     cmd.Parameters.AddRange(SqlParas(values));
-                    new SqlDataAdapter(cmd).Fill(dt);
+                    new SqlDataAdapter(cmd).Fill(ds);
                 }
             }
             else
@@ -45,10 +45,10 @@ namespace IxroTia
                 {
                     OleDbCommand cmd = new OleDbCommand(sql, con);
                     cmd.Parameters.AddRange(OleParas(values));
-                    new OleDbDataAdapter(cmd).Fill(dt);
+                    new OleDbDataAdapter(cmd).Fill(ds);
                 }
             }
-            return dt;
+            return ds.Tables[0];
         }
 
         private static SqlParameter[] SqlParas(object[] values)

@@ -67,7 +67,7 @@ namespace IxroTia.Tests
                 Click(f, "btnOK");
                 Assert.Equal(1, boxes());   // 未勾选任何人
                 TreeView tv = C<TreeView>(f, "tvData");
-                tv.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text == "002-财务").Checked = true;   // 勾选部门即勾选其下人员
+                tv.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text == "002-财务").Nodes[0].Checked = true;
                 tv.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text == "E1-张三").Checked = true;
                 Click(f, "btnOK");
             }));
@@ -170,7 +170,7 @@ namespace IxroTia.Tests
                 "Insert into mData(CardID,sDateTime,rDateTime,TerminalNum,DoorNum,Account) Values('00A1B2C3','" + DateTime.Today.AddDays(-3).ToString("yyyy-MM-dd 08:00:00") + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',7,1,1)",
                 "Insert into mData(CardID,sDateTime,rDateTime,TerminalNum,DoorNum,Account) Values('00A1B2C3','" + DateTime.Today.ToString("yyyy-MM-dd 08:00:00") + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',7,1,1)",
                 "Insert into mData(CardID,sDateTime,rDateTime,TerminalNum,DoorNum,Account) Values('00D4E5F6','" + DateTime.Today.ToString("yyyy-MM-dd 09:00:00") + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',7,1,2)" });
-            int firstID = Convert.ToInt32(Rows("Select Min(ID) from mData").Rows[0][0]) + 1;
+            int firstID = Convert.ToInt32(Rows("Select Min(ID) from mData").Rows[0][0]);   // 采集前的最后一条
             var f = new Report.frmQueryData();
             f.FirstID = firstID;
             Show(f, boxes =>
