@@ -20,7 +20,7 @@ namespace IxroTia.Tests
         }
 
         /// <summary>模态显示 form，显示后运行 step；其间弹出的模态窗口以 answer 回答，step 可读到已回答的个数。</summary>
-        static DialogResult Show(Form form, Action<Func<int>> step, DialogResult answer = DialogResult.OK)
+        internal static DialogResult Show(Form form, Action<Func<int>> step, DialogResult answer = DialogResult.OK)
         {
             var boxes = new System.Collections.Generic.HashSet<Form>();
             Exception error = null;
@@ -44,7 +44,7 @@ namespace IxroTia.Tests
         }
 
         static T C<T>(Form f, string name) where T : Control { return (T)f.Controls.Find(name, true)[0]; }
-        static void Click(Form f, string name) { C<Button>(f, name).PerformClick(); }
+        internal static void Click(Form f, string name) { C<Button>(f, name).PerformClick(); }
 
         DataTable Rows(string sql) { return dal.GetDataSet(sql).Tables[0]; }
 
@@ -300,6 +300,41 @@ namespace IxroTia.Tests
             Assert.Equal(4, ini.GetInt("Server", "FingerInputCount", 0));
             Assert.Equal("\\\\?\\HID#XCRE", ini.GetString("Server", "FingerHID", ""));
             ini.WriteString("Server", "FingerHID", "xcre");
+        }
+    }
+
+    /// <summary>组队同步到控制器替身（127.0.0.1）并清除。</summary>
+    [Collection("Device")]
+    public class TeamDeviceTests
+    {
+        [Fact]
+        public void TeamSet_SyncsTeamsToControllerAndClearsThem()
+        {
+            const int terminal = 20072;
+            ADODAL.ADOFactory dal = new ADODAL.ADOFactory();
+            dal.ExecSQL(new[] { "Delete from sTerminal Where TerminalNum = 20072", "Delete from mOpenDoorTeam2014 Where TerminalNum = 20072",
+                "Insert into sTerminal(TerminalNum,TerminalName,tComID,PortNum,InnerVersion) Values(20072,'网点','127.0.0.1',20001,'2201')",
+                "Insert into mOpenDoorTeam2014(TeamID,TerminalNum,Account1,CardID1,Account2,CardID2,sTime,eTime,isCopy,dFlag) Values(0,20072,'1','00A1B2C3','2','00D4E5F6','2026-01-01 08:00','2027-01-01 08:00',0,1)" });
+            var f = new Terminal7202.frmTeamSet();
+            f.TerminalNum = terminal;
+            f.TerminalNode = new TreeNode { Tag = dal.GetDataSet("Select * from sTerminal Where TerminalNum = 20072").Tables[0].Rows[0] };
+            Func<string> teams = () =>
+            {
+                var s = new MyTrans2013.ToSocket();
+                Assert.True(s.csjConnectSocket("127.0.0.1", 20001, terminal));
+                gFunction.Trade t = new gFunction.Trade();
+                byte[] d = null;
+                string r = t.Decoder(s.csjSendTrans(terminal, t.Encoder(terminal, 0x85, 0, null, s.xInnerVersion), 3), terminal, ref d);
+                s.csjDisConnectSocket();
+                return r.Substring(0, 2);
+            };
+            AccountReportTests.Show(f, boxes =>
+            {
+                AccountReportTests.Click(f, "btnSync");
+                Assert.Equal("01", teams());
+                AccountReportTests.Click(f, "btnClear");
+                Assert.Equal("00", teams());
+            }, DialogResult.Yes);
         }
     }
 }
