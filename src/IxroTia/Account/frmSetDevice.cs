@@ -53,7 +53,7 @@ namespace IxroTia.Account
 
         private void cmbTerminalNum_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (cmbTerminalNum.SelectedValue == null || cmbTerminalNum.SelectedValue is DataRowView) return;
+            if (cmbTerminalNum.SelectedValue == null) return;
             DataSet ds = dal.GetDataSet("Select * from sDoor Where TerminalNum = " + Convert.ToInt32(cmbTerminalNum.SelectedValue) + " Order by DoorNum");
             cmbDoorNum.ValueMember = "DoorNum";
             cmbDoorNum.DisplayMember = "DoorName";
