@@ -20,7 +20,7 @@ namespace IxroTia.Tests
         }
 
         /// <summary>模态显示 form，显示后运行 step；其间弹出的模态窗口以 answer 回答，step 可读到已回答的个数。</summary>
-        internal static DialogResult Show(Form form, Action<Func<int>> step, DialogResult answer = DialogResult.OK)
+        internal static DialogResult Show(Form form, Action<Func<int>> step, DialogResult answer = DialogResult.OK, Func<Form, bool> nested = null)
         {
             var boxes = new System.Collections.Generic.HashSet<Form>();
             Exception error = null;
@@ -28,7 +28,7 @@ namespace IxroTia.Tests
             t.Tick += delegate
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-                    if (f != form && f.Modal && boxes.Add(f)) f.DialogResult = answer;
+                    if (f != form && f.Modal && boxes.Add(f) && (nested == null || !nested(f))) f.DialogResult = answer;
             };
             form.Shown += delegate
             {
@@ -41,6 +41,12 @@ namespace IxroTia.Tests
             t.Dispose();
             if (error != null) throw new Exception(error.Message, error);
             return r;
+        }
+
+        /// <summary>在 form 自己的定时器加载完数据之前让消息循环运转</summary>
+        static void Wait(Func<bool> loaded)
+        {
+            for (int i = 0; i < 100 && !loaded(); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
         }
 
         static T C<T>(Form f, string name) where T : Control { return (T)f.Controls.Find(name, true)[0]; }
@@ -114,6 +120,37 @@ namespace IxroTia.Tests
                 Click(f, "btnOK");
             });
             Assert.Equal("002", f.DepartmentID);
+        }
+
+        [Fact]
+        public void CardUser_WritesResidentCardReadFromReader()
+        {
+            dal.ExecSQL(new[] {
+                "Insert into sDepartment(DepartmentID,DepartmentName,ParentID,iDepartmentID,ReaderID) Values('0101','阳光小区','000',1,1)",
+                "Insert into sDepartment(DepartmentID,DepartmentName,ParentID,iDepartmentID,ReaderID) Values('01','01幢','0101',2,0)",
+                "Insert into sDepartment(DepartmentID,DepartmentName,ParentID,iDepartmentID,ReaderID) Values('011','01幢1单元','01',3,2)",
+                "Insert into sEmployee(Account,EmployeeID,EmployeeName,DepartmentID,CardID,Status) Values(10000001,'0110101','住户','011','10000001','N')" });
+            MyReader.csRD800.Card = new MyReader.Card(0x1234ABCD);
+            byte[] xq = Encoding.GetEncoding("GB2312").GetBytes("0101,阳光小区");
+            Array.Copy(xq, MyReader.csRD800.Card.Blocks[1], xq.Length);
+            MyReader.csRD800.Card.Blocks[2][1] = 0x40;   // 第1扇区存放门禁权限
+            var fr = new PublicCase.frmReadCard();
+            Assert.Equal(DialogResult.OK, Show(fr, boxes => Click(fr, "btnRead")));
+
+            var f = new SCA_6730.frmCardUser();
+            f.AccessibleName = "userCard";
+            f.AccessibleDescription = fr.AccessibleDescription + "," + fr.AccessibleName.Split(',')[0] + ",0110101,住户,10000001";
+            Assert.Equal(DialogResult.OK, Show(f, boxes =>
+            {
+                TreeView tv = C<TreeView>(f, "tvData");
+                Wait(() => tv.Nodes.Count > 0);
+                tv.Nodes[0].Nodes[0].Nodes[0].Checked = true;   // 01幢1单元[2]
+                Click(f, "btnSignCard");
+            }));
+            Assert.Equal("1234ABCD", Rows("Select * from sEmployee Where Account = 10000001").Rows[0]["CardID"]);
+            Assert.Equal((byte)'U', MyReader.csRD800.Card.Blocks[2][0]);
+            Assert.Equal("10000001", Encoding.ASCII.GetString(MyReader.csRD800.Card.Blocks[2], 3, 8));
+            Assert.Equal(0x40, MyReader.csRD800.Card.Blocks[4][0]);   // 第2号门禁机
         }
 
         [Fact]
