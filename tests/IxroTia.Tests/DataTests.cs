@@ -1,6 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
 using ADODAL;
 using NPOI.SS.UserModel;
 using Xunit;
@@ -161,6 +164,65 @@ namespace IxroTia.Tests
             Assert.ThrowsAny<Exception>(() => dal.GetDataSet("Select * from xT31337 Where 1<>1"));
             Assert.ThrowsAny<Exception>(() => dal.GetDataSet("Select NoSuchColumn from sSystemPara"));
             Assert.ThrowsAny<Exception>(() => dal.ExecSQL("Alter table mInnerWarrant2013 Alter column NoSuchColumn text(50)"));
+        }
+    }
+
+    [CollectionDefinition("Whole database file", DisableParallelization = true)]
+    public class WholeDatabaseFile { }
+
+    /// <summary>frmDataBaseManager's jobs replace the database file beside the program, so they run alone.</summary>
+    [Collection("Whole database file")]
+    public class DataBaseManagerTests
+    {
+        /// <summary>Answers the dialogs the handler opens, in order: a file dialog gets the file name, a message box its first button.</summary>
+        static void Answer(string file, Action handler)
+        {
+            Timer timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (!f.Modal) continue;
+                    List<Control> all = new List<Control>();
+                    for (Queue<Control> q = new Queue<Control>(new[] { (Control)f }); q.Count > 0; )
+                        foreach (Control c in q.Dequeue().Controls) { all.Add(c); q.Enqueue(c); }
+                    ComboBox name = (ComboBox)all.Find(c => c is ComboBox && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown);
+                    if (name != null) name.Text = file;
+                    (f.AcceptButton ?? (Button)all.Find(c => c is Button && ((Button)c).DialogResult == DialogResult.OK)).PerformClick();
+                    return;
+                }
+            };
+            timer.Start();
+            try { handler(); } finally { timer.Dispose(); }
+        }
+
+        static void Click(Form form, string handler)
+        {
+            form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+        }
+
+        [Fact]
+        public void BackupRestoreAndCompressKeepTheData()
+        {
+            ADOFactory dal = new ADOFactory();
+            string backup = Path.Combine(Path.GetTempPath(), "backup31337.mdb");
+            File.Delete(backup);
+            dal.ExecSQL("Delete from sDepartment Where DepartmentID = 'T20'");
+            dal.ExecSQL("Insert into sDepartment(DepartmentID,DepartmentName,ParentID) Values('T20','备份','000')");
+            using (Tools.frmDataBaseManager form = new Tools.frmDataBaseManager())
+            {
+                Answer(backup, () => Click(form, "btnBackupDB_Click"));
+                Assert.True(File.Exists(backup));
+                dal.ExecSQL("Delete from sDepartment Where DepartmentID = 'T20'");
+                Answer(backup, () => Click(form, "btnRestoreDB_Click"));
+                Assert.Equal("备份", dal.GetDataSet("Select DepartmentName from sDepartment Where DepartmentID = 'T20'").Tables[0].Rows[0][0]);
+
+                string cwd = Directory.GetCurrentDirectory();
+                Directory.SetCurrentDirectory(Application.StartupPath);
+                try { Answer(null, () => Click(form, "btnCompressDB_Click")); } finally { Directory.SetCurrentDirectory(cwd); }
+                Assert.False(File.Exists(Path.Combine(Application.StartupPath, "TempDB.mdb")));
+                Assert.Equal(1, dal.ExecSQL("Delete from sDepartment Where DepartmentID = 'T20'"));
+            }
         }
     }
 }
