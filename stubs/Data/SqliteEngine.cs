@@ -121,6 +121,13 @@ namespace System.Data.SqliteEngine
             return cmd;
         }
 
+        /// <summary>ExecuteNonQuery as ADO.NET reports it: rows affected by INSERT, UPDATE and DELETE, -1 for other statements.</summary>
+        internal static int NonQuery(SqliteCommand cmd)
+        {
+            int n = cmd.ExecuteNonQuery();
+            return Regex.IsMatch(cmd.CommandText, @"^\s*(insert|update|delete)\b", I) ? n : -1;
+        }
+
         const char Open_ = '\u0001', Close_ = '\u0002';
         const RegexOptions I = RegexOptions.IgnoreCase;
 
@@ -160,7 +167,7 @@ namespace System.Data.SqliteEngine
         {
             string text = literal.Substring(1, literal.Length - 2);
             DateTime d;
-            if (text.IndexOf('/') < 0 || !Regex.IsMatch(text, @"^[\d/\-:. ]+(AM|PM|上午|下午)?$", I) || !DateTime.TryParse(text, CultureInfo.CurrentCulture, DateTimeStyles.None, out d)) return literal;
+            if (!Regex.IsMatch(text, @"^(?=.*\d{4})\d{1,4}/\d{1,2}/\d{1,4}( \d{1,2}:\d{2}(:\d{2})?( ?(AM|PM|上午|下午))?)?$", I) || !DateTime.TryParse(text, CultureInfo.CurrentCulture, DateTimeStyles.None, out d)) return literal;
             return "'" + d.ToString(text.IndexOf(':') < 0 ? "yyyy-MM-dd" : "yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + "'";
         }
 
