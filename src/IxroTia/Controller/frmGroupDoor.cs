@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using IxroTia.Terminal;
 
 namespace IxroTia.Controller
 {
@@ -78,10 +77,10 @@ namespace IxroTia.Controller
         /// </summary>
         private void ShowGroup(int GroupID)
         {
-            DataSet ds = ParaSQL.GetDataSet("Select * from sGroupDoor Where DoorGroupID = @P0", GroupID);
-            if (ds.Tables[0].Rows.Count > 0)
+            DataTable dt = ParaSQL.GetTable("Select * from sGroupDoor Where DoorGroupID = @P0", GroupID);
+            if (dt.Rows.Count > 0)
             {
-                DataRow dr = ds.Tables[0].Rows[0];
+                DataRow dr = dt.Rows[0];
                 _GroupID = GroupID;
                 txtGroupName.Text = dr["DoorGroupName"].ToString();
                 cmbParent.SelectedValue = Convert.ToInt32(dr["ParentGroupID"]);
@@ -96,7 +95,6 @@ namespace IxroTia.Controller
                 }
                 dsDoor.Dispose();
             }
-            ds.Dispose();
         }
 
         private void tvGroup_AfterSelect(object sender, TreeViewEventArgs e)

@@ -26,13 +26,12 @@ namespace IxroTia.Terminal
         private void frmElevator_Load(object sender, EventArgs e)
         {
             this.Text += "(" + terminalNum + ")";
-            DataSet ds = ParaSQL.GetDataSet("Select * from sTerminal Where TerminalNum = @P0", terminalNum);
-            if (ds.Tables[0].Rows.Count > 0)
+            DataTable dt = ParaSQL.GetTable("Select * from sTerminal Where TerminalNum = @P0", terminalNum);
+            if (dt.Rows.Count > 0)
             {
-                nudUp.Value = Convert.ToDecimal(ds.Tables[0].Rows[0]["UPElevatorNum"]);
-                nudDown.Value = Convert.ToDecimal(ds.Tables[0].Rows[0]["DOWNElevatorNum"]);
+                nudUp.Value = Convert.ToDecimal(dt.Rows[0]["UPElevatorNum"]);
+                nudDown.Value = Convert.ToDecimal(dt.Rows[0]["DOWNElevatorNum"]);
             }
-            ds.Dispose();
         }
 
         private void btnSave_Click(object sender, EventArgs e)

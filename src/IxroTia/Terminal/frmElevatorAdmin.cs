@@ -22,16 +22,15 @@ namespace IxroTia.Terminal
         private void frmElevatorAdmin_Load(object sender, EventArgs e)
         {
             this.Text += "(" + _TerminalNum + ")";
-            DataSet ds = ParaSQL.GetDataSet("Select * from sTerminal Where TerminalNum = @P0", _TerminalNum);
-            if (ds.Tables[0].Rows.Count > 0)
+            DataTable dt = ParaSQL.GetTable("Select * from sTerminal Where TerminalNum = @P0", _TerminalNum);
+            if (dt.Rows.Count > 0)
             {
-                drTerminal = ds.Tables[0].Rows[0];
+                drTerminal = dt.Rows[0];
                 nudUp.Value = Convert.ToDecimal(drTerminal["UPElevatorNum"]);
                 nudDown.Value = Convert.ToDecimal(drTerminal["DOWNElevatorNum"]);
             }
             else
                 btnSave.Enabled = false;
-            ds.Dispose();
             if (frmLogin.GetOperaRole() == 1) btnSave.Visible = false;
         }
 

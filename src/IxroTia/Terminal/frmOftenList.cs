@@ -48,8 +48,7 @@ namespace IxroTia.Terminal
 
         private void GetData()
         {
-            DataSet ds = ParaSQL.GetDataSet("Select * from mDoorOftenStatus Where TerminalNum = @P0 Order by ID", _TerminalNum);
-            DataTable dt = ds.Tables[0];
+            DataTable dt = ParaSQL.GetTable("Select * from mDoorOftenStatus Where TerminalNum = @P0 Order by ID", _TerminalNum);
             dt.Columns.Add("TimeText");
             dt.Columns.Add("WeekText");
             dt.Columns.Add("DoorText");
@@ -68,7 +67,6 @@ namespace IxroTia.Terminal
             }
             dgData.AutoGenerateColumns = false;
             dgData.DataSource = dt;
-            ds.Dispose();
         }
 
         private void dgData_CellClick(object sender, DataGridViewCellEventArgs e)
