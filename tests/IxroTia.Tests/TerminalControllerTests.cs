@@ -38,7 +38,7 @@ namespace IxroTia.Tests
         {
             // 只把本类用到的表和记录恢复成新建数据库的样子
             dal.ExecSQL(new[] { "Delete from sHoliday", "Delete from sGroupDoor", "Delete from mDoorOftenStatus Where TerminalNum = 20001",
-                "Delete from sTimeArea Where TerminalNum = 20001", "Delete from sTerminal Where TerminalNum in (20001,30001)", "Delete from sDoor Where TerminalNum in (20001,30001)",
+                "Delete from sTimeArea Where TerminalNum = 20001", "Delete from sTerminal Where TerminalNum in (20001,20011,30001)", "Delete from sDoor Where TerminalNum in (20001,20011,30001)", "Delete from sReader Where TerminalNum = 20011",
                 "Insert into sTerminal(TerminalNum,TerminalName,tComID,PortNum,ListenPortNum,InnerVersion) Values(20001,'一号控制器','127.0.0.1',20001,20002,'2201')",
                 "Insert into sDoor(TerminalNum,DoorNum,DoorName) Values(20001,1,'1号门')",
                 "Insert into sDoor(TerminalNum,DoorNum,DoorName) Values(20001,2,'2号门')" });
@@ -128,6 +128,46 @@ namespace IxroTia.Tests
             dg.CurrentCell = dg.Rows[0].Cells[2];
             C<Button>(f, "btnOk").PerformClick();
             Assert.Equal(3, f.CurrTimeNum);
+        }
+
+        [Fact]
+        public void TimeList_NewTimeZoneThroughTimeSet()
+        {
+            frmTimeList f = new frmTimeList();
+            f.Show();
+            OnModal(d =>
+            {
+                if (!(d is frmTimeSet)) return false;
+                C<TextBox>(d, "txtTerminalNum").Text = "20001";
+                C<CheckBox>(d, "chkWeek1").Checked = C<CheckBox>(d, "chkArea1").Checked = true;
+                C<DateTimePicker>(d, "dtpArea11").Value = DateTime.Today.AddHours(9);
+                C<DateTimePicker>(d, "dtpArea12").Value = DateTime.Today.AddHours(17.5);
+                C<Button>(d, "btnSave").PerformClick();
+                return true;
+            });
+            f.GetType().GetMethod("mnuNewTime_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, new object[] { null, null });
+            DataGridViewRow r = C<DataGridView>(f, "dgData").Rows.Cast<DataGridViewRow>().Single(x => x.Cells["TerminalNum"].Value.ToString() == "20001");
+            Assert.Equal("2", r.Cells["TimeNum"].Value.ToString());                 // 第一个空闲的时段编号
+            Assert.Equal("09:00-17:30", r.Cells["Time1"].Value);
+            f.Close();
+        }
+
+        [Fact]
+        public void Terminal7878_AddsControllerWithDoorsAndReaders()
+        {
+            frmTerminal7878 f = new frmTerminal7878();
+            f.Show();
+            C<TextBox>(f, "txtTerminalNum").Text = "20011";
+            C<TextBox>(f, "txtIP").Text = "127.0.0.1";
+            C<TextBox>(f, "txtPortNum").Text = "20001";
+            C<TextBox>(f, "txtListenPortNum").Text = "20002";
+            C<TextBox>(f, "txtInnerVersion").Text = "2201";
+            OnMessageBox(DialogResult.OK);
+            C<Button>(f, "btnSave").PerformClick();
+            Assert.Equal(DialogResult.OK, f.Ret);
+            Assert.Equal("127.0.0.1", Q("Select * from sTerminal Where TerminalNum = 20011").Rows[0]["tComID"]);
+            Assert.Equal(2, Q("Select * from sDoor Where TerminalNum = 20011").Rows.Count);     // 编号首位为门数
+            Assert.Equal(4, Q("Select * from sReader Where TerminalNum = 20011").Rows.Count);
         }
 
         [Fact]
