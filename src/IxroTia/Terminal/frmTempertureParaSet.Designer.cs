@@ -47,7 +47,7 @@ namespace IxroTia.Terminal
             this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(77, 12);
             this.label1.TabIndex = 0;
-            this.label1.Text = "最高温度(℃)：";
+            this.label1.Text = "最高温度：";
             // 
             // label2
             // 
@@ -56,7 +56,7 @@ namespace IxroTia.Terminal
             this.label2.Name = "label2";
             this.label2.Size = new System.Drawing.Size(77, 12);
             this.label2.TabIndex = 2;
-            this.label2.Text = "最低温度(℃)：";
+            this.label2.Text = "最低温度：";
             // 
             // label3
             // 

@@ -47,7 +47,7 @@ namespace IxroTia.Terminal
             this.groupBox1.Location = new System.Drawing.Point(12, 12);
             this.groupBox1.Name = "groupBox1";
             this.groupBox1.Size = new System.Drawing.Size(250, 120);
-            this.groupBox1.TabIndex = 0;
+            this.groupBox1.TabIndex = 3;
             this.groupBox1.TabStop = false;
             this.groupBox1.Text = "主动发起方式";
             // 
@@ -100,7 +100,7 @@ namespace IxroTia.Terminal
             this.btnQuery.Location = new System.Drawing.Point(25, 142);
             this.btnQuery.Name = "btnQuery";
             this.btnQuery.Size = new System.Drawing.Size(75, 23);
-            this.btnQuery.TabIndex = 1;
+            this.btnQuery.TabIndex = 0;
             this.btnQuery.Text = "查询";
             this.btnQuery.UseVisualStyleBackColor = true;
             this.btnQuery.Click += new System.EventHandler(this.btnQuery_Click);
@@ -110,7 +110,7 @@ namespace IxroTia.Terminal
             this.btnSet.Location = new System.Drawing.Point(106, 142);
             this.btnSet.Name = "btnSet";
             this.btnSet.Size = new System.Drawing.Size(75, 23);
-            this.btnSet.TabIndex = 2;
+            this.btnSet.TabIndex = 1;
             this.btnSet.Text = "设置";
             this.btnSet.UseVisualStyleBackColor = true;
             this.btnSet.Click += new System.EventHandler(this.btnSet_Click);
@@ -120,7 +120,7 @@ namespace IxroTia.Terminal
             this.btnClose.Location = new System.Drawing.Point(187, 142);
             this.btnClose.Name = "btnClose";
             this.btnClose.Size = new System.Drawing.Size(75, 23);
-            this.btnClose.TabIndex = 3;
+            this.btnClose.TabIndex = 2;
             this.btnClose.Text = "关闭";
             this.btnClose.UseVisualStyleBackColor = true;
             this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
