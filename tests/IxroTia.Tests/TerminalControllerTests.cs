@@ -234,6 +234,22 @@ namespace IxroTia.Tests
         }
 
         [Fact]
+        public void DeviceSearch_FindsControllerOnLanAndPicksIt()
+        {
+            MyTerminal.frmDeviceSearch f = new MyTerminal.frmDeviceSearch { isKanKan = true };
+            f.Show();
+            DataGridView dg = TerminalControllerTests.C<DataGridView>(f, "dgData");
+            DataGridViewRow r = null;
+            for (DateTime end = DateTime.Now.AddSeconds(20); r == null && DateTime.Now < end; Application.DoEvents())
+                r = dg.Rows.Cast<DataGridViewRow>().FirstOrDefault(x => x.Cells["colTerminalNum"].Value.ToString() == "20001");
+            Assert.Equal("127.0.0.1", r.Cells["colDeviceIP"].Value);
+            dg.CurrentCell = r.Cells["colSnr"];
+            f.GetType().GetMethod("dgData_CellMouseDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(f, new object[] { dg, new DataGridViewCellMouseEventArgs(0, r.Index, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)) });   // 双击选取
+            Assert.StartsWith("20001,127.0.0.1," + DeviceFixture.Port + ",", f.CurrDevice);
+        }
+
+        [Fact]
         public void NetDeviceConfig_LogsInSetsAddressAndRestarts()
         {
             DataGridView dg = new DataGridView();
