@@ -38,7 +38,7 @@ namespace IxroTia.Tests
         {
             // 只把本类用到的表和记录恢复成新建数据库的样子
             dal.ExecSQL(new[] { "Delete from sHoliday", "Delete from sGroupDoor", "Delete from mDoorOftenStatus Where TerminalNum = 20001",
-                "Delete from sTimeArea Where TerminalNum = 20001", "Delete from sTerminal Where TerminalNum in (20001,20011,30001)", "Delete from sDoor Where TerminalNum in (20001,20011,30001)", "Delete from sReader Where TerminalNum = 20011",
+                "Delete from sTimeArea Where TerminalNum = 20001", "Delete from mDoorSuperPwd Where TerminalNum = 20001", "Delete from sTerminal Where TerminalNum in (20001,20011,30001)", "Delete from sDoor Where TerminalNum in (20001,20011,30001)", "Delete from sReader Where TerminalNum = 20011",
                 "Insert into sTerminal(TerminalNum,TerminalName,tComID,PortNum,ListenPortNum,InnerVersion) Values(20001,'一号控制器','127.0.0.1',20001,20002,'2201')",
                 "Insert into sDoor(TerminalNum,DoorNum,DoorName) Values(20001,1,'1号门')",
                 "Insert into sDoor(TerminalNum,DoorNum,DoorName) Values(20001,2,'2号门')" });
@@ -168,6 +168,25 @@ namespace IxroTia.Tests
             Assert.Equal("127.0.0.1", Q("Select * from sTerminal Where TerminalNum = 20011").Rows[0]["tComID"]);
             Assert.Equal(2, Q("Select * from sDoor Where TerminalNum = 20011").Rows.Count);     // 编号首位为门数
             Assert.Equal(4, Q("Select * from sReader Where TerminalNum = 20011").Rows.Count);
+        }
+
+        [Fact]
+        public void SuperOpenPwd_AddsPasswordForOneDoor()
+        {
+            frmSuperOpenPwdSetting f = new frmSuperOpenPwdSetting();
+            f.Show();
+            C<TextBox>(f, "txtTerminalNum").Text = "20001";
+            C<TextBox>(f, "txtSuperOpenPwd").Text = "123456";
+            C<CheckBox>(f, "chkDoor2Enabled").Checked = true;
+            OnMessageBox(DialogResult.No);                                  // 不再继续添加
+            C<Button>(f, "btnSave").PerformClick();
+            Assert.Equal(DialogResult.OK, f.DialogResult);
+            frmSuperOpenPwdList l = new frmSuperOpenPwdList();
+            l.Show();
+            DataGridViewRow r = C<DataGridView>(l, "dgData").Rows.Cast<DataGridViewRow>().Single(x => x.Cells["TerminalNum"].Value.ToString() == "20001");
+            Assert.Equal("123456", r.Cells["SuperPwd"].Value);
+            Assert.Equal(new object[] { 0, 1 }, new[] { r.Cells["Door1Enabled"].Value, r.Cells["Door2Enabled"].Value }.Select(Convert.ToInt32).Cast<object>());
+            l.Close();
         }
 
         [Fact]
