@@ -190,6 +190,47 @@ namespace IxroTia.Tests
         }
 
         [Fact]
+        public void WarrantSet_GrantsDoorInTimeZonePickedFromTimeList()
+        {
+            DataTable root = Q("Select * from sDepartment Where ParentID = '000'");
+            dal.ExecSQL(new[] { "Delete from mWarrant Where Account = 27601", "Delete from sEmployee Where Account = 27601",
+                "Insert into sEmployee(Account,EmployeeID,EmployeeName,CardID,DepartmentID,Status) Values(27601,'E27601','王五','0000027601','" + (root.Rows.Count > 0 ? root.Rows[0]["DepartmentID"] : "001") + "','A')",
+                "Insert into sTimeArea(TerminalNum,TimeNum,Week1,sTime1,eTime1) Values(20001,3,1,'08:00','12:00')" });
+            frmWarrantSet f = new frmWarrantSet();
+            f.Show();
+            TreeView doors = C<TreeView>(f, "tvGroupDoor"), people = C<TreeView>(f, "tvData");
+            for (DateTime end = DateTime.Now.AddSeconds(10); doors.Nodes.Count == 0 && DateTime.Now < end; Application.DoEvents()) { }
+            System.Reflection.BindingFlags bf = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            f.GetType().GetMethod("mnuPerDepartment_Click", bf).Invoke(f, new object[] { null, null });
+            TreeNode t = doors.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text.StartsWith("20001"));
+            doors.SelectedNode = t;
+            f.GetType().GetMethod("GetCurrItems", bf).Invoke(f, new object[] { t, t.Name });   // 点击控制器：列出其门
+            C<ListView>(f, "lvDoor").Items.Cast<ListViewItem>().Single(i => i.Tag.ToString() == "20001-2").Selected = true;
+            Func<TreeNodeCollection, TreeNode> find = null;
+            find = ns => ns.Cast<TreeNode>().Select(n => n.Tag.ToString().StartsWith("27601-") ? n : find(n.Nodes)).FirstOrDefault(n => n != null);
+            for (TreeNode n = find(people.Nodes); n != null; n = n.Parent) n.Checked = true;   // 勾选人员及其上级（点击时逐级勾选）
+
+            DialogResult[] boxes = { DialogResult.Yes, DialogResult.Yes, DialogResult.No };     // 以该时段设置？保存？立即同步？
+            int box = 0;
+            OnModal(d =>
+            {
+                if (d is frmTimeList)
+                {
+                    DataGridView dg = C<DataGridView>(d, "dgData");
+                    dg.CurrentCell = dg.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["TerminalNum"].Value.ToString() == "20001").Cells[2];
+                    C<Button>(d, "btnOk").PerformClick();
+                }
+                else if (d.GetType().Name == "MessageBoxForm") d.DialogResult = boxes[box++];
+                return box == boxes.Length;
+            });
+            C<Button>(f, "btnTime").PerformClick();
+            DataRow w = Q("Select * from mWarrant Where Account = 27601").Rows.Cast<DataRow>().Single();
+            Assert.Equal(new object[] { 20001, 2, 3, 2, "0000027601" },
+                new[] { w["TerminalNum"], w["DoorNum"], w["TimeNum"], w["Warrant"] }.Select(Convert.ToInt32).Cast<object>().Concat(new[] { w["CardID"] }));
+            f.Close();
+        }
+
+        [Fact]
         public void TempertureParaSet_ReturnsLimitsAsCallerReadsThem()
         {
             frmTempertureParaSet f = new frmTempertureParaSet();
