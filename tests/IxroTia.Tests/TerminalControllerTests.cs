@@ -117,6 +117,22 @@ namespace IxroTia.Tests
         }
 
         [Fact]
+        public void GroupDoor_ManagesNestedGroupsAndStaysOpen()
+        {
+            frmGroupDoor f = new frmGroupDoor();
+            f.Show();
+            C<TextBox>(f, "txtGroupName").Text = "一楼";
+            C<Button>(f, "btnSave").PerformClick();
+            C<TextBox>(f, "txtGroupName").Text = "东区";
+            C<ComboBox>(f, "cmbParent").SelectedIndex = 1;                  // 上级组：一楼
+            C<Button>(f, "btnSave").PerformClick();
+            Assert.True(f.Visible);
+            TreeView tv = C<TreeView>(f, "tvGroup");
+            Assert.Equal("东区", tv.Nodes.Cast<TreeNode>().Single(n => n.Text == "一楼").Nodes[0].Text);
+            f.Close();
+        }
+
+        [Fact]
         public void TimeList_PicksTimeZone()
         {
             dal.ExecSQL("Insert into sTimeArea(TerminalNum,TimeNum,Week1,sTime1,eTime1,sTime2,eTime2) Values(20001,3,1,'08:00','12:00','00:00','00:00')");
@@ -293,19 +309,42 @@ namespace IxroTia.Tests
             f.Close();
         }
 
-        [Fact]
-        public void DeviceSearch_FindsControllerOnLanAndPicksIt()
+        static DataGridViewRow Found(DataGridView dg)
         {
-            MyTerminal.frmDeviceSearch f = new MyTerminal.frmDeviceSearch { isKanKan = true };
-            f.Show();
-            DataGridView dg = TerminalControllerTests.C<DataGridView>(f, "dgData");
             DataGridViewRow r = null;
             for (DateTime end = DateTime.Now.AddSeconds(20); r == null && DateTime.Now < end; Application.DoEvents())
                 r = dg.Rows.Cast<DataGridViewRow>().FirstOrDefault(x => x.Cells["colTerminalNum"].Value.ToString() == "20001");
-            Assert.Equal("127.0.0.1", r.Cells["colDeviceIP"].Value);
             dg.CurrentCell = r.Cells["colSnr"];
+            return r;
+        }
+
+        static void DoubleClick(MyTerminal.frmDeviceSearch f, DataGridView dg, DataGridViewRow r)
+        {
             f.GetType().GetMethod("dgData_CellMouseDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                .Invoke(f, new object[] { dg, new DataGridViewCellMouseEventArgs(0, r.Index, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)) });   // 双击选取
+                .Invoke(f, new object[] { dg, new DataGridViewCellMouseEventArgs(0, r.Index, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)) });
+        }
+
+        [Fact]
+        public void DeviceSearch_FindsControllerConfiguresAndPicksIt()
+        {
+            MyTerminal.frmDeviceSearch f = new MyTerminal.frmDeviceSearch();
+            f.Show();
+            DataGridView dg = TerminalControllerTests.C<DataGridView>(f, "dgData");
+            DataGridViewRow r = Found(dg);
+            Assert.Equal("127.0.0.1", r.Cells["colDeviceIP"].Value);
+            string mac = r.Cells["colDeviceMAC"].Value.ToString(), shown = null;
+            TerminalControllerTests.OnModal(d =>
+            {
+                if (!(d is frmNetDeviceConfig)) return false;
+                shown = TerminalControllerTests.C<TextBox>(d, "txtMac").Text;
+                TerminalControllerTests.OnMessageBox(DialogResult.OK);
+                TerminalControllerTests.C<Button>(d, "btnSave").PerformClick();   // 同一地址保存
+                return true;
+            });
+            DoubleClick(f, dg, r);                      // 双击：修改通讯配置，保存后重新搜索
+            Assert.Equal(mac, shown);
+            f.isKanKan = true;
+            DoubleClick(f, dg, Found(dg));              // 选取模式：双击选取
             Assert.StartsWith("20001,127.0.0.1," + DeviceFixture.Port + ",", f.CurrDevice);
         }
 
