@@ -9,8 +9,6 @@ namespace IxroTia.Tools
     /// </summary>
     public partial class frmChangePwd : Form
     {
-        ADODAL.ADOFactory dal = new ADODAL.ADOFactory();
-
         public frmChangePwd()
         {
             InitializeComponent();
@@ -23,13 +21,8 @@ namespace IxroTia.Tools
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            string OperaPwd = null;
-            DataSet ds = dal.GetDataSet("Select * from sOperator");
-            foreach (DataRow dr in ds.Tables[0].Rows)
-            {
-                if (dr["OperaName"].ToString().Equals(frmLogin.CurrOperaName)) OperaPwd = dr["OperaPwd"].ToString();
-            }
-            ds.Dispose();
+            DataTable dt = ParaSQL.GetTable("Select OperaPwd from sOperator Where OperaName = @P0", frmLogin.CurrOperaName);
+            string OperaPwd = dt.Rows.Count == 0 ? null : dt.Rows[0]["OperaPwd"].ToString();
             if (!txtOldPwd.Text.Equals(OperaPwd))
             {
                 MessageBox.Show("原密码错误，请重新输入！", "修改密码", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -42,8 +35,7 @@ namespace IxroTia.Tools
                 txtConfirmPwd.Focus();
                 return;
             }
-            ParaSQL.ExecSQL("Update sOperator Set OperaPwd = @OperaPwd Where OperaName = @OperaName",
-                "@OperaPwd", txtNewPwd.Text, "@OperaName", frmLogin.CurrOperaName);
+            ParaSQL.ExecSQL("Update sOperator Set OperaPwd = @P0 Where OperaName = @P1", txtNewPwd.Text, frmLogin.CurrOperaName);
             MessageBox.Show("密码修改成功！", "修改密码", MessageBoxButtons.OK, MessageBoxIcon.Information);
             this.DialogResult = DialogResult.OK;
         }

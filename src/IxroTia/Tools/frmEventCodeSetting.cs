@@ -31,8 +31,8 @@ namespace IxroTia.Tools
             foreach (DataRow dr in dtEventCode.Rows)
             {
                 if (dr.RowState != DataRowState.Modified) continue;
-                ParaSQL.ExecSQL("Update sEventCode Set EventName = @EventName Where EventCode = @EventCode And EventType = @EventType",
-                    "@EventName", dr["EventName"].ToString(), "@EventCode", Convert.ToInt32(dr["EventCode"]), "@EventType", Convert.ToInt32(dr["EventType"]));
+                ParaSQL.ExecSQL("Update sEventCode Set EventName = @P0 Where EventCode = @P1 And EventType = @P2",
+                    dr["EventName"].ToString(), Convert.ToInt32(dr["EventCode"]), Convert.ToInt32(dr["EventType"]));
             }
             dtEventCode.AcceptChanges();
             MessageBox.Show("事件名称保存成功！", "事件操作码设置", MessageBoxButtons.OK, MessageBoxIcon.Information);

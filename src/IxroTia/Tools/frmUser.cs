@@ -54,8 +54,7 @@ namespace IxroTia.Tools
             }
             try
             {
-                ParaSQL.ExecSQL("Insert into sOperator(OperaName,OperaPwd,OperaRole) Values(@OperaName,@OperaPwd,@OperaRole)",
-                    "@OperaName", OperaName, "@OperaPwd", txtOperaPwd.Text, "@OperaRole", cmbOperaRole.SelectedIndex);
+                ParaSQL.ExecSQL("Insert into sOperator(OperaName,OperaPwd,OperaRole) Values(@P0,@P1,@P2)", OperaName, txtOperaPwd.Text, cmbOperaRole.SelectedIndex);
             }
             catch (Exception ex)
             {
@@ -68,8 +67,7 @@ namespace IxroTia.Tools
         private void btnSave_Click(object sender, EventArgs e)
         {
             if (lvOperator.SelectedItems.Count == 0) return;
-            ParaSQL.ExecSQL("Update sOperator Set OperaRole = @OperaRole Where OperaName = @OperaName",
-                "@OperaRole", cmbOperaRole.SelectedIndex, "@OperaName", lvOperator.SelectedItems[0].Text);
+            ParaSQL.ExecSQL("Update sOperator Set OperaRole = @P0 Where OperaName = @P1", cmbOperaRole.SelectedIndex, lvOperator.SelectedItems[0].Text);
             GetOperator();
         }
 
@@ -83,7 +81,7 @@ namespace IxroTia.Tools
                 return;
             }
             if (MessageBox.Show("确定删除操作员 " + OperaName + " 吗？", "删除操作员", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel) return;
-            ParaSQL.ExecSQL("Delete from sOperator Where OperaName = @OperaName", "@OperaName", OperaName);
+            ParaSQL.ExecSQL("Delete from sOperator Where OperaName = @P0", OperaName);
             GetOperator();
         }
     }
