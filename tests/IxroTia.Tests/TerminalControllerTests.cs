@@ -114,6 +114,16 @@ namespace IxroTia.Tests
             Assert.Equal("大厅", r["DoorGroupName"]);
             Assert.Equal("20001-2", r["DoorGroupMember"]);
             Assert.Equal(0, Convert.ToInt32(r["ParentGroupID"]));
+
+            f = new frmGroupDoor { SetGroupName = r["DoorGroupID"] + ",大厅" };   // 编辑该组：改名并移除门
+            f.Show();
+            C<ListView>(f, "lvDoor").Items[0].Selected = true;
+            C<Button>(f, "btnRemoveDoor").PerformClick();
+            C<TextBox>(f, "txtGroupName").Text = "前厅";
+            C<Button>(f, "btnSave").PerformClick();
+            Assert.Equal(DialogResult.OK, f.DialogResult);
+            r = Q("Select * from sGroupDoor").Rows.Cast<DataRow>().Single();
+            Assert.Equal(new object[] { "前厅", "" }, new[] { r["DoorGroupName"], r["DoorGroupMember"] });
         }
 
         [Fact]
