@@ -123,6 +123,53 @@ namespace IxroTia.Tests
         }
 
         [Fact]
+        public void Employee_AddsPersonWithCard()
+        {
+            Employees();
+            frmLogin.CurrOperaName = "admin";
+            typeof(frmLogin).Assembly.GetType("IxroTia.frmMain").GetField("UserCardAB").SetValue(null, 99);   // 普通卡：不写卡
+            var f = new Account.frmEmployee();
+            f.Account = 0;
+            f.DepartmentID = "002";
+            Assert.Equal(DialogResult.OK, Show(f, boxes =>
+            {
+                C<TextBox>(f, "txtCardID").Text = "00C0FFEE";
+                Click(f, "btnSave");
+                Assert.Equal(1, boxes());   // 请输入姓名
+                C<TextBox>(f, "txtEmployeeName").Text = "王五";
+                Click(f, "btnSave");
+            }));
+            DataRow r = Rows("Select * from sEmployee Where EmployeeName = '王五'").Rows[0];
+            Assert.Equal(new object[] { 3, "002", "0000000000C0FFEE", "N" }, new[] { Convert.ToInt32(r["Account"]), r["DepartmentID"], r["CardID"], r["Status"] });
+        }
+
+        [Fact]
+        public void Account_MovesSelectedPeopleToChosenDepartment()
+        {
+            Employees();
+            frmLogin.CurrOperaName = "admin";
+            var f = new Account.frmAccount();
+            Show(f, boxes =>
+            {
+                DataGridView dg = C<DataGridView>(f, "dgData");
+                C<RadioButton>(f, "rbAll").Checked = true;
+                Wait(() => dg.Rows.Count > 0);
+                dg.ClearSelection();
+                dg.Rows.Cast<DataGridViewRow>().First(r => r.Cells["EmployeeName"].Value.ToString() == "张三").Selected = true;
+                ((ToolStripMenuItem)typeof(Account.frmAccount).GetField("mnuConvertDepartment", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f)).PerformClick();
+            }, DialogResult.Yes, nested =>
+            {
+                var list = nested as Account.frmDepartmentList;
+                if (list == null) return false;
+                TreeView tv = C<TreeView>(list, "tvData");
+                tv.SelectedNode = tv.Nodes[0].Nodes[0];   // 002-财务
+                Click(list, "btnOK");
+                return true;
+            });
+            Assert.Equal("002", Rows("Select * from sEmployee Where Account = 1").Rows[0]["DepartmentID"]);
+        }
+
+        [Fact]
         public void CardUser_WritesResidentCardReadFromReader()
         {
             dal.ExecSQL(new[] {
