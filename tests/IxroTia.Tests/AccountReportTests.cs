@@ -368,22 +368,56 @@ namespace IxroTia.Tests
         }
 
         [Fact]
+        public void FingerList_EnrolsFingerFromReader()
+        {
+            Employees();
+            string finger = Path.GetTempFileName();
+            File.WriteAllBytes(finger, new byte[] { 3, 1, 4, 1, 5, 9, 2, 6 });
+            Environment.SetEnvironmentVariable("XCFINGER_TEMPLATE", finger);
+            var ini = new RWini.ClassIniFile(Application.StartupPath + "\\Setup.ini");
+            ini.WriteString("Server", "FingerHID", "xcre");
+            ini.WriteInt("Server", "FingerInputCount", 3);
+            DataGridView dg = new DataGridView();
+            foreach (string c in new[] { "Account", "EmployeeID", "EmployeeName", "DepartmentID" }) dg.Columns.Add(c, c);
+            dg.Rows.Add(1, "E1", "张三", "001");
+            var f = new MyFinger.frmFingerList();
+            f.CurrRow = dg.Rows[0];
+            try
+            {
+                Show(f, boxes =>
+                {
+                    Wait(() => C<Label>(f, "lblEmployeeName").Text == "张三");
+                    C<Button>(f, "btnGetFinger").PerformClick();
+                    Assert.Equal(3, boxes());   // 第二次、第三次验证，不再录入第2枚
+                }, DialogResult.No);
+            }
+            finally { Environment.SetEnvironmentVariable("XCFINGER_TEMPLATE", null); }
+            DataRow r = Rows("Select * from zFinger f,zEnrollNumber n Where f.EnrollNumber = n.EnrollNumber and n.Account = 1").Rows[0];
+            Assert.Equal(new byte[] { 3, 1, 4, 1, 5, 9, 2, 6 }, (byte[])r["EnrollData"]);
+            Assert.Equal(2, Convert.ToInt32(Rows("Select * from zEnrollSerial").Rows[0]["EnrollSerial"]));
+        }
+
+        [Fact]
         public void FingerServer_SavesReaderParametersToSetupIni()
         {
+            string setup = Application.StartupPath + "\\Setup.ini", old = File.ReadAllText(setup);
             var f = new MyFinger.frmFingerServer();
-            Show(f, boxes =>
+            try
             {
-                C<NumericUpDown>(f, "nudComID").Value = 5;
-                C<NumericUpDown>(f, "nudInputCount").Value = 4;
-                C<RadioButton>(f, "rbHID").Checked = true;
-                C<TextBox>(f, "txtHID").Text = "\\\\?\\HID#XCRE";
-                Click(f, "btnSave");
-            });
-            var ini = new RWini.ClassIniFile(Application.StartupPath + "\\Setup.ini");
-            Assert.Equal(5, ini.GetInt("Server", "FingerComID", 0));
-            Assert.Equal(4, ini.GetInt("Server", "FingerInputCount", 0));
-            Assert.Equal("\\\\?\\HID#XCRE", ini.GetString("Server", "FingerHID", ""));
-            ini.WriteString("Server", "FingerHID", "xcre");
+                Show(f, boxes =>
+                {
+                    C<NumericUpDown>(f, "nudComID").Value = 5;
+                    C<NumericUpDown>(f, "nudInputCount").Value = 4;
+                    C<RadioButton>(f, "rbHID").Checked = true;
+                    C<TextBox>(f, "txtHID").Text = "\\\\?\\HID#XCRE";
+                    Click(f, "btnSave");
+                });
+                var ini = new RWini.ClassIniFile(setup);
+                Assert.Equal(5, ini.GetInt("Server", "FingerComID", 0));
+                Assert.Equal(4, ini.GetInt("Server", "FingerInputCount", 0));
+                Assert.Equal("\\\\?\\HID#XCRE", ini.GetString("Server", "FingerHID", ""));
+            }
+            finally { File.WriteAllText(setup, old); }
         }
     }
 
