@@ -368,6 +368,49 @@ namespace IxroTia.Tests
         }
 
         [Fact]
+        public void ReportDeviceAndBlackList_ListDoorUnitsAndLockedCards()
+        {
+            dal.ExecSQL(new[] {
+                "Insert into sDepartment(DepartmentID,DepartmentName,ParentID,ReaderID) Values('0101','阳光小区','000',1)",
+                "Insert into sDepartment(DepartmentID,DepartmentName,ParentID,ReaderID) Values('01','01幢','0101',0)",
+                "Insert into sDepartment(DepartmentID,DepartmentName,ParentID,ReaderID) Values('011','01幢1单元','01',2)",
+                "Insert into sEmployee(Account,EmployeeID,EmployeeName,DepartmentID,CardID,Status) Values(10000001,'0110101','住户甲','011','1234ABCD','G')",
+                "Insert into sEmployee(Account,EmployeeID,EmployeeName,DepartmentID,CardID,Status) Values(10000002,'0110102','住户乙','011','5678ABCD','N')" });
+            var fd = new SCA_6730.frmReportDevice();
+            Show(fd, boxes =>
+            {
+                DataGridView dg = C<DataGridView>(fd, "dgData");
+                Wait(() => dg.Rows.Count > 0);
+                Assert.Equal(new[] { "1-1-阳光小区", "2-2-01幢1单元" }, dg.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["colSnr"].Value + "-" + r.Cells["colReaderID"].Value + "-" + r.Cells["colDepartmentName"].Value));
+            });
+            var fb = new SCA_6730.frmBlackList();
+            Show(fb, boxes =>
+            {
+                Assert.Equal("住户甲", C<DataGridView>(fb, "dgData").Rows.Cast<DataGridViewRow>().Single().Cells["colEmployeeName"].Value);
+                Assert.Equal(2, C<CheckedListBox>(fb, "lstDevice").CheckedItems.Count);
+            });
+        }
+
+        [Fact]
+        public void VipDefault_ListsVipsStaffAndBlacklistApart()
+        {
+            dal.ExecSQL(new[] {
+                "Insert into sEmployee(Account,EmployeeID,EmployeeName,DepartmentID,CardID,Status) Values(1,'V1','贵宾甲','003','00000001','N')",
+                "Insert into sEmployee(Account,EmployeeID,EmployeeName,DepartmentID,CardID,Status) Values(2,'S1','员工乙','004','00000002','N')" });
+            var f = new xVer7373.frmVipDefault();
+            Show(f, boxes =>
+            {
+                DataGridView dg = C<DataGridView>(f, "dgData");
+                Assert.Equal("贵宾甲", dg.Rows.Cast<DataGridViewRow>().Single().Cells["colEmployeeName"].Value);
+                TreeView tv = C<TreeView>(f, "tvData");
+                tv.SelectedNode = tv.Nodes["004"];
+                Assert.Equal("员工乙", dg.Rows.Cast<DataGridViewRow>().Single().Cells["colEmployeeName"].Value);
+                tv.SelectedNode = tv.Nodes["002"];
+                Assert.Equal(0, dg.Rows.Count);
+            });
+        }
+
+        [Fact]
         public void FingerList_EnrolsFingerFromReader()
         {
             Employees();
