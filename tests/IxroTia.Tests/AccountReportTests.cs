@@ -251,8 +251,8 @@ namespace IxroTia.Tests
         {
             Employees();
             dal.ExecSQL(new[] {
+                "Insert into mData(CardID,sDateTime,rDateTime,TerminalNum,DoorNum,Account) Values('00A1B2C3','" + DateTime.Today.ToString("yyyy-MM-dd 07:00:00") + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',7,1,1)",
                 "Insert into mData(CardID,sDateTime,rDateTime,TerminalNum,DoorNum,Account) Values('00A1B2C3','" + DateTime.Today.AddDays(-3).ToString("yyyy-MM-dd 08:00:00") + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',7,1,1)",
-                "Insert into mData(CardID,sDateTime,rDateTime,TerminalNum,DoorNum,Account) Values('00A1B2C3','" + DateTime.Today.ToString("yyyy-MM-dd 08:00:00") + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',7,1,1)",
                 "Insert into mData(CardID,sDateTime,rDateTime,TerminalNum,DoorNum,Account) Values('00D4E5F6','" + DateTime.Today.ToString("yyyy-MM-dd 09:00:00") + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',7,1,2)" });
             int firstID = Convert.ToInt32(Rows("Select Min(ID) from mData").Rows[0][0]);   // 采集前的最后一条
             var f = new Report.frmQueryData();

@@ -75,6 +75,8 @@ namespace IxroTia.Report
             // chkThisTime
             // 
             this.chkThisTime.AutoSize = true;
+            this.chkThisTime.Checked = true;
+            this.chkThisTime.CheckState = System.Windows.Forms.CheckState.Checked;
             this.chkThisTime.Location = new System.Drawing.Point(375, 12);
             this.chkThisTime.TabIndex = 2;
             this.chkThisTime.Text = "仅本次采集的记录";

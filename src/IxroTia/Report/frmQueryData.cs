@@ -6,7 +6,7 @@ using MyTrans2013;
 namespace IxroTia.Report
 {
     /// <summary>
-    /// 刷卡记录查询：按刷卡时间段查询 mData；勾选“仅本次采集”时只列 ID 大于 FirstID 的记录。
+    /// 刷卡记录查询：打开时列出本次采集的记录（ID 大于 FirstID），也可按刷卡时间段查询 mData。
     /// </summary>
     public partial class frmQueryData : Form
     {
@@ -27,19 +27,17 @@ namespace IxroTia.Report
         {
             dtpStart.Value = DateTime.Today;
             dtpEnd.Value = DateTime.Today;
-            chkThisTime.Checked = _FirstID > 0;
             btnQuery_Click(sender, e);
         }
 
         private void btnQuery_Click(object sender, EventArgs e)
         {
             string xSql = "Select d.*,e.EmployeeID,e.EmployeeName,t.TerminalName from (mData d Left Join sEmployee e On d.Account = e.Account) Left Join sTerminal t On d.TerminalNum = t.TerminalNum";
-            xSql += " Where d.sDateTime >= @P0 and d.sDateTime < @P1";
             DataTable dt;
             if (chkThisTime.Checked)
-                dt = ParaSQL.GetTable(xSql + " and d.ID > @P2 Order by d.ID", dtpStart.Value.Date, dtpEnd.Value.Date.AddDays(1), _FirstID);
+                dt = ParaSQL.GetTable(xSql + " Where d.ID > @P0 Order by d.ID", _FirstID);
             else
-                dt = ParaSQL.GetTable(xSql + " Order by d.ID", dtpStart.Value.Date, dtpEnd.Value.Date.AddDays(1));
+                dt = ParaSQL.GetTable(xSql + " Where d.sDateTime >= @P0 and d.sDateTime < @P1 Order by d.ID", dtpStart.Value.Date, dtpEnd.Value.Date.AddDays(1));
             dgData.AutoGenerateColumns = false;
             dgData.DataSource = dt;
             tsInfo.Text = "共 " + dt.Rows.Count + " 条刷卡记录";
