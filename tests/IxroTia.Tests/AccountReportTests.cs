@@ -387,7 +387,7 @@ namespace IxroTia.Tests
             Show(fb, boxes =>
             {
                 Assert.Equal("住户甲", C<DataGridView>(fb, "dgData").Rows.Cast<DataGridViewRow>().Single().Cells["colEmployeeName"].Value);
-                Assert.Equal(2, C<CheckedListBox>(fb, "lstDevice").CheckedItems.Count);
+                Assert.Equal(2, C<ListBox>(fb, "lstDevice").Items.Count);
             });
         }
 

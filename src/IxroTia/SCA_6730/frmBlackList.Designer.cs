@@ -21,7 +21,7 @@ namespace IxroTia.SCA_6730
             this.colEmployeeName = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colDepartmentName = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.label1 = new System.Windows.Forms.Label();
-            this.lstDevice = new System.Windows.Forms.CheckedListBox();
+            this.lstDevice = new System.Windows.Forms.ListBox();
             this.btnClose = new System.Windows.Forms.Button();
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
             this.tsInfo = new System.Windows.Forms.ToolStripStatusLabel();
@@ -88,7 +88,8 @@ namespace IxroTia.SCA_6730
             // 
             // lstDevice
             // 
-            this.lstDevice.CheckOnClick = true;
+            this.lstDevice.FormattingEnabled = true;
+            this.lstDevice.ItemHeight = 12;
             this.lstDevice.Location = new System.Drawing.Point(452, 22);
             this.lstDevice.Size = new System.Drawing.Size(182, 364);
             this.lstDevice.TabIndex = 1;
@@ -148,7 +149,7 @@ namespace IxroTia.SCA_6730
         private System.Windows.Forms.DataGridViewTextBoxColumn colEmployeeName;
         private System.Windows.Forms.DataGridViewTextBoxColumn colDepartmentName;
         private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.CheckedListBox lstDevice;
+        private System.Windows.Forms.ListBox lstDevice;
         private System.Windows.Forms.Button btnClose;
         private System.Windows.Forms.StatusStrip statusStrip1;
         private System.Windows.Forms.ToolStripStatusLabel tsInfo;

@@ -25,7 +25,7 @@ namespace IxroTia.SCA_6730
 
             ds = dal.GetDataSet("Select * from sDepartment Where ReaderID > 0 Order by ReaderID");
             foreach (DataRow dr in ds.Tables[0].Rows)
-                lstDevice.Items.Add(dr["ReaderID"] + "-" + dr["DepartmentName"], true);
+                lstDevice.Items.Add(dr["ReaderID"] + "-" + dr["DepartmentName"]);
             ds.Dispose();
             tsInfo.Text = "黑名单 " + dgData.Rows.Count + " 张，门禁机 " + lstDevice.Items.Count + " 台";
         }
