@@ -123,6 +123,53 @@ namespace IxroTia.Tests
         }
 
         [Fact]
+        public void Employee_AddsPersonWithCard()
+        {
+            Employees();
+            frmLogin.CurrOperaName = "admin";
+            typeof(frmLogin).Assembly.GetType("IxroTia.frmMain").GetField("UserCardAB").SetValue(null, 99);   // 普通卡：不写卡
+            var f = new Account.frmEmployee();
+            f.Account = 0;
+            f.DepartmentID = "002";
+            Assert.Equal(DialogResult.OK, Show(f, boxes =>
+            {
+                C<TextBox>(f, "txtCardID").Text = "00C0FFEE";
+                Click(f, "btnSave");
+                Assert.Equal(1, boxes());   // 请输入姓名
+                C<TextBox>(f, "txtEmployeeName").Text = "王五";
+                Click(f, "btnSave");
+            }));
+            DataRow r = Rows("Select * from sEmployee Where EmployeeName = '王五'").Rows[0];
+            Assert.Equal(new object[] { 3, "002", "0000000000C0FFEE", "N" }, new[] { Convert.ToInt32(r["Account"]), r["DepartmentID"], r["CardID"], r["Status"] });
+        }
+
+        [Fact]
+        public void Account_MovesSelectedPeopleToChosenDepartment()
+        {
+            Employees();
+            frmLogin.CurrOperaName = "admin";
+            var f = new Account.frmAccount();
+            Show(f, boxes =>
+            {
+                DataGridView dg = C<DataGridView>(f, "dgData");
+                C<RadioButton>(f, "rbAll").Checked = true;
+                Wait(() => dg.Rows.Count > 0);
+                dg.ClearSelection();
+                dg.Rows.Cast<DataGridViewRow>().First(r => r.Cells["EmployeeName"].Value.ToString() == "张三").Selected = true;
+                ((ToolStripMenuItem)typeof(Account.frmAccount).GetField("mnuConvertDepartment", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f)).PerformClick();
+            }, DialogResult.Yes, nested =>
+            {
+                var list = nested as Account.frmDepartmentList;
+                if (list == null) return false;
+                TreeView tv = C<TreeView>(list, "tvData");
+                tv.SelectedNode = tv.Nodes[0].Nodes[0];   // 002-财务
+                Click(list, "btnOK");
+                return true;
+            });
+            Assert.Equal("002", Rows("Select * from sEmployee Where Account = 1").Rows[0]["DepartmentID"]);
+        }
+
+        [Fact]
         public void CardUser_WritesResidentCardReadFromReader()
         {
             dal.ExecSQL(new[] {
@@ -204,8 +251,8 @@ namespace IxroTia.Tests
         {
             Employees();
             dal.ExecSQL(new[] {
+                "Insert into mData(CardID,sDateTime,rDateTime,TerminalNum,DoorNum,Account) Values('00A1B2C3','" + DateTime.Today.ToString("yyyy-MM-dd 07:00:00") + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',7,1,1)",
                 "Insert into mData(CardID,sDateTime,rDateTime,TerminalNum,DoorNum,Account) Values('00A1B2C3','" + DateTime.Today.AddDays(-3).ToString("yyyy-MM-dd 08:00:00") + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',7,1,1)",
-                "Insert into mData(CardID,sDateTime,rDateTime,TerminalNum,DoorNum,Account) Values('00A1B2C3','" + DateTime.Today.ToString("yyyy-MM-dd 08:00:00") + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',7,1,1)",
                 "Insert into mData(CardID,sDateTime,rDateTime,TerminalNum,DoorNum,Account) Values('00D4E5F6','" + DateTime.Today.ToString("yyyy-MM-dd 09:00:00") + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',7,1,2)" });
             int firstID = Convert.ToInt32(Rows("Select Min(ID) from mData").Rows[0][0]);   // 采集前的最后一条
             var f = new Report.frmQueryData();
@@ -321,22 +368,99 @@ namespace IxroTia.Tests
         }
 
         [Fact]
-        public void FingerServer_SavesReaderParametersToSetupIni()
+        public void ReportDeviceAndBlackList_ListDoorUnitsAndLockedCards()
         {
-            var f = new MyFinger.frmFingerServer();
+            dal.ExecSQL(new[] {
+                "Insert into sDepartment(DepartmentID,DepartmentName,ParentID,ReaderID) Values('0101','阳光小区','000',1)",
+                "Insert into sDepartment(DepartmentID,DepartmentName,ParentID,ReaderID) Values('01','01幢','0101',0)",
+                "Insert into sDepartment(DepartmentID,DepartmentName,ParentID,ReaderID) Values('011','01幢1单元','01',2)",
+                "Insert into sEmployee(Account,EmployeeID,EmployeeName,DepartmentID,CardID,Status) Values(10000001,'0110101','住户甲','011','1234ABCD','G')",
+                "Insert into sEmployee(Account,EmployeeID,EmployeeName,DepartmentID,CardID,Status) Values(10000002,'0110102','住户乙','011','5678ABCD','N')" });
+            var fd = new SCA_6730.frmReportDevice();
+            Show(fd, boxes =>
+            {
+                DataGridView dg = C<DataGridView>(fd, "dgData");
+                Wait(() => dg.Rows.Count > 0);
+                Assert.Equal(new[] { "1-1-阳光小区", "2-2-01幢1单元" }, dg.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["colSnr"].Value + "-" + r.Cells["colReaderID"].Value + "-" + r.Cells["colDepartmentName"].Value));
+            });
+            var fb = new SCA_6730.frmBlackList();
+            Show(fb, boxes =>
+            {
+                Assert.Equal("住户甲", C<DataGridView>(fb, "dgData").Rows.Cast<DataGridViewRow>().Single().Cells["colEmployeeName"].Value);
+                Assert.Equal(2, C<ListBox>(fb, "lstDevice").Items.Count);
+            });
+        }
+
+        [Fact]
+        public void VipDefault_ListsVipsStaffAndBlacklistApart()
+        {
+            dal.ExecSQL(new[] {
+                "Insert into sEmployee(Account,EmployeeID,EmployeeName,DepartmentID,CardID,Status) Values(1,'V1','贵宾甲','003','00000001','N')",
+                "Insert into sEmployee(Account,EmployeeID,EmployeeName,DepartmentID,CardID,Status) Values(2,'S1','员工乙','004','00000002','N')" });
+            var f = new xVer7373.frmVipDefault();
             Show(f, boxes =>
             {
-                C<NumericUpDown>(f, "nudComID").Value = 5;
-                C<NumericUpDown>(f, "nudInputCount").Value = 4;
-                C<RadioButton>(f, "rbHID").Checked = true;
-                C<TextBox>(f, "txtHID").Text = "\\\\?\\HID#XCRE";
-                Click(f, "btnSave");
+                DataGridView dg = C<DataGridView>(f, "dgData");
+                Assert.Equal("贵宾甲", dg.Rows.Cast<DataGridViewRow>().Single().Cells["colEmployeeName"].Value);
+                TreeView tv = C<TreeView>(f, "tvData");
+                tv.SelectedNode = tv.Nodes["004"];
+                Assert.Equal("员工乙", dg.Rows.Cast<DataGridViewRow>().Single().Cells["colEmployeeName"].Value);
+                tv.SelectedNode = tv.Nodes["002"];
+                Assert.Equal(0, dg.Rows.Count);
             });
+        }
+
+        [Fact]
+        public void FingerList_EnrolsFingerFromReader()
+        {
+            Employees();
+            string finger = Path.GetTempFileName();
+            File.WriteAllBytes(finger, new byte[] { 3, 1, 4, 1, 5, 9, 2, 6 });
+            Environment.SetEnvironmentVariable("XCFINGER_TEMPLATE", finger);
             var ini = new RWini.ClassIniFile(Application.StartupPath + "\\Setup.ini");
-            Assert.Equal(5, ini.GetInt("Server", "FingerComID", 0));
-            Assert.Equal(4, ini.GetInt("Server", "FingerInputCount", 0));
-            Assert.Equal("\\\\?\\HID#XCRE", ini.GetString("Server", "FingerHID", ""));
             ini.WriteString("Server", "FingerHID", "xcre");
+            ini.WriteInt("Server", "FingerInputCount", 3);
+            DataGridView dg = new DataGridView();
+            foreach (string c in new[] { "Account", "EmployeeID", "EmployeeName", "DepartmentID" }) dg.Columns.Add(c, c);
+            dg.Rows.Add(1, "E1", "张三", "001");
+            var f = new MyFinger.frmFingerList();
+            f.CurrRow = dg.Rows[0];
+            try
+            {
+                Show(f, boxes =>
+                {
+                    Wait(() => C<Label>(f, "lblEmployeeName").Text == "张三");
+                    C<Button>(f, "btnGetFinger").PerformClick();
+                    Assert.Equal(3, boxes());   // 第二次、第三次验证，不再录入第2枚
+                }, DialogResult.No);
+            }
+            finally { Environment.SetEnvironmentVariable("XCFINGER_TEMPLATE", null); }
+            DataRow r = Rows("Select * from zFinger f,zEnrollNumber n Where f.EnrollNumber = n.EnrollNumber and n.Account = 1").Rows[0];
+            Assert.Equal(new byte[] { 3, 1, 4, 1, 5, 9, 2, 6 }, (byte[])r["EnrollData"]);
+            Assert.Equal(2, Convert.ToInt32(Rows("Select * from zEnrollSerial").Rows[0]["EnrollSerial"]));
+        }
+
+        [Fact]
+        public void FingerServer_SavesReaderParametersToSetupIni()
+        {
+            string setup = Application.StartupPath + "\\Setup.ini", old = File.ReadAllText(setup);
+            var f = new MyFinger.frmFingerServer();
+            try
+            {
+                Show(f, boxes =>
+                {
+                    C<NumericUpDown>(f, "nudComID").Value = 5;
+                    C<NumericUpDown>(f, "nudInputCount").Value = 4;
+                    C<RadioButton>(f, "rbHID").Checked = true;
+                    C<TextBox>(f, "txtHID").Text = "\\\\?\\HID#XCRE";
+                    Click(f, "btnSave");
+                });
+                var ini = new RWini.ClassIniFile(setup);
+                Assert.Equal(5, ini.GetInt("Server", "FingerComID", 0));
+                Assert.Equal(4, ini.GetInt("Server", "FingerInputCount", 0));
+                Assert.Equal("\\\\?\\HID#XCRE", ini.GetString("Server", "FingerHID", ""));
+            }
+            finally { File.WriteAllText(setup, old); }
         }
     }
 
