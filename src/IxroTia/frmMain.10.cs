@@ -9,14 +9,12 @@ using ADODAL;
 using AxSB100PCLib;
 using RWini;
 using System.Threading;
-using IxroTia.Datas;
-using IxroTia.bandCard;
 using IxroTia.Controller;
 using IxroTia.Tools;
 
 namespace IxroTia
 {
-    public partial class frmMain : PrivaVio.frmBase
+    public partial class frmMain : XCPublic.frmBase
     {
         #region 消息处理模块
         private void mnuMessage_Click(object sender, System.EventArgs e)

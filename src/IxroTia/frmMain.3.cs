@@ -1,14 +1,10 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using gInterface;
-using IxroTia.BaseForm;
 using IxroTia.XCPublic;
 using System.Net.Sockets;
 using System.Reflection;
 using System.IO;
-using gDal;
-using gProtocol;
 using System.Runtime.InteropServices;
 using NPOI.HSSF.Util;
 using NPOI.HSSF.UserModel;
@@ -17,7 +13,6 @@ using RWini;
 using System.Media;
 using gFunction;
 using System.Drawing;
-using gGlobal;
 
 using System.Runtime.Serialization.Json; //Josn序列化的类json.cs需要
 
@@ -221,10 +216,10 @@ namespace IxroTia
                 // The part before the first dash names the logo file, for example version
                 // "78784-…" looks for "b78784.gif".
                 string bmString = xf.GetVersion().Split('-')[0];
-                string picFileName = Application.StartupPath + "\\b" + bmString + ".gif";
+                string picFileName = Path.Combine(Application.StartupPath, "b" + bmString + ".gif");
                 // Image.FromFile keeps the file locked while the image is in use.
                 if (File.Exists(picFileName)) picMark.Image = Image.FromFile(picFileName); //设置右侧LOGO
-                if (File.Exists(Application.StartupPath + "\\ReStart.jpg")) picInfo.Image = Image.FromFile(Application.StartupPath + "\\ReStart.jpg");
+                if (File.Exists(Application.StartupPath + "\\ReStart.jpg")) picInfo.Image = Image.FromFile(Path.Combine(Application.StartupPath, "ReStart.jpg"));
                 FileInfo logoFile = new FileInfo(Application.StartupPath + "\\Logo.png");
                 xLocation = gbWatch.Location;
                 xSize = gbWatch.Size;
@@ -279,17 +274,17 @@ namespace IxroTia
                 mnuDataBaseManager.Visible = !Reg.isNet_DataBase();
                 if (xf.GetVersion().StartsWith("78784"))
                 {
-                    pic1.Image = (Image)new Bitmap(Application.StartupPath + "\\images4\\pic1.png");
-                    pic2.Image = (Image)new Bitmap(Application.StartupPath + "\\images4\\pic2.png");
-                    pic3.Image = (Image)new Bitmap(Application.StartupPath + "\\images4\\pic3.png");
+                    pic1.Image = (Image)new Bitmap(Path.Combine(Application.StartupPath, "images4", "pic1.png"));
+                    pic2.Image = (Image)new Bitmap(Path.Combine(Application.StartupPath, "images4", "pic2.png"));
+                    pic3.Image = (Image)new Bitmap(Path.Combine(Application.StartupPath, "images4", "pic3.png"));
                     mnuFirstCard.Visible = false;    //不显示 锁的首卡开门的时间延长
                     mnuMemoryManager.Visible = false; //不显示锁的数据存储管理的菜单项
                 }
                 else
                 {
-                    pic1.Image = (Image)new Bitmap(Application.StartupPath + "\\images\\pic1.png");
-                    pic2.Image = (Image)new Bitmap(Application.StartupPath + "\\images\\pic2.png");
-                    pic3.Image = (Image)new Bitmap(Application.StartupPath + "\\images\\pic3.png");
+                    pic1.Image = (Image)new Bitmap(Path.Combine(Application.StartupPath, "images", "pic1.png"));
+                    pic2.Image = (Image)new Bitmap(Path.Combine(Application.StartupPath, "images", "pic2.png"));
+                    pic3.Image = (Image)new Bitmap(Path.Combine(Application.StartupPath, "images", "pic3.png"));
                 }
                 this.Refresh();
                 GetTerminal(0);

@@ -45,7 +45,7 @@ namespace IxroTia
                 this.picPhoto.SizeMode = PictureBoxSizeMode.StretchImage;
                 // Image.FromFile throws if NoPhoto.gif is absent from the startup folder, which
                 // stops this method before the row is written.
-                this.picPhoto.Image = Image.FromFile(Application.StartupPath + "\\NoPhoto.gif");//从指定的文件创建Image
+                this.picPhoto.Image = Image.FromFile(Path.Combine(Application.StartupPath, "NoPhoto.gif"));//从指定的文件创建Image
             }
 
             int doorNum = 0;//判断门和读头对应的默认值
@@ -597,17 +597,17 @@ namespace IxroTia
             // name is the control name plus "_1.png" here and plain ".png" on leave, and a missing
             // file throws.
             if (normal.GetVersion().StartsWith("78784"))
-                ((PictureBox)sender).Image = new Bitmap(Application.StartupPath + "\\images4\\" + ((PictureBox)sender).Name + "_1.png");
+                ((PictureBox)sender).Image = new Bitmap(Path.Combine(Application.StartupPath, "images4", ((PictureBox)sender).Name + "_1.png"));
             else
-                ((PictureBox)sender).Image = new Bitmap(Application.StartupPath + "\\images\\" + ((PictureBox)sender).Name + "_1.png");
+                ((PictureBox)sender).Image = new Bitmap(Path.Combine(Application.StartupPath, "images", ((PictureBox)sender).Name + "_1.png"));
         }
         private void picMouseLeave(object sender, EventArgs e)
         {
             gFunction.NormalFunction normal = new gFunction.NormalFunction(); //根据软件版本选择图片目录
             if (normal.GetVersion().StartsWith("78784"))
-                ((PictureBox)sender).Image = new Bitmap(Application.StartupPath + "\\images4\\" + ((PictureBox)sender).Name + ".png");
+                ((PictureBox)sender).Image = new Bitmap(Path.Combine(Application.StartupPath, "images4", ((PictureBox)sender).Name + ".png"));
             else
-                ((PictureBox)sender).Image = new Bitmap(Application.StartupPath + "\\images\\" + ((PictureBox)sender).Name + ".png");
+                ((PictureBox)sender).Image = new Bitmap(Path.Combine(Application.StartupPath, "images", ((PictureBox)sender).Name + ".png"));
         }
 
         private void pic1_Click(object sender, EventArgs e)

@@ -5,7 +5,6 @@ using AxSB100PCLib;
 using Excel = NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using NPOI.XSSF.UserModel;
-using CastleLogic.FingPrintCache;
 using Microsoft.Win32;
 using IxroTia.XCPublic;
 using System.IO.Ports;

@@ -1235,7 +1235,7 @@ namespace IxroTia
 
                                 if (xInnerVersion.StartsWith("85") && xTxcode == 192)//楼层
                                 {
-                                    if (IxroTia.gFunction.NormalFunction.inTheHW32List(xInnerVersion)) xi = 7;
+                                    if (gFunction.NormalFunction.inTheHW32List(xInnerVersion)) xi = 7;
 
                                     for (int j = 0; j < xi; j++)
                                         cardid += mPdata[j].ToString("X2");
@@ -1333,7 +1333,7 @@ namespace IxroTia
                                 }
                                 else
                                 {
-                                    if (IxroTia.gFunction.NormalFunction.inTheHW32List(xInnerVersion)) xi = 7;
+                                    if (gFunction.NormalFunction.inTheHW32List(xInnerVersion)) xi = 7;
 
                                     for (int j = 0; j < xi; j++)//0、1、2
                                         cardid += mPdata[j].ToString("X2");
@@ -1414,7 +1414,7 @@ namespace IxroTia
                                     }
                                     else
                                     {
-                                        passwod = IxroTia.gFunction.EncryptDecrypt.Encrypt(passwod);
+                                        passwod = gFunction.EncryptDecrypt.Encrypt(passwod);
                                         if (cardid.Equals("00000000")) return "";
 
                                         DataSet ds = dal.GetDataSet("Select Account from sEmployee Where CardID = '" + cardid + "'");

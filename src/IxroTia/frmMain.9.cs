@@ -29,9 +29,9 @@ namespace IxroTia
 		    public string CardID;		//卡号
 		    public string sDateTime;		//刷卡时间
 		    public int ReaderNum;		//刷卡器
-		    public int OperaResult;		//开门结果
+		    public string OperaResult;		//开门结果
 		    public int OperaCode;		//刷卡类型
-		    public int Account;			//员工帐号
+		    public string Account;			//员工帐号
 		    public bool IsAutoListen;	//自动监测
 		}
 

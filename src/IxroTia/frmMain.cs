@@ -359,16 +359,7 @@ namespace IxroTia
         private bool enDeadline = false;
         private bool ShowQueryInfo = true;
         /// <summary>
-        /// A struct with a single DataTable field. Until dt is assigned it is null, so readers of
-        /// CurrData.dt must allow for null.
-        /// </summary>
-        struct mData
-        {
-            public DataTable dt;
-        }
-        /// <summary>
-        /// mData is a struct, so assigning CurrData copies it by value. The DataTable inside is
-        /// still a reference, though, so every copy shares the same table.
+        /// mData is a struct, so assigning CurrData copies it by value.
         /// </summary>
         private mData CurrData;
         /// <summary>

@@ -67,6 +67,7 @@ namespace gFunction
                 case "9999":
                     version = name[1] + "-智能小区门禁管理软件";
                     break;
+                case "72x2": version = name[1] + "-加钞间门禁管理软件"; break;
                 case "SCA6730":
                     version = name[1] + "-智能小区门禁管理软件";
                     break;

@@ -344,7 +344,7 @@ namespace IxroTia.Terminal
         private void frmElecMap_Load(object sender, EventArgs e)
         {
             MoveEnable = true;
-            Image image = Image.FromFile(Application.StartupPath + "\\Logo.png");
+            Image image = Image.FromFile(Path.Combine(Application.StartupPath, "Logo.png"));
             plMap.BackgroundImage = image;
 
             //添加检查字段及数据处理
@@ -905,7 +905,7 @@ namespace IxroTia.Terminal
             timer1.Enabled = false;
             tsInfo.Text = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             picPhoto.SizeMode = PictureBoxSizeMode.CenterImage;
-            picPhoto.Image = Image.FromFile(Application.StartupPath + "\\NoPhoto.gif");
+            picPhoto.Image = Image.FromFile(Path.Combine(Application.StartupPath, "NoPhoto.gif"));
             tmRefreshStatus_Click(sender, e);
             timer1.Enabled = true;
         }
@@ -973,7 +973,7 @@ namespace IxroTia.Terminal
                     dtCardType.Dispose();
 
                     picPhoto.SizeMode = PictureBoxSizeMode.CenterImage;
-                    picPhoto.Image = Image.FromFile(Application.StartupPath + "\\NoPhoto.gif");
+                    picPhoto.Image = Image.FromFile(Path.Combine(Application.StartupPath, "NoPhoto.gif"));
                     Application.DoEvents();
                     btnListen.Enabled = false;
                     Thread.Sleep(1000);
@@ -1261,7 +1261,7 @@ namespace IxroTia.Terminal
                         if (strOpCode.EndsWith("超级密码开门") || strOpCode.EndsWith("胁迫码开门")) ctrlNum = "非刷卡事件";
 
                         picPhoto.SizeMode = PictureBoxSizeMode.CenterImage;
-                        picPhoto.Image = Image.FromFile(Application.StartupPath + "\\NoPhoto.gif");
+                        picPhoto.Image = Image.FromFile(Path.Combine(Application.StartupPath, "NoPhoto.gif"));
                         string curName = "";
                         string curID = "";
                         string curRem = "";

@@ -1357,7 +1357,7 @@ private System.ComponentModel.IContainer components = null;
             oLeft = plConfirm.Left;
             oTop = plConfirm.Top;
 
-            picInfo.Image = Image.FromFile(Application.StartupPath + "\\ReStart.jpg");
+            picInfo.Image = Image.FromFile(Path.Combine(Application.StartupPath, "ReStart.jpg"));
 
             //默认读取所有膥堪
             GetTerminal(2);
@@ -2150,7 +2150,7 @@ private System.ComponentModel.IContainer components = null;
                     if (OperaResult.EndsWith("超级密码开门") || OperaResult.EndsWith("胁迫码开门")) ss_CardID = "非刷卡事件";
 
                     picPhoto.SizeMode = PictureBoxSizeMode.CenterImage;
-                    picPhoto.Image = Image.FromFile(System.Windows.Forms.Application.StartupPath + "\\NoPhoto.gif");
+                    picPhoto.Image = Image.FromFile(Path.Combine(System.Windows.Forms.Application.StartupPath, "NoPhoto.gif"));
 
                     string EmployeeName = "";
                     string EmployeeID = "";
@@ -2575,7 +2575,7 @@ private System.ComponentModel.IContainer components = null;
                         if (OperaResult.EndsWith("超级密码开门") || OperaResult.EndsWith("胁迫码开门")) ss_CardID = "非刷卡事件";
 
                         picPhoto.SizeMode = PictureBoxSizeMode.CenterImage;
-                        picPhoto.Image = Image.FromFile(System.Windows.Forms.Application.StartupPath + "\\NoPhoto.gif");
+                        picPhoto.Image = Image.FromFile(Path.Combine(System.Windows.Forms.Application.StartupPath, "NoPhoto.gif"));
 
                         string EmployeeName = "";
                         string EmployeeID = "";
