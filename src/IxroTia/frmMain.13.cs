@@ -1,0 +1,218 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+
+namespace IxroTia
+{
+    public partial class frmMain : XCPublic.frmBase
+    {
+        /// <summary>
+        /// 系统使用的卡类（Setup.ini [UserCardAB]，99表示未设置，1表示CPU卡）
+        /// </summary>
+        public static int UserCardAB;
+        /// <summary>
+        /// 事件码表sEventCode
+        /// </summary>
+        public static DataTable dtOperaResult;
+        private byte[] ReceiveBuf = new byte[1024];
+        private int ReceiveBufLen = 0;
+        enum enuReadType { BYNODE = 1 }
+
+        /// <summary>
+        /// 查找已经打开的窗体
+        /// </summary>
+        public static Form FindExistForm(string formName)
+        {
+            foreach (Form frm in Application.OpenForms)
+                if (frm.Name.Equals(formName)) return frm;
+            return null;
+        }
+
+        private void mnuProfController_Click(object sender, EventArgs e)
+        {
+            Terminal.frmProfController frm = new IxroTia.Terminal.frmProfController();
+            frm.ShowDialog();
+        }
+
+        private void mnuDeviceSetting_Click(object sender, EventArgs e)
+        {
+            gFunction.NormalFunction normal = new gFunction.NormalFunction();
+            if (normal.GetVersion().StartsWith("7878"))
+            {
+                Terminal.frmNetDeviceList7878 frm = new IxroTia.Terminal.frmNetDeviceList7878();
+                frm.ShowDialog();
+            }
+            else
+            {
+                Terminal.frmNetDeviceList frm = new IxroTia.Terminal.frmNetDeviceList();
+                frm.ShowDialog();
+            }
+        }
+
+        private void mnuElecMap_Click(object sender, EventArgs e)
+        {
+            Terminal.frmElecMap frm = new IxroTia.Terminal.frmElecMap();
+            frm.ShowDialog();
+        }
+
+        private void mnuWarnSetting2_Click(object sender, EventArgs e)
+        {
+            Terminal.frmWarnSet frm = new IxroTia.Terminal.frmWarnSet();
+            frm.ShowDialog();
+        }
+
+        private void mnuSuperOpenPwdSetting_Click(object sender, EventArgs e)
+        {
+            Terminal.frmSuperOpenPwdList frm = new IxroTia.Terminal.frmSuperOpenPwdList();
+            frm.ShowDialog();
+        }
+
+        private void mnuOftenSetting_Click(object sender, EventArgs e)
+        {
+            Terminal.frmOftenList frm = new IxroTia.Terminal.frmOftenList();
+            frm.ShowDialog();
+        }
+
+        private void mnuHoliday_Click(object sender, EventArgs e)
+        {
+            Terminal.frmHolidayList frm = new IxroTia.Terminal.frmHolidayList();
+            frm.ShowDialog();
+        }
+
+        private void mnuDuress_Click(object sender, EventArgs e)
+        {
+            Terminal.frmDuress frm = new IxroTia.Terminal.frmDuress();
+            frm.ShowDialog();
+        }
+
+        //首卡开门，确定后同步该控制器的权限
+        private void mnuFirstCard_Click(object sender, EventArgs e)
+        {
+            Controller.frmFirstCard frm = new IxroTia.Controller.frmFirstCard();
+            if (frm.ShowDialog() == DialogResult.OK)
+            {
+                StopMonitor = true;
+                ResultType = 2;
+                TradeArray = new byte[] { 0xAA };
+                TransTxcode(frm.pTerminalNum);
+            }
+        }
+
+        private void mnuImportAccount_Click(object sender, EventArgs e)
+        {
+            Account.frmImportAccount frm = new IxroTia.Account.frmImportAccount();
+            frm.ShowDialog();
+        }
+
+        private void mnuBatchEmployee_Click(object sender, EventArgs e)
+        {
+            Account.frmGetDataFromDevice frm = new IxroTia.Account.frmGetDataFromDevice();
+            frm.ShowDialog();
+        }
+
+        private void mnuCardType_Click(object sender, EventArgs e)
+        {
+            Account.frmEditCardType frm = new IxroTia.Account.frmEditCardType();
+            frm.ShowDialog();
+        }
+
+        private void mnuTimeSetting_Click(object sender, EventArgs e)
+        {
+            Controller.frmTimeList frm = new IxroTia.Controller.frmTimeList();
+            frm.ShowDialog();
+        }
+
+        private void mnuExpandTimeSetting_Click(object sender, EventArgs e)
+        {
+            Controller.frmExpandTimeList frm = new IxroTia.Controller.frmExpandTimeList();
+            frm.ShowDialog();
+        }
+
+        private void mnuPersonGroup_Click(object sender, EventArgs e)
+        {
+            Controller.frmGroup frm = new IxroTia.Controller.frmGroup();
+            frm.ShowDialog();
+        }
+
+        //权限列表，增量同步时返回OK，同步所选的控制器
+        private void mnuWarrantInstep_Click(object sender, EventArgs e)
+        {
+            Controller.frmWarrantList frm = new IxroTia.Controller.frmWarrantList();
+            if (frm.ShowDialog() == DialogResult.OK)
+            {
+                ResultType = 2;
+                TradeArray = new byte[] { 0xAA };
+                foreach (string xNode in frm.TerminalNumList.Split(','))
+                {
+                    StopMonitor = true;
+                    TransTxcode(Convert.ToInt32(xNode.Split('-')[0].Replace("_", "")));
+                }
+            }
+        }
+
+        private void mnuImportData_Click(object sender, EventArgs e)
+        {
+            Tools.frmImportData frm = new IxroTia.Tools.frmImportData();
+            frm.ShowDialog();
+        }
+
+        private void mnuQueryData_Click(object sender, EventArgs e)
+        {
+            Report.frmQueryData frm = new Report.frmQueryData();
+            frm.ShowDialog();
+        }
+
+        private void mnuAbout_Click(object sender, EventArgs e)
+        {
+            frmAbout frm = new frmAbout();
+            frm.ShowDialog();
+        }
+
+        //远程开门
+        private void mnuOpenDoor_Click(object sender, EventArgs e)
+        {
+            StopMonitor = true;
+            ResultType = 1;
+            TradeArray = new byte[] { 0x51 };
+            TransTxcode(Convert.ToInt32(((DataRow)tvData.SelectedNode.Tag)["TerminalNum"]));
+        }
+
+        //查询时间
+        private void mnuQueryTime_Click(object sender, EventArgs e)
+        {
+            StopMonitor = true;
+            ResultType = 1;
+            TradeArray = new byte[] { 0x30 };
+            TransTxcode(Convert.ToInt32(((DataRow)tvData.SelectedNode.Tag)["TerminalNum"]));
+        }
+
+        //取消胁迫卡
+        private void mnuClearDuressCard_Click(object sender, EventArgs e)
+        {
+            StopMonitor = true;
+            ResultType = 1;
+            TradeArray = new byte[] { 0x76 };
+            TransTxcode(Convert.ToInt32(((DataRow)tvData.SelectedNode.Tag)["TerminalNum"]));
+        }
+
+        //查询脱机卡数
+        private void mnuQueryOfflineCardCount_Click(object sender, EventArgs e)
+        {
+            StopMonitor = true;
+            ResultType = 1;
+            ReceiveOfflineWarrant = false;
+            TradeArray = new byte[] { 0xC2 };
+            TransTxcode(Convert.ToInt32(((DataRow)tvData.SelectedNode.Tag)["TerminalNum"]));
+        }
+
+        //读取脱机权限
+        private void mnuQueryOfflineWarrant_Click(object sender, EventArgs e)
+        {
+            StopMonitor = true;
+            ResultType = 2;
+            ReceiveOfflineWarrant = true;
+            TradeArray = new byte[] { 0xC2 };
+            TransTxcode(Convert.ToInt32(((DataRow)tvData.SelectedNode.Tag)["TerminalNum"]));
+        }
+    }
+}
