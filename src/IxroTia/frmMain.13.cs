@@ -6,27 +6,9 @@ namespace IxroTia
 {
     public partial class frmMain : XCPublic.frmBase
     {
-        /// <summary>
-        /// 系统使用的卡类（Setup.ini [UserCardAB]，99表示未设置，1表示CPU卡）
-        /// </summary>
-        public static int UserCardAB;
-        /// <summary>
-        /// 事件码表sEventCode
-        /// </summary>
-        public static DataTable dtOperaResult;
         private byte[] ReceiveBuf = new byte[1024];
         private int ReceiveBufLen = 0;
         enum enuReadType { BYNODE = 1 }
-
-        /// <summary>
-        /// 查找已经打开的窗体
-        /// </summary>
-        public static Form FindExistForm(string formName)
-        {
-            foreach (Form frm in Application.OpenForms)
-                if (frm.Name.Equals(formName)) return frm;
-            return null;
-        }
 
         private void mnuProfController_Click(object sender, EventArgs e)
         {
