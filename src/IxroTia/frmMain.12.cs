@@ -18,6 +18,17 @@ namespace IxroTia
                 // base.Dispose() reaches the Dispose(bool) override below, so switching writes an
                 // exit entry to sHistory before the next main form opens.
                 base.Dispose();
+                ShowMainForm();
+            }
+        }
+
+        /// <summary>
+        /// 按版本打开主界面（启动时和切换版本后）
+        /// </summary>
+        public static void ShowMainForm()
+        {
+            {
+                ADOFactory dal = new ADOFactory();
                 NormalFunction fun = new NormalFunction();
                 string v = fun.GetVersion();               
                 // The version prefix before the first '-' picks the main form. Any prefix not
