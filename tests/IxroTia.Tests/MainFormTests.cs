@@ -1,0 +1,174 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using ADODAL;
+using Xunit;
+
+namespace IxroTia.Tests
+{
+    /// <summary>The main window frmMain (edition 7878) on the program's database, its menus driven by PerformClick;
+    /// dialogs are answered from a second thread.</summary>
+    [Collection("Device")]
+    public class MainFormTests
+    {
+        readonly ADOFactory dal = new ADOFactory();
+
+        static T Get<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        // Runs act on the first open form that match accepts (the caller sits in a modal loop meanwhile).
+        static void When(Func<Form, bool> match, Action<Form> act)
+        {
+            new Thread(() =>
+            {
+                for (int i = 0; i < 300; i++)
+                {
+                    Thread.Sleep(100);
+                    Form[] open;
+                    try { open = Application.OpenForms.Cast<Form>().ToArray(); } catch (InvalidOperationException) { continue; }
+                    Form f = open.FirstOrDefault(match);
+                    if (f != null && f.IsHandleCreated) { f.BeginInvoke(act, f); return; }
+                }
+            }) { IsBackground = true }.Start();
+        }
+
+        static void AnswerMessageBox(string button)
+        {
+            When(f => f.GetType().Name == "MessageBoxForm", f => f.Controls.OfType<Button>().First(b => b.Text == button).PerformClick());
+        }
+
+        static frmMain Open()
+        {
+            new RWini.ClassIniFile(Path.Combine(Application.StartupPath, "Setup.ini")).WriteInt("UserCardAB", "UserCardAB", 0);
+            frmMain f = new frmMain();
+            f.Show();
+            Application.DoEvents();
+            return f;
+        }
+
+        static TreeNode Node(frmMain f, string text)
+        {
+            return Get<TreeView>(f, "tvData").Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>().Concat(new[] { n })).FirstOrDefault(n => n.Text == text);
+        }
+
+        void AddController(int num, string name)
+        {
+            dal.ExecSQL(new[] { "Delete from sTerminal Where TerminalNum = " + num, "Delete from sDoor Where TerminalNum = " + num,
+                "Insert into sTerminal(TerminalNum,TerminalName,tComID,PortNum,InnerVersion) Values(" + num + ",'" + name + "','127.0.0.1'," + DeviceFixture.Port + ",'2201')",
+                "Insert into sDoor(TerminalNum,DoorNum,DoorName) Values(" + num + ",1,'大门')" });
+        }
+
+        int Count(string sql) { return dal.GetDataSet(sql).Tables[0].Rows.Count; }
+
+        [Fact]
+        public void Start_SeedsParametersAndEventCodes_TreeShowsControllers()
+        {
+            dal.ExecSQL(new[] { "Delete from sSystemPara", "Delete from sEventCode" });
+            AddController(16001, "一号控制器");
+            using (frmMain f = Open())
+            {
+                Assert.Equal(typeof(frmMain).Assembly.GetName().Version.ToString(), dal.GetDataSet("Select PCVersion from sSystemPara").Tables[0].Rows[0][0]);
+                Assert.Equal(52, Count("Select * from sEventCode"));
+                Assert.Equal(52, frmMain.dtOperaResult.Rows.Count);
+                Assert.StartsWith("已设置〈", Get<TreeView>(f, "tvData").Nodes[0].Text);
+                Assert.Equal("1-大门", Node(f, "16001-一号控制器").Nodes[0].Text);
+            }
+        }
+
+        [Fact]
+        public void NewControllerFromMenu_ReadsFirmwareFromDevice_AppearsInTree()
+        {
+            dal.ExecSQL(new[] { "Delete from sTerminal Where TerminalNum = 26001", "Delete from sDoor Where TerminalNum = 26001", "Delete from sReader Where TerminalNum = 26001" });
+            using (frmMain f = Open())
+            {
+                When(d => d.Name == "frmTerminal7878", d =>
+                {
+                    Get<TextBox>(d, "txtTerminalNum").Text = "26001";
+                    Get<TextBox>(d, "txtTerminalName").Text = "新控制器";
+                    Get<Control>(d, "txtIP").Text = "127.0.0.1";
+                    Get<TextBox>(d, "txtPortNum").Text = DeviceFixture.Port.ToString();
+                    AnswerMessageBox("OK");
+                    Get<Button>(d, "btnSave").PerformClick();
+                });
+                Get<ToolStripMenuItem>(f, "mnuNewT").PerformClick();
+                Assert.Equal(new[] { "1-1号门", "2-2号门" }, Node(f, "26001-新控制器").Nodes.Cast<TreeNode>().Select(n => n.Text));
+                Assert.Equal("2201", dal.GetDataSet("Select InnerVersion from sTerminal Where TerminalNum = 26001").Tables[0].Rows[0][0]);
+            }
+        }
+
+        [Fact]
+        public void DeleteController_RemovesItsRowsAndNode()
+        {
+            AddController(16002, "待删除");
+            using (frmMain f = Open())
+            {
+                Get<TreeView>(f, "tvData").SelectedNode = Node(f, "16002-待删除");
+                AnswerMessageBox("OK");
+                Get<ToolStripMenuItem>(f, "mnuDeleteSelectNodeDepartment").PerformClick();
+                Assert.Equal(0, Count("Select * from sTerminal Where TerminalNum = 16002") + Count("Select * from sDoor Where TerminalNum = 16002"));
+                Assert.Null(Node(f, "16002-待删除"));
+            }
+        }
+
+        [Fact]
+        public void RenameController_InTheTree_StoresTheNameAfterTheDash()
+        {
+            AddController(16003, "旧名");
+            using (frmMain f = Open())
+            {
+                typeof(frmMain).GetMethod("tvData_AfterLabelEdit", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(f, new object[] { null, new NodeLabelEditEventArgs(Node(f, "16003-旧名"), "16003-新名") });
+                Assert.Equal("新名", dal.GetDataSet("Select TerminalName from sTerminal Where TerminalNum = 16003").Tables[0].Rows[0][0]);
+            }
+        }
+
+        [Fact]
+        public void GroupedView_ShowsDeviceGroupsWithTheirDoors_AndBack()
+        {
+            AddController(16004, "分组控制器");
+            dal.ExecSQL(new[] { "Delete from sGroupDoor Where DoorGroupName = '一楼'", "Insert into sGroupDoor(DoorGroupName,DoorGroupMember,ParentGroupID) Values('一楼','16004-1',0)" });
+            using (frmMain f = Open())
+            {
+                Button btnRefresh = Get<Button>(f, "btnRefresh");
+                btnRefresh.PerformClick();
+                Assert.Equal("不按分组显示", btnRefresh.Text);
+                TreeNode group = Get<TreeView>(f, "tvData").Nodes.Cast<TreeNode>().Single(n => n.Text == "一楼");
+                Assert.Equal("1-大门", group.Nodes.Cast<TreeNode>().Single(n => n.Text == "16004-分组控制器").Nodes[0].Text);
+                btnRefresh.PerformClick();
+                Assert.NotNull(Node(f, "16004-分组控制器"));
+            }
+        }
+
+        [Theory]
+        [InlineData("mnuAccount", "frmAccount")]
+        [InlineData("mnuImportAccount", "frmImportAccount")]
+        [InlineData("mnuBatchEmployee", "frmGetDataFromDevice")]
+        [InlineData("mnuWarrantSetting", "frmWarrantSet")]
+        [InlineData("mnuExpandTimeSetting", "frmExpandTimeList")]
+        [InlineData("mnuPersonGroup", "frmGroup")]
+        [InlineData("mnuWarrantInstep", "frmWarrantList")]
+        [InlineData("mnuDeviceSetting", "frmNetDeviceList7878")]
+        [InlineData("mnuElecMap", "frmElecMap")]
+        [InlineData("mnuProfController", "frmProfController")]
+        [InlineData("mnuWarnSetting2", "frmWarnSet")]
+        [InlineData("mnuSuperOpenPwdSetting", "frmSuperOpenPwdList")]
+        [InlineData("mnuDuress", "frmDuress")]
+        [InlineData("mnuFirstCard", "frmFirstCard")]
+        [InlineData("mnuImportData", "frmImportData")]
+        public void MenuItem_OpensItsForm(string item, string form)
+        {
+            using (frmMain f = Open())
+            {
+                string opened = null;
+                When(d => d.GetType().Name == form, d => { opened = d.GetType().Name; d.Close(); });
+                Get<ToolStripMenuItem>(f, item).PerformClick();
+                Assert.Equal(form, opened);
+            }
+        }
+    }
+}
