@@ -196,5 +196,108 @@ namespace IxroTia
             TradeArray = new byte[] { 0xC2 };
             TransTxcode(Convert.ToInt32(((DataRow)tvData.SelectedNode.Tag)["TerminalNum"]));
         }
+
+        //批量上收流水（√选的控制器，未√选时全部）
+        private void mnuReceiveDataBatch_Click(object sender, EventArgs e)
+        {
+            AutoReceiveData();
+        }
+
+        private void mnuInstepTimeBatch_Click(object sender, EventArgs e)
+        {
+            if (!tvData.Nodes[0].Checked)
+            {
+                MessageBox.Show("未发现有√选的控制器，请重新选择！", "批量校准时间", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
+            string TerminalList = "";
+            foreach (TreeNode TN in tvData.Nodes[0].Nodes)
+            {
+                if (TN.Checked)
+                {
+                    TerminalList += ((DataRow)TN.Tag)["TerminalNum"] + ",";
+                }
+            }
+            IsBatchOption = true;
+            for (int iCount = 0; iCount < TerminalList.Split(',').Length - 1; iCount++)
+            {
+                Sleep(250);
+                System.Windows.Forms.Application.DoEvents();
+                string TID = TerminalList.Split(',')[iCount];
+                if (TID.Length == 0) continue;
+
+                StopMonitor = true;
+                ResultType = 2;
+                TradeArray = new byte[] { 0x1C };
+                TransTxcode(Convert.ToInt32(TID));
+            }
+        }
+
+        private void mnuEnabledAutoGiveBatchUDP_Click(object sender, EventArgs e)
+        {
+            if (!tvData.Nodes[0].Checked)
+            {
+                MessageBox.Show("未发现有√选的控制器，请重新选择！", "批量开启主动发起", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
+            string TerminalList = "";
+            foreach (TreeNode TN in tvData.Nodes[0].Nodes)
+            {
+                if (TN.Checked)
+                {
+                    TerminalList += ((DataRow)TN.Tag)["TerminalNum"] + ",";
+                }
+            }
+            IsBatchOption = true;
+            for (int iCount = 0; iCount < TerminalList.Split(',').Length - 1; iCount++)
+            {
+                Sleep(250);
+                System.Windows.Forms.Application.DoEvents();
+                string TID = TerminalList.Split(',')[iCount];
+                if (TID.Length == 0) continue;
+
+                StopMonitor = true;
+                ResultType = 2;
+                OpenOrClose = true;
+                Type0x93 = 0;
+                TradeArray = new byte[] { 0x93 };
+                TransTxcode(Convert.ToInt32(TID));
+            }
+        }
+
+        private void mnuUnabledAutoGiveBatch_Click(object sender, EventArgs e)
+        {
+            if (!tvData.Nodes[0].Checked)
+            {
+                MessageBox.Show("未发现有√选的控制器，请重新选择！", "批量关闭主动发起", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
+            string TerminalList = "";
+            foreach (TreeNode TN in tvData.Nodes[0].Nodes)
+            {
+                if (TN.Checked)
+                {
+                    TerminalList += ((DataRow)TN.Tag)["TerminalNum"] + ",";
+                }
+            }
+            IsBatchOption = true;
+            for (int iCount = 0; iCount < TerminalList.Split(',').Length - 1; iCount++)
+            {
+                Sleep(250);
+                System.Windows.Forms.Application.DoEvents();
+                string TID = TerminalList.Split(',')[iCount];
+                if (TID.Length == 0) continue;
+
+                StopMonitor = true;
+                ResultType = 2;
+                OpenOrClose = false;
+                Type0x93 = 3;
+                TradeArray = new byte[] { 0x93 };
+                TransTxcode(Convert.ToInt32(TID));
+            }
+        }
     }
 }
