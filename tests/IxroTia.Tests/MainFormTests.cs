@@ -160,6 +160,22 @@ namespace IxroTia.Tests
         [InlineData("mnuDuress", "frmDuress")]
         [InlineData("mnuFirstCard", "frmFirstCard")]
         [InlineData("mnuImportData", "frmImportData")]
+        [InlineData("mnuUser", "frmUser")]
+        [InlineData("mnuChangePwd", "frmChangePwd")]
+        [InlineData("mnuDataBaseManager", "frmDataBaseManager")]
+        [InlineData("mnuOptions", "frmOptions")]
+        [InlineData("tsmOperationLog", "frmOperationLog")]
+        [InlineData("tsmFingerParas", "frmFingerServer")]
+        [InlineData("mnuImportAccount2013", "frmImportAccount2013")]
+        [InlineData("mnuSetDevice", "frmSetDevice")]
+        [InlineData("mnuCardType", "frmEditCardType")]
+        [InlineData("mnuTimeSetting", "frmTimeList")]
+        [InlineData("mnuDeadline", "frmDeadline")]
+        [InlineData("mnuDeviceGroup", "frmGroupDoor")]
+        [InlineData("mnuOftenSetting", "frmOftenList")]
+        [InlineData("mnuHoliday", "frmHolidayList")]
+        [InlineData("mnuQueryData", "frmQueryData")]
+        [InlineData("mnuAbout", "frmAbout")]
         public void MenuItem_OpensItsForm(string item, string form)
         {
             using (frmMain f = Open())
