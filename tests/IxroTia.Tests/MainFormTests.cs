@@ -42,13 +42,13 @@ namespace IxroTia.Tests
             When(f => f.GetType().Name == "MessageBoxForm", f => f.Controls.OfType<Button>().First(b => b.Text == button).PerformClick());
         }
 
+        // Opens the edition's main window as the program starts it (frmMain.ShowMainForm; 7878 shows frmMain).
         static frmMain Open()
         {
             new RWini.ClassIniFile(Path.Combine(Application.StartupPath, "Setup.ini")).WriteInt("UserCardAB", "UserCardAB", 0);
-            frmMain f = new frmMain();
-            f.Show();
+            frmMain.ShowMainForm();
             Application.DoEvents();
-            return f;
+            return Application.OpenForms.OfType<frmMain>().Last();
         }
 
         static TreeNode Node(frmMain f, string text)
