@@ -45,6 +45,10 @@ namespace IxroTia.Tests
         // Opens the edition's main window as the program starts it (frmMain.ShowMainForm; 7878 shows frmMain).
         static frmMain Open()
         {
+            // The window reads its pictures from Application.StartupPath, which under the test host is the host's folder.
+            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "images"));
+            foreach (string file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "images")))
+                File.Copy(file, Path.Combine(Application.StartupPath, "images", Path.GetFileName(file)), true);
             new RWini.ClassIniFile(Path.Combine(Application.StartupPath, "Setup.ini")).WriteInt("UserCardAB", "UserCardAB", 0);
             frmMain.ShowMainForm();
             Application.DoEvents();
