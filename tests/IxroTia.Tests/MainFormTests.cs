@@ -48,7 +48,8 @@ namespace IxroTia.Tests
             // The window reads its pictures from Application.StartupPath, which under the test host is the host's folder.
             Directory.CreateDirectory(Path.Combine(Application.StartupPath, "images"));
             foreach (string file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "images")))
-                File.Copy(file, Path.Combine(Application.StartupPath, "images", Path.GetFileName(file)), true);
+                if (!File.Exists(Path.Combine(Application.StartupPath, "images", Path.GetFileName(file))))
+                    File.Copy(file, Path.Combine(Application.StartupPath, "images", Path.GetFileName(file)));
             new RWini.ClassIniFile(Path.Combine(Application.StartupPath, "Setup.ini")).WriteInt("UserCardAB", "UserCardAB", 0);
             frmMain.ShowMainForm();
             Application.DoEvents();
