@@ -74,7 +74,7 @@ namespace IxroTia
         #region 终端添加交易
         private void tmDeviceJoin_Click(object sender, EventArgs e)
         {
-            Terminal.frmDeviceJoin xfrm = new Terminal.frmDeviceJoin();
+            MyTerminal.frmDeviceSearch xfrm = new MyTerminal.frmDeviceSearch();
             xfrm.ShowDialog();
         }
         #endregion

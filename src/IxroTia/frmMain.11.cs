@@ -597,7 +597,7 @@ namespace IxroTia
                 }
             }
 
-            frmVersion frmVersion = new frmVersion();
+            Tools.frmSwtichVersion frmVersion = new Tools.frmSwtichVersion();
             frmVersion.ShowDialog();
         }
 

@@ -36,7 +36,7 @@ namespace IxroTia
                 switch (v.Split('-')[0])
                 {
                     case "8080":
-                        frmMain2013 fr = new frmMain2013();
+                        frmMain fr = new frmMain();
                         fr.ShowDialog();
                         break;
                     case "72x2":

@@ -505,12 +505,9 @@ namespace IxroTia
         {
             gFunction.NormalFunction normal = new gFunction.NormalFunction(); //▲根据软件版本打开不同的控制器界面
             string temp_sVersion = normal.GetVersion();
-            // New controllers use frmTerminal only for "0801" and "2009" versions. The edit menu
-            // tests a different prefix list, so a version matching neither list opens
-            // frmTerminal7878 here but frmTerminal when editing.
             if (temp_sVersion.StartsWith("0801") || temp_sVersion.StartsWith("2009"))
             {   //▲7878T 终端版本
-                Terminal.frmTerminal frm = new IxroTia.Terminal.frmTerminal();
+                Terminal.frmTerminal7878 frm = new IxroTia.Terminal.frmTerminal7878();
                 frm.ShowDialog();
             }
             else //▲7878 或 9999 之简洁版本
@@ -538,7 +535,7 @@ namespace IxroTia
             }
             else
             {
-                Terminal.frmTerminal frm = new IxroTia.Terminal.frmTerminal();
+                Terminal.frmTerminal7878 frm = new IxroTia.Terminal.frmTerminal7878();
                 frm.TerminalNum = Convert.ToInt32(((DataRow)tvData.SelectedNode.Tag)["TerminalNum"]);
                 frm.TerminalNode = tvData.SelectedNode;
                 frm.ShowDialog();

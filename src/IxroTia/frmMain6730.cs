@@ -1267,7 +1267,7 @@ namespace IxroTia
 
         private void menuStrip1_DoubleClick(object sender, EventArgs e)
         {
-            frmVersion f = new frmVersion();
+            Tools.frmSwtichVersion f = new Tools.frmSwtichVersion();
             f.ShowDialog();
         }
 

@@ -301,7 +301,7 @@ namespace IxroTia
                 }
                 MessageBox.Show("密码填写错误，请重输！", "输入密码", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
-            frmVersion fV = new frmVersion();
+            Tools.frmSwtichVersion fV = new Tools.frmSwtichVersion();
             fV.ShowDialog();
         }
 
