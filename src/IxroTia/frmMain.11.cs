@@ -372,12 +372,12 @@ namespace IxroTia
         }
 
         /// <summary>
-        /// Nodes with ImageIndex 0 are controllers whose Tag is the terminal DataRow. All other
+        /// Nodes with ImageKey "Terminal" are controllers whose Tag is the terminal DataRow. All other
         /// nodes are walked recursively. The match key is "TerminalNum,tComID".
         /// </summary>
         private void GetDestineNode(TreeNode tnData, string NodeTag)
         {
-            if (tnData.ImageIndex == 0)
+            if (tnData.ImageKey == "Terminal")
             {
                 DataRow dr = (DataRow)tnData.Tag;
                 if ((dr["TerminalNum"] + "," + dr["tComID"]).Equals(NodeTag))
@@ -391,7 +391,7 @@ namespace IxroTia
             {
                 foreach (TreeNode tn in tnData.Nodes)
                 {
-                    if (tn.ImageIndex == 0)
+                    if (tn.ImageKey == "Terminal")
                     {
                         DataRow dr = (DataRow)tn.Tag;
                         if ((dr["TerminalNum"] + "," + dr["tComID"]).Equals(NodeTag))

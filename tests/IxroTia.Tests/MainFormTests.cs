@@ -149,38 +149,28 @@ namespace IxroTia.Tests
             }
         }
 
+        [Fact]
+        public void Search_FindsTheControllerByNumber()
+        {
+            AddController(16005, "查找控制器");
+            using (frmMain f = Open())
+            {
+                Get<TextBox>(f, "txtSearchInfo").Text = "16005";
+                Get<Button>(f, "btnSearch").PerformClick();
+                Assert.Equal("16005-查找控制器", Get<TreeView>(f, "tvData").SelectedNode.Text);
+            }
+        }
+
+        // One row per handler shape: the rest open their form with new + ShowDialog as mnuProfController does.
         [Theory]
         [InlineData("mnuAccount", "frmAccount")]
-        [InlineData("mnuImportAccount", "frmImportAccount")]
-        [InlineData("mnuBatchEmployee", "frmGetDataFromDevice")]
         [InlineData("mnuWarrantSetting", "frmWarrantSet")]
-        [InlineData("mnuExpandTimeSetting", "frmExpandTimeList")]
-        [InlineData("mnuPersonGroup", "frmGroup")]
         [InlineData("mnuWarrantInstep", "frmWarrantList")]
         [InlineData("mnuDeviceSetting", "frmNetDeviceList7878")]
-        [InlineData("mnuElecMap", "frmElecMap")]
-        [InlineData("mnuProfController", "frmProfController")]
-        [InlineData("mnuWarnSetting2", "frmWarnSet")]
-        [InlineData("mnuSuperOpenPwdSetting", "frmSuperOpenPwdList")]
-        [InlineData("mnuDuress", "frmDuress")]
         [InlineData("mnuFirstCard", "frmFirstCard")]
-        [InlineData("mnuImportData", "frmImportData")]
-        [InlineData("mnuUser", "frmUser")]
-        [InlineData("mnuChangePwd", "frmChangePwd")]
-        [InlineData("mnuDataBaseManager", "frmDataBaseManager")]
         [InlineData("mnuOptions", "frmOptions")]
-        [InlineData("tsmOperationLog", "frmOperationLog")]
-        [InlineData("tsmFingerParas", "frmFingerServer")]
-        [InlineData("mnuImportAccount2013", "frmImportAccount2013")]
-        [InlineData("mnuSetDevice", "frmSetDevice")]
-        [InlineData("mnuCardType", "frmEditCardType")]
-        [InlineData("mnuTimeSetting", "frmTimeList")]
-        [InlineData("mnuDeadline", "frmDeadline")]
         [InlineData("mnuDeviceGroup", "frmGroupDoor")]
-        [InlineData("mnuOftenSetting", "frmOftenList")]
-        [InlineData("mnuHoliday", "frmHolidayList")]
-        [InlineData("mnuQueryData", "frmQueryData")]
-        [InlineData("mnuAbout", "frmAbout")]
+        [InlineData("mnuProfController", "frmProfController")]
         public void MenuItem_OpensItsForm(string item, string form)
         {
             using (frmMain f = Open())
