@@ -173,6 +173,7 @@ namespace IxroTia.Tests
         [InlineData("mnuProfController", "frmProfController")]
         public void MenuItem_OpensItsForm(string item, string form)
         {
+            AddController(16006, "菜单控制器");   // frmProfController closes at once, with a message, on no controller
             using (frmMain f = Open())
             {
                 string opened = null;
