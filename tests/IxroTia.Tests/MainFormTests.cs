@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using ADODAL;
 using Xunit;
@@ -21,20 +20,20 @@ namespace IxroTia.Tests
             return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
         }
 
-        // Runs act on the first open form that match accepts (the caller sits in a modal loop meanwhile).
+        // Runs act on the first modal form that match accepts, from a timer on the test's thread: its ticks come
+        // from the modal loop the caller sits in, so the form's loop is already running (a Close posted earlier is lost).
         static void When(Func<Form, bool> match, Action<Form> act)
         {
-            new Thread(() =>
+            int ticks = 0;
+            Timer t = new Timer { Interval = 100 };
+            t.Tick += delegate
             {
-                for (int i = 0; i < 300; i++)
-                {
-                    Thread.Sleep(100);
-                    Form[] open;
-                    try { open = Application.OpenForms.Cast<Form>().ToArray(); } catch (InvalidOperationException) { continue; }
-                    Form f = open.FirstOrDefault(match);
-                    if (f != null && f.IsHandleCreated) { f.BeginInvoke(act, f); return; }
-                }
-            }) { IsBackground = true }.Start();
+                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(o => o.Modal && match(o));
+                if (f == null && ++ticks < 300) return;
+                t.Dispose();
+                if (f != null) act(f);
+            };
+            t.Start();
         }
 
         static void AnswerMessageBox(string button)
