@@ -22,7 +22,11 @@ namespace IxroTia.Tests
             File.WriteAllLines(seed, new[] {
                 "20001 1C 10010105000000",                        // clock 2010-01-01 00:00:00
                 "20003 record 123456 2025-06-15 13:45:30 0 0",
-                "20003 record 654321 2025-06-16 08:00:00 1 2" });
+                "20003 record 654321 2025-06-16 08:00:00 1 2",
+                "21001 1C 10010105000000",                        // CommTests
+                "21001 record 123456 2025-06-15 13:45:30 0 0",
+                "21001 record 654321 2025-06-16 08:00:00 1 2",
+                "22001 record 123456 2025-06-15 13:45:30 0 0" });
             string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Device.exe");
             device = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + Port + " --seed \"" + seed + "\"") { UseShellExecute = false, RedirectStandardInput = true });
             for (int i = 0; i < 50; i++)
@@ -42,13 +46,13 @@ namespace IxroTia.Tests
     public class DeviceTests
     {
         // One command on an open session, as frmMain.CommitTcpTrade sends it; returns Decoder's hex.
-        static string Send(ToSocket s, int terminal, byte code, int snr, byte[] data, ref byte[] reply)
+        internal static string Send(ToSocket s, int terminal, byte code, int snr, byte[] data, ref byte[] reply)
         {
             Trade t = new Trade();
             return t.Decoder(s.csjSendTrans(terminal, t.Encoder(terminal, code, snr, data, s.xInnerVersion), 3), terminal, ref reply);
         }
 
-        static ToSocket Connect(int terminal)
+        internal static ToSocket Connect(int terminal)
         {
             ToSocket s = new ToSocket();
             Assert.True(s.csjConnectSocket("127.0.0.1", DeviceFixture.Port, terminal, "admin", "admin"));

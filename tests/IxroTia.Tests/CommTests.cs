@@ -1,0 +1,169 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+using static IxroTia.Tests.Dialogs;
+
+namespace IxroTia.Tests
+{
+    /// <summary>frmMain's communication jobs, run from their menu items with the controller selected in the tree,
+    /// against the device stand-in (seeded in DeviceFixture: 21001's clock in 2010 and two records, 22001 one record).</summary>
+    [Collection("Device")]
+    public class CommTests : IDisposable
+    {
+        const int Num = 21001;
+        readonly ADODAL.ADOFactory dal = new ADODAL.ADOFactory();
+        readonly frmMain f;
+        readonly List<string> Boxes = new List<string>();
+        DialogResult Answer = DialogResult.OK;
+
+        public CommTests()
+        {
+            foreach (int n in new[] { Num, 22001 })
+                dal.ExecSQL(new[] { "Delete from sTerminal Where TerminalNum = " + n, "Delete from sDoor Where TerminalNum = " + n, "Delete from mData Where TerminalNum = " + n,
+                    "Insert into sTerminal(TerminalNum,TerminalName,tComID,PortNum,InnerVersion) Values(" + n + ",'通讯','127.0.0.1'," + DeviceFixture.Port + ",'2201')",
+                    "Insert into sDoor(TerminalNum,DoorNum,DoorName,DoorDelay) Values(" + n + ",1,'大门',5)" });
+            f = OpenMain();
+        }
+
+        public void Dispose() { f.Dispose(); }
+
+        TreeNode Node(int num)
+        {
+            return Get<TreeView>(f, "tvData").Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).First(n => n.Text.StartsWith(num + "-"));
+        }
+
+        // What the stand-in now holds, read with one command of its own.
+        static string Device(byte code, int snr = 0, int num = Num)
+        {
+            byte[] d = null;
+            MyTrans2013.ToSocket s = DeviceTests.Connect(num);
+            string r = DeviceTests.Send(s, num, code, snr, null, ref d);
+            s.csjDisConnectSocket();
+            return r;
+        }
+
+        int Count(string sql) { return dal.GetDataSet(sql).Tables[0].Rows.Count; }
+
+        // Selects the controller (or its first door), clicks the item, answers its message boxes (kept in Boxes)
+        // and password box, and returns what txtResult shows once the job ends.
+        string Run(string item, bool door = false, int num = Num)
+        {
+            Get<TreeView>(f, "tvData").SelectedNode = door ? Node(num).Nodes[0] : Node(num);
+            Control result = Get<Control>(f, "txtResult");
+            result.Text = "";
+            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 50 };
+            t.Tick += delegate
+            {
+                foreach (Form d in Application.OpenForms.Cast<Form>().ToArray())
+                    if (d.Modal && d.GetType().Name == "MessageBoxForm" && d.DialogResult == DialogResult.None)
+                    {
+                        Boxes.Add(d.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(d) + "");
+                        d.DialogResult = Answer;
+                    }
+                    else if (d.Modal && d is Tools.frmInputBox && d.DialogResult == DialogResult.None)
+                    {
+                        d.Controls.Find("txtInput", true)[0].Text = "123456";
+                        d.DialogResult = DialogResult.OK;
+                    }
+            };
+            t.Start();
+            Get<ToolStripMenuItem>(f, item).PerformClick();
+            for (DateTime end = DateTime.Now.AddSeconds(20); !result.Text.Contains("通讯结束") && DateTime.Now < end; Thread.Sleep(20)) Application.DoEvents();
+            t.Dispose();
+            return result.Text;
+        }
+
+        [Fact]
+        public void SetClock_QueryTimeShowsThePcDate()
+        {
+            Run("mnuQueryTime");
+            Assert.Contains("2010-01-01", Boxes.Last());
+            Run("mnuInstepTime");
+            Run("mnuQueryTime");
+            Assert.Contains(DateTime.Now.ToString("yyyy-MM-dd"), Boxes.Last());
+        }
+
+        [Fact]
+        public void ReceiveData_StoresRecordsInmData_AndEmptiesTheDevice()
+        {
+            Run("mnuQueryDataCount");
+            Assert.Contains("2", Boxes.Last());
+            Run("mnuReceiveData");
+            Assert.Equal(2, Count("Select * from mData Where TerminalNum = " + Num));
+            Assert.Equal("0000", Device(0x31));
+        }
+
+        [Fact]
+        public void ClearData_EmptiesTheDevice()
+        {
+            Run("mnuClearData", false, 22001);
+            Assert.Equal("0000", Device(0x31, 0, 22001));
+        }
+
+        void Warrants()
+        {
+            dal.ExecSQL(new[] { "Delete from mWarrant Where TerminalNum = " + Num, "Delete from sEmployee Where Account in (91,92)", "Delete from mInnerWarrant2013",
+                "Insert into sEmployee(Account,EmployeeID,EmployeeName,DepartmentID,CardID,Status) Values(91,'C91','甲','001','00112233','N')",
+                "Insert into sEmployee(Account,EmployeeID,EmployeeName,DepartmentID,CardID,Status) Values(92,'C92','乙','001','00445566','N')",
+                "Insert into mWarrant(Account,CardID,TerminalNum,DoorNum,Warrant) Values(91,'00112233'," + Num + ",1,1)",
+                "Insert into mWarrant(Account,CardID,TerminalNum,DoorNum,Warrant) Values(92,'00445566'," + Num + ",1,1)" });
+        }
+
+        [Fact]
+        public void InstepWarrant_Full_ReadBackIntoDB_ThenClearOnDevice()
+        {
+            Warrants();
+            Answer = DialogResult.No;                     // 全新下载
+            Run("mnuInstepWarrant");
+            Assert.Equal("00020000", Device(0x3B));
+            Answer = DialogResult.Yes;
+            Run("tmReadWarrantFromHard");
+            Assert.Equal(2, Count("Select * from mInnerWarrant2013"));
+            Run("tmClearWarrantInHard");
+            Assert.Equal("00000000", Device(0x3B));
+        }
+
+        [Fact]
+        public void InstepWarrantBatch_DownloadsToTheCheckedControllers()
+        {
+            Warrants();
+            Run("tmClearWarrantInHard");
+            Node(Num).Checked = true;
+            Run("mnuInstepWarrantBatch");
+            Assert.Equal("00000002", Device(0x3B));
+        }
+
+        [Fact]
+        public void ClearWarrantInDB_DeletesTheControllersRows()
+        {
+            Warrants();
+            Answer = DialogResult.Yes;
+            Run("bmClearWarrantInDB");
+            Assert.Equal(0, Count("Select * from mWarrant Where TerminalNum = " + Num));
+        }
+
+        [Fact]
+        public void OpenDoor_Lock_Reset()
+        {
+            Run("mnuOpenDoor", true);
+            Assert.Equal("01", Device(0x37));
+            Run("mnuLock", true);
+            Assert.Equal("01", Device(0xB3));
+            Run("mnuReset", true);
+            Assert.Equal("0000", Device(0xB3) + Device(0x37));
+        }
+
+        [Fact]
+        public void InstepTerminal_SetsDoorDelay_CallTerminalShowsIt_UploadWritesItBack()
+        {
+            Run("mnuInstepTerminal");
+            Assert.Contains("开门延时→门1：5秒钟", Run("mnuCallTerminal"));
+            dal.ExecSQL("Update sDoor Set DoorDelay = 9 Where TerminalNum = " + Num);
+            Run("mnuUploadTimernal");
+            Assert.Equal(5, Convert.ToInt32(dal.GetDataSet("Select DoorDelay from sDoor Where TerminalNum = " + Num).Tables[0].Rows[0][0]));
+        }
+    }
+}

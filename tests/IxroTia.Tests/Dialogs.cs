@@ -1,0 +1,30 @@
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace IxroTia.Tests
+{
+    /// <summary>Shared by the tests that drive the main window.</summary>
+    static class Dialogs
+    {
+        internal static T Get<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        /// <summary>Opens the edition's main window as the program starts it (frmMain.ShowMainForm; 7878 shows frmMain).</summary>
+        internal static frmMain OpenMain()
+        {
+            // The window reads its pictures from Application.StartupPath, which under the test host is the host's folder.
+            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "images"));
+            foreach (string file in Directory.GetFiles(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "images")))
+                if (!File.Exists(Path.Combine(Application.StartupPath, "images", Path.GetFileName(file))))
+                    File.Copy(file, Path.Combine(Application.StartupPath, "images", Path.GetFileName(file)));
+            new RWini.ClassIniFile(Path.Combine(Application.StartupPath, "Setup.ini")).WriteInt("UserCardAB", "UserCardAB", 0);
+            frmMain.ShowMainForm();
+            Application.DoEvents();
+            return Application.OpenForms.OfType<frmMain>().Last();
+        }
+    }
+}
