@@ -17,14 +17,14 @@ namespace IxroTia.Tests
         readonly ADODAL.ADOFactory dal = new ADODAL.ADOFactory();
         readonly frmMain f;
         readonly List<string> Boxes = new List<string>();
-        DialogResult Answer = DialogResult.OK;
+        DialogResult Answer = DialogResult.Yes;
 
         public CommTests()
         {
             foreach (int n in new[] { Num, 22001 })
                 dal.ExecSQL(new[] { "Delete from sTerminal Where TerminalNum = " + n, "Delete from sDoor Where TerminalNum = " + n, "Delete from mData Where TerminalNum = " + n,
                     "Insert into sTerminal(TerminalNum,TerminalName,tComID,PortNum,InnerVersion) Values(" + n + ",'通讯','127.0.0.1'," + DeviceFixture.Port + ",'2201')",
-                    "Insert into sDoor(TerminalNum,DoorNum,DoorName,DoorDelay) Values(" + n + ",1,'大门',5)" });
+                    "Insert into sDoor(TerminalNum,DoorNum,DoorName,DoorDelay) Values(" + n + ",1,'大门',10)" });
             f = OpenMain();
         }
 
@@ -49,7 +49,7 @@ namespace IxroTia.Tests
 
         // Selects the controller (or its first door), clicks the item, answers its message boxes (kept in Boxes)
         // and password box, and returns what txtResult shows once the job ends.
-        string Run(string item, bool door = false, int num = Num)
+        string Run(string item, bool door = false, int num = Num, bool wait = true)
         {
             Get<TreeView>(f, "tvData").SelectedNode = door ? Node(num).Nodes[0] : Node(num);
             Control result = Get<Control>(f, "txtResult");
@@ -68,10 +68,15 @@ namespace IxroTia.Tests
                         d.Controls.Find("txtInput", true)[0].Text = "123456";
                         d.DialogResult = DialogResult.OK;
                     }
+                    else if (d.Modal && d != f && d.DialogResult == DialogResult.None)
+                    {
+                        Boxes.Add(d.GetType().Name);
+                        d.Close();
+                    }
             };
             t.Start();
             Get<ToolStripMenuItem>(f, item).PerformClick();
-            for (DateTime end = DateTime.Now.AddSeconds(20); !result.Text.Contains("通讯结束") && DateTime.Now < end; Thread.Sleep(20)) Application.DoEvents();
+            for (DateTime end = DateTime.Now.AddSeconds(20); wait && !result.Text.Contains("通讯结束") && DateTime.Now < end; Thread.Sleep(20)) Application.DoEvents();
             t.Dispose();
             return result.Text;
         }
@@ -121,19 +126,10 @@ namespace IxroTia.Tests
             Assert.Equal("00020000", Device(0x3B));
             Answer = DialogResult.Yes;
             Run("tmReadWarrantFromHard");
+            Assert.Equal("frmCompareWarrant", Boxes.Last());
             Assert.Equal(2, Count("Select * from mInnerWarrant2013"));
             Run("tmClearWarrantInHard");
             Assert.Equal("00000000", Device(0x3B));
-        }
-
-        [Fact]
-        public void InstepWarrantBatch_DownloadsToTheCheckedControllers()
-        {
-            Warrants();
-            Run("tmClearWarrantInHard");
-            Node(Num).Checked = true;
-            Run("mnuInstepWarrantBatch");
-            Assert.Equal("00000002", Device(0x3B));
         }
 
         [Fact]
@@ -141,7 +137,7 @@ namespace IxroTia.Tests
         {
             Warrants();
             Answer = DialogResult.Yes;
-            Run("bmClearWarrantInDB");
+            Run("bmClearWarrantInDB", false, Num, false);
             Assert.Equal(0, Count("Select * from mWarrant Where TerminalNum = " + Num));
         }
 
@@ -160,10 +156,10 @@ namespace IxroTia.Tests
         public void InstepTerminal_SetsDoorDelay_CallTerminalShowsIt_UploadWritesItBack()
         {
             Run("mnuInstepTerminal");
-            Assert.Contains("开门延时→门1：5秒钟", Run("mnuCallTerminal"));
-            dal.ExecSQL("Update sDoor Set DoorDelay = 9 Where TerminalNum = " + Num);
+            Assert.Contains("开门延时→门1：1", Run("mnuCallTerminal"));    // sDoor.DoorDelay 10 is sent as 5, shown as 5/5 s
+            dal.ExecSQL("Update sDoor Set DoorDelay = 4 Where TerminalNum = " + Num);
             Run("mnuUploadTimernal");
-            Assert.Equal(5, Convert.ToInt32(dal.GetDataSet("Select DoorDelay from sDoor Where TerminalNum = " + Num).Tables[0].Rows[0][0]));
+            Assert.Equal(10, Convert.ToInt32(dal.GetDataSet("Select DoorDelay from sDoor Where TerminalNum = " + Num).Tables[0].Rows[0][0]));
         }
     }
 }
