@@ -127,7 +127,7 @@ namespace IxroTia.Tests
             Answer = DialogResult.Yes;
             Run("tmReadWarrantFromHard");
             Assert.Equal("frmCompareWarrant", Boxes.Last());
-            Assert.Equal(2, Count("Select * from mInnerWarrant2013"));
+            Assert.Equal(2, Count("Select Distinct CardID from mInnerWarrant2013 Where TerminalNum = " + Num));   // a row per card and door
             Run("tmClearWarrantInHard");
             Assert.Equal("00000000", Device(0x3B));
         }
@@ -139,6 +139,24 @@ namespace IxroTia.Tests
             Answer = DialogResult.Yes;
             Run("bmClearWarrantInDB", false, Num, false);
             Assert.Equal(0, Count("Select * from mWarrant Where TerminalNum = " + Num));
+        }
+
+        [Fact]
+        public void AutoGiveBatch_SetsThenClearsUploadModeOnTheCheckedControllers()
+        {
+            Node(Num).Checked = Node(Num).Parent.Checked = true;
+            Run("mnuEnabledAutoGiveBatchTCP");
+            Assert.Equal("01", Device(0x94));
+            Run("mnuUnabledAutoGiveBatch");
+            Assert.Equal("03", Device(0x94));
+        }
+
+        [Fact]
+        public void InstepTimeBatch_SetsTheClockOfTheCheckedControllers()
+        {
+            Node(22001).Checked = Node(22001).Parent.Checked = true;
+            Run("mnuInstepTimeBatch", false, 22001);
+            Assert.StartsWith(DateTime.Now.ToString("yyMMdd"), Device(0x30, 0, 22001));
         }
 
         [Fact]
