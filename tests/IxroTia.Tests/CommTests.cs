@@ -160,6 +160,13 @@ namespace IxroTia.Tests
         }
 
         [Fact]
+        public void InitTerminal_WritesTheFactoryExitDelay()
+        {
+            Run("mnuInitTerminal", false, 22001);
+            Assert.Equal("0001", Device(0x40, 0, 22001));     // door 1: 3 s, sent as 3 * 5 / 10 (Trade 34)
+        }
+
+        [Fact]
         public void OpenDoor_Lock_Reset()
         {
             Run("mnuOpenDoor", true);
