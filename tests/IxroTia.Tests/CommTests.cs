@@ -167,6 +167,15 @@ namespace IxroTia.Tests
         }
 
         [Fact]
+        public void CloudDevice_SetInfoWritesDoorsAndPersons_GetInfoReadsThem()
+        {
+            Warrants();
+            Run("tsmSetInfoToDevice");
+            Assert.Equal("000002", Device(0xDA));
+            Assert.Contains("445566", Run("tsmGetInfoFromDevice"));
+        }
+
+        [Fact]
         public void OpenDoor_Lock_Reset()
         {
             Run("mnuOpenDoor", true);
