@@ -110,7 +110,7 @@ namespace IxroTia.Tests
 
         void Warrants()
         {
-            dal.ExecSQL(new[] { "Delete from mWarrant Where TerminalNum = " + Num, "Delete from sEmployee Where Account in (91,92)", "Delete from mInnerWarrant2013",
+            dal.ExecSQL(new[] { "Delete from mWarrant", "Delete from sEmployee", "Delete from mInnerWarrant2013",
                 "Insert into sEmployee(Account,EmployeeID,EmployeeName,DepartmentID,CardID,Status) Values(91,'C91','甲','001','00112233','N')",
                 "Insert into sEmployee(Account,EmployeeID,EmployeeName,DepartmentID,CardID,Status) Values(92,'C92','乙','001','00445566','N')",
                 "Insert into mWarrant(Account,CardID,TerminalNum,DoorNum,Warrant) Values(91,'00112233'," + Num + ",1,1)",
