@@ -19,32 +19,6 @@ namespace IxroTia.Tests
             dal.ExecSQL(new string[] { "Delete from sOperator", "Insert into sOperator(OperaName,OperaPwd,OperaRole) Values('admin','',0)", "Delete from sEventCode" });
         }
 
-        /// <summary>模态显示 form，显示后运行 step；其间弹出的消息框以 answer 回答并计数。</summary>
-        static DialogResult Show(Form form, Action<Func<int>> step, DialogResult answer = DialogResult.OK)
-        {
-            System.Collections.Generic.HashSet<Form> boxes = new System.Collections.Generic.HashSet<Form>();
-            Exception error = null;
-            Timer t = new Timer { Interval = 50 };
-            t.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-                    if (f != form && f.Modal && boxes.Add(f)) f.DialogResult = answer;
-            };
-            form.Shown += delegate
-            {
-                t.Start();
-                try { step(() => boxes.Count); }
-                catch (Exception e) { error = e; }
-                if (form.Visible && form.DialogResult == DialogResult.None) form.Close();
-            };
-            DialogResult r = form.ShowDialog();
-            t.Dispose();
-            if (error != null) throw new Exception(error.Message, error);
-            return r;
-        }
-
-        static T C<T>(Form f, string name) where T : Control { return (T)f.Controls.Find(name, true)[0]; }
-
         DataRow Operator(string name)
         {
             return dal.GetDataSet("Select * from sOperator").Tables[0].Select("OperaName = '" + name + "'").FirstOrDefault();
@@ -55,14 +29,14 @@ namespace IxroTia.Tests
         {
             frmLogin f = new frmLogin();
             frmLogin.CurrOperaName = "";
-            Assert.Equal(DialogResult.OK, Show(f, boxes =>
+            Assert.Equal(DialogResult.OK, AccountReportTests.Show(f, boxes =>
             {
-                C<TextBox>(f, "txtOperaPwd").Text = "bad";
-                C<Button>(f, "btnOK").PerformClick();
+                TerminalControllerTests.C<TextBox>(f, "txtOperaPwd").Text = "bad";
+                TerminalControllerTests.C<Button>(f, "btnOK").PerformClick();
                 Assert.Equal(1, boxes());
                 Assert.True(f.Visible);
                 Assert.Equal("", frmLogin.CurrOperaName);
-                C<Button>(f, "btnOK").PerformClick();   // admin 的初始密码为空
+                TerminalControllerTests.C<Button>(f, "btnOK").PerformClick();   // admin 的初始密码为空
             }));
             Assert.Equal("admin", frmLogin.CurrOperaName);
             Assert.Equal(0, frmLogin.GetOperaRole());
@@ -73,22 +47,22 @@ namespace IxroTia.Tests
         {
             frmLogin.CurrOperaName = "admin";
             frmUser f = new frmUser();
-            Show(f, boxes =>
+            AccountReportTests.Show(f, boxes =>
             {
-                C<TextBox>(f, "txtOperaName").Text = "张三";
-                C<TextBox>(f, "txtOperaPwd").Text = "123";
-                C<ComboBox>(f, "cmbOperaRole").SelectedIndex = 1;
-                C<Button>(f, "btnAdd").PerformClick();
+                TerminalControllerTests.C<TextBox>(f, "txtOperaName").Text = "张三";
+                TerminalControllerTests.C<TextBox>(f, "txtOperaPwd").Text = "123";
+                TerminalControllerTests.C<ComboBox>(f, "cmbOperaRole").SelectedIndex = 1;
+                TerminalControllerTests.C<Button>(f, "btnAdd").PerformClick();
                 DataRow dr = Operator("张三");
                 Assert.Equal("123", dr["OperaPwd"]);
                 Assert.Equal(1, Convert.ToInt32(dr["OperaRole"]));
 
-                ListView lv = C<ListView>(f, "lvOperator");
+                ListView lv = TerminalControllerTests.C<ListView>(f, "lvOperator");
                 lv.Items.Cast<ListViewItem>().First(i => i.Text == "admin").Selected = true;
-                C<Button>(f, "btnDelete").PerformClick();   // 当前操作员不可删除
+                TerminalControllerTests.C<Button>(f, "btnDelete").PerformClick();   // 当前操作员不可删除
                 Assert.NotNull(Operator("admin"));
                 lv.Items.Cast<ListViewItem>().First(i => i.Text == "张三").Selected = true;
-                C<Button>(f, "btnDelete").PerformClick();
+                TerminalControllerTests.C<Button>(f, "btnDelete").PerformClick();
                 Assert.Equal(2, boxes());
             });
             Assert.Null(Operator("张三"));
@@ -99,15 +73,15 @@ namespace IxroTia.Tests
         {
             frmLogin.CurrOperaName = "admin";
             frmChangePwd f = new frmChangePwd();
-            Assert.Equal(DialogResult.OK, Show(f, boxes =>
+            Assert.Equal(DialogResult.OK, AccountReportTests.Show(f, boxes =>
             {
-                C<TextBox>(f, "txtOldPwd").Text = "bad";
-                C<TextBox>(f, "txtNewPwd").Text = "n1";
-                C<TextBox>(f, "txtConfirmPwd").Text = "n1";
-                C<Button>(f, "btnOK").PerformClick();
+                TerminalControllerTests.C<TextBox>(f, "txtOldPwd").Text = "bad";
+                TerminalControllerTests.C<TextBox>(f, "txtNewPwd").Text = "n1";
+                TerminalControllerTests.C<TextBox>(f, "txtConfirmPwd").Text = "n1";
+                TerminalControllerTests.C<Button>(f, "btnOK").PerformClick();
                 Assert.Equal("", Operator("admin")["OperaPwd"]);
-                C<TextBox>(f, "txtOldPwd").Text = "";
-                C<Button>(f, "btnOK").PerformClick();
+                TerminalControllerTests.C<TextBox>(f, "txtOldPwd").Text = "";
+                TerminalControllerTests.C<Button>(f, "btnOK").PerformClick();
             }));
             Assert.Equal("n1", Operator("admin")["OperaPwd"]);
         }
@@ -120,10 +94,10 @@ namespace IxroTia.Tests
             frmSelectCardType f = new frmSelectCardType();
             try
             {
-                Assert.Equal(DialogResult.OK, Show(f, boxes =>
+                Assert.Equal(DialogResult.OK, AccountReportTests.Show(f, boxes =>
                 {
-                    C<RadioButton>(f, "rbCardB").Checked = true;
-                    C<Button>(f, "btnOK").PerformClick();
+                    TerminalControllerTests.C<RadioButton>(f, "rbCardB").Checked = true;
+                    TerminalControllerTests.C<Button>(f, "btnOK").PerformClick();
                 }));
                 Assert.Equal(1, typeof(frmLogin).Assembly.GetType("IxroTia.frmMain").GetField("UserCardAB").GetValue(null));   // frmMain 的静态字段
                 Assert.Equal(1, new RWini.ClassIniFile(Application.StartupPath + "\\Setup.ini").GetInt("UserCardAB", "UserCardAB", 99));
@@ -137,10 +111,10 @@ namespace IxroTia.Tests
             dal.ExecSQL(new string[] { "Insert into sEventCode(EventCode,EventName,EventType) Values(0,'正常通过',0)",
                                        "Insert into sEventCode(EventCode,EventName,EventType) Values(1,'超级密码开门',0)" });
             frmEventCodeSetting f = new frmEventCodeSetting();
-            Show(f, boxes =>
+            AccountReportTests.Show(f, boxes =>
             {
-                C<DataGridView>(f, "dgData").Rows[1].Cells["EventName"].Value = "超级密码";
-                C<Button>(f, "btnSave").PerformClick();
+                TerminalControllerTests.C<DataGridView>(f, "dgData").Rows[1].Cells["EventName"].Value = "超级密码";
+                TerminalControllerTests.C<Button>(f, "btnSave").PerformClick();
             });
             DataTable dt = dal.GetDataSet("Select * from sEventCode Order by EventCode").Tables[0];
             Assert.Equal("正常通过", dt.Rows[0]["EventName"]);
@@ -153,7 +127,7 @@ namespace IxroTia.Tests
             dal.ExecSQL(new string[] { "Insert into sDepartment(DepartmentID,DepartmentName,ParentID) Values('001002','财务部','001')",
                                        "Insert into sEmployee(Account,EmployeeID,EmployeeName,DepartmentID,CardID) Values(1,'0001','李四','001002','00012345')" });
             frmInitDatabase f = new frmInitDatabase();
-            Assert.Equal(DialogResult.OK, Show(f, boxes => C<Button>(f, "btnOK").PerformClick(), DialogResult.Yes));
+            Assert.Equal(DialogResult.OK, AccountReportTests.Show(f, boxes => TerminalControllerTests.C<Button>(f, "btnOK").PerformClick(), DialogResult.Yes));
             Assert.Equal(0, dal.GetDataSet("Select * from sEmployee").Tables[0].Rows.Count);
             DataTable dt = dal.GetDataSet("Select * from sDepartment").Tables[0];
             Assert.Equal("001", Assert.Single(dt.Rows.Cast<DataRow>())["DepartmentID"]);

@@ -15,11 +15,6 @@ namespace IxroTia.Tests
     {
         readonly ADOFactory dal = new ADOFactory();
 
-        static T Get<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
-
         // Runs act on the first modal form that match accepts, from a timer on the test's thread: its ticks come
         // from the modal loop the caller sits in, so the form's loop is already running (a Close posted earlier is lost).
         static void When(Func<Form, bool> match, Action<Form> act)
@@ -41,23 +36,9 @@ namespace IxroTia.Tests
             When(f => f.GetType().Name == "MessageBoxForm", f => f.Controls.OfType<Button>().First(b => b.Text == button).PerformClick());
         }
 
-        // Opens the edition's main window as the program starts it (frmMain.ShowMainForm; 7878 shows frmMain).
-        static frmMain Open()
-        {
-            // The window reads its pictures from Application.StartupPath, which under the test host is the host's folder.
-            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "images"));
-            foreach (string file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "images")))
-                if (!File.Exists(Path.Combine(Application.StartupPath, "images", Path.GetFileName(file))))
-                    File.Copy(file, Path.Combine(Application.StartupPath, "images", Path.GetFileName(file)));
-            new RWini.ClassIniFile(Path.Combine(Application.StartupPath, "Setup.ini")).WriteInt("UserCardAB", "UserCardAB", 0);
-            frmMain.ShowMainForm();
-            Application.DoEvents();
-            return Application.OpenForms.OfType<frmMain>().Last();
-        }
-
         static TreeNode Node(frmMain f, string text)
         {
-            return Get<TreeView>(f, "tvData").Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>().Concat(new[] { n })).FirstOrDefault(n => n.Text == text);
+            return Dialogs.Get<TreeView>(f, "tvData").Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>().Concat(new[] { n })).FirstOrDefault(n => n.Text == text);
         }
 
         void AddController(int num, string name)
@@ -74,12 +55,12 @@ namespace IxroTia.Tests
         {
             dal.ExecSQL(new[] { "Delete from sSystemPara", "Delete from sEventCode" });
             AddController(16001, "一号控制器");
-            using (frmMain f = Open())
+            using (frmMain f = Dialogs.OpenMain())
             {
                 Assert.Equal(typeof(frmMain).Assembly.GetName().Version.ToString(), dal.GetDataSet("Select PCVersion from sSystemPara").Tables[0].Rows[0][0]);
                 Assert.Equal(52, Count("Select * from sEventCode"));
                 Assert.Equal(52, frmMain.dtOperaResult.Rows.Count);
-                Assert.StartsWith("已设置〈", Get<TreeView>(f, "tvData").Nodes[0].Text);
+                Assert.StartsWith("已设置〈", Dialogs.Get<TreeView>(f, "tvData").Nodes[0].Text);
                 Assert.Equal("1-大门", Node(f, "16001-一号控制器").Nodes[0].Text);
             }
         }
@@ -88,18 +69,18 @@ namespace IxroTia.Tests
         public void NewControllerFromMenu_ReadsFirmwareFromDevice_AppearsInTree()
         {
             dal.ExecSQL(new[] { "Delete from sTerminal Where TerminalNum = 26001", "Delete from sDoor Where TerminalNum = 26001", "Delete from sReader Where TerminalNum = 26001" });
-            using (frmMain f = Open())
+            using (frmMain f = Dialogs.OpenMain())
             {
                 When(d => d.Name == "frmTerminal7878", d =>
                 {
-                    Get<TextBox>(d, "txtTerminalNum").Text = "26001";
-                    Get<TextBox>(d, "txtTerminalName").Text = "新控制器";
-                    Get<Control>(d, "txtIP").Text = "127.0.0.1";
-                    Get<TextBox>(d, "txtPortNum").Text = DeviceFixture.Port.ToString();
+                    Dialogs.Get<TextBox>(d, "txtTerminalNum").Text = "26001";
+                    Dialogs.Get<TextBox>(d, "txtTerminalName").Text = "新控制器";
+                    Dialogs.Get<Control>(d, "txtIP").Text = "127.0.0.1";
+                    Dialogs.Get<TextBox>(d, "txtPortNum").Text = DeviceFixture.Port.ToString();
                     AnswerMessageBox("OK");
-                    Get<Button>(d, "btnSave").PerformClick();
+                    Dialogs.Get<Button>(d, "btnSave").PerformClick();
                 });
-                Get<ToolStripMenuItem>(f, "mnuNewT").PerformClick();
+                Dialogs.Get<ToolStripMenuItem>(f, "mnuNewT").PerformClick();
                 Assert.Equal(new[] { "1-1号门", "2-2号门" }, Node(f, "26001-新控制器").Nodes.Cast<TreeNode>().Select(n => n.Text));
                 Assert.Equal("2201", dal.GetDataSet("Select InnerVersion from sTerminal Where TerminalNum = 26001").Tables[0].Rows[0][0]);
             }
@@ -109,11 +90,11 @@ namespace IxroTia.Tests
         public void DeleteController_RemovesItsRowsAndNode()
         {
             AddController(16002, "待删除");
-            using (frmMain f = Open())
+            using (frmMain f = Dialogs.OpenMain())
             {
-                Get<TreeView>(f, "tvData").SelectedNode = Node(f, "16002-待删除");
+                Dialogs.Get<TreeView>(f, "tvData").SelectedNode = Node(f, "16002-待删除");
                 AnswerMessageBox("OK");
-                Get<ToolStripMenuItem>(f, "mnuDeleteSelectNodeDepartment").PerformClick();
+                Dialogs.Get<ToolStripMenuItem>(f, "mnuDeleteSelectNodeDepartment").PerformClick();
                 Assert.Equal(0, Count("Select * from sTerminal Where TerminalNum = 16002") + Count("Select * from sDoor Where TerminalNum = 16002"));
                 Assert.Null(Node(f, "16002-待删除"));
             }
@@ -123,7 +104,7 @@ namespace IxroTia.Tests
         public void RenameController_InTheTree_StoresTheNameAfterTheDash()
         {
             AddController(16003, "旧名");
-            using (frmMain f = Open())
+            using (frmMain f = Dialogs.OpenMain())
             {
                 typeof(frmMain).GetMethod("tvData_AfterLabelEdit", BindingFlags.NonPublic | BindingFlags.Instance)
                     .Invoke(f, new object[] { null, new NodeLabelEditEventArgs(Node(f, "16003-旧名"), "16003-新名") });
@@ -136,12 +117,12 @@ namespace IxroTia.Tests
         {
             AddController(16004, "分组控制器");
             dal.ExecSQL(new[] { "Delete from sGroupDoor Where DoorGroupName = '一楼'", "Insert into sGroupDoor(DoorGroupName,DoorGroupMember,ParentGroupID) Values('一楼','16004-1',0)" });
-            using (frmMain f = Open())
+            using (frmMain f = Dialogs.OpenMain())
             {
-                Button btnRefresh = Get<Button>(f, "btnRefresh");
+                Button btnRefresh = Dialogs.Get<Button>(f, "btnRefresh");
                 btnRefresh.PerformClick();
                 Assert.Equal("不按分组显示", btnRefresh.Text);
-                TreeNode group = Get<TreeView>(f, "tvData").Nodes.Cast<TreeNode>().Single(n => n.Text == "一楼");
+                TreeNode group = Dialogs.Get<TreeView>(f, "tvData").Nodes.Cast<TreeNode>().Single(n => n.Text == "一楼");
                 Assert.Equal("1-大门", group.Nodes.Cast<TreeNode>().Single(n => n.Text == "16004-分组控制器").Nodes[0].Text);
                 btnRefresh.PerformClick();
                 Assert.NotNull(Node(f, "16004-分组控制器"));
@@ -152,11 +133,11 @@ namespace IxroTia.Tests
         public void Search_FindsTheControllerByNumber()
         {
             AddController(16005, "查找控制器");
-            using (frmMain f = Open())
+            using (frmMain f = Dialogs.OpenMain())
             {
-                Get<TextBox>(f, "txtSearchInfo").Text = "16005";
-                Get<Button>(f, "btnSearch").PerformClick();
-                Assert.Equal("16005-查找控制器", Get<TreeView>(f, "tvData").SelectedNode.Text);
+                Dialogs.Get<TextBox>(f, "txtSearchInfo").Text = "16005";
+                Dialogs.Get<Button>(f, "btnSearch").PerformClick();
+                Assert.Equal("16005-查找控制器", Dialogs.Get<TreeView>(f, "tvData").SelectedNode.Text);
             }
         }
 
@@ -173,11 +154,11 @@ namespace IxroTia.Tests
         public void MenuItem_OpensItsForm(string item, string form)
         {
             AddController(16006, "菜单控制器");   // frmProfController closes at once, with a message, on no controller
-            using (frmMain f = Open())
+            using (frmMain f = Dialogs.OpenMain())
             {
                 string opened = null;
                 When(d => d.GetType().Name == form, d => { opened = d.GetType().Name; d.Close(); });
-                Get<ToolStripMenuItem>(f, item).PerformClick();
+                Dialogs.Get<ToolStripMenuItem>(f, item).PerformClick();
                 Assert.Equal(form, opened);
             }
         }
