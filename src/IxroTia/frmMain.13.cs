@@ -225,73 +225,27 @@ namespace IxroTia
 
         private void mnuInstepTimeBatch_Click(object sender, EventArgs e)
         {
-            if (!tvData.Nodes[0].Checked)
-            {
-                MessageBox.Show("未发现有√选的控制器，请重新选择！", "批量校准时间", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return;
-            }
-
-            string TerminalList = "";
-            foreach (TreeNode TN in tvData.Nodes[0].Nodes)
-            {
-                if (TN.Checked)
-                {
-                    TerminalList += ((DataRow)TN.Tag)["TerminalNum"] + ",";
-                }
-            }
-            IsBatchOption = true;
-            for (int iCount = 0; iCount < TerminalList.Split(',').Length - 1; iCount++)
-            {
-                Sleep(250);
-                System.Windows.Forms.Application.DoEvents();
-                string TID = TerminalList.Split(',')[iCount];
-                if (TID.Length == 0) continue;
-
-                StopMonitor = true;
-                ResultType = 2;
-                TradeArray = new byte[] { 0x1C };
-                TransTxcode(Convert.ToInt32(TID));
-            }
+            TransTxcodeBatch("批量校准时间", 0x1C, false, 0);
         }
 
         private void mnuEnabledAutoGiveBatchUDP_Click(object sender, EventArgs e)
         {
-            if (!tvData.Nodes[0].Checked)
-            {
-                MessageBox.Show("未发现有√选的控制器，请重新选择！", "批量开启主动发起", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return;
-            }
-
-            string TerminalList = "";
-            foreach (TreeNode TN in tvData.Nodes[0].Nodes)
-            {
-                if (TN.Checked)
-                {
-                    TerminalList += ((DataRow)TN.Tag)["TerminalNum"] + ",";
-                }
-            }
-            IsBatchOption = true;
-            for (int iCount = 0; iCount < TerminalList.Split(',').Length - 1; iCount++)
-            {
-                Sleep(250);
-                System.Windows.Forms.Application.DoEvents();
-                string TID = TerminalList.Split(',')[iCount];
-                if (TID.Length == 0) continue;
-
-                StopMonitor = true;
-                ResultType = 2;
-                OpenOrClose = true;
-                Type0x93 = 0;
-                TradeArray = new byte[] { 0x93 };
-                TransTxcode(Convert.ToInt32(TID));
-            }
+            TransTxcodeBatch("批量开启主动发起", 0x93, true, 0);
         }
 
         private void mnuUnabledAutoGiveBatch_Click(object sender, EventArgs e)
         {
+            TransTxcodeBatch("批量关闭主动发起", 0x93, false, 3);
+        }
+
+        /// <summary>
+        /// 向√选的控制器逐个发送指令（同 mnuEnabledAutoGiveBatchTCP_Click）
+        /// </summary>
+        private void TransTxcodeBatch(string caption, byte txcode, bool openOrClose, int type0x93)
+        {
             if (!tvData.Nodes[0].Checked)
             {
-                MessageBox.Show("未发现有√选的控制器，请重新选择！", "批量关闭主动发起", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("未发现有√选的控制器，请重新选择！", caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
 
@@ -313,9 +267,12 @@ namespace IxroTia
 
                 StopMonitor = true;
                 ResultType = 2;
-                OpenOrClose = false;
-                Type0x93 = 3;
-                TradeArray = new byte[] { 0x93 };
+                if (txcode == 0x93)
+                {
+                    OpenOrClose = openOrClose;
+                    Type0x93 = type0x93;
+                }
+                TradeArray = new byte[] { txcode };
                 TransTxcode(Convert.ToInt32(TID));
             }
         }
