@@ -126,6 +126,8 @@ namespace Device
             { 0xD1, (t, r) => { int size = (r.P.Length - 1) / r.P[0]; for (int i = 0; i < r.P[0]; i++) PutWarrant(t, XcKey.Slice(r.P, 1 + i * size, size)); return Ack; } },
             { 0xC0, (t, r) => r.Idx < t.List("A").Count ? t.List("A")[r.Idx] : r.P },
             { 0xC1, (t, r) => r.Idx < t.List("B").Count ? t.List("B")[r.Idx] : r.P },
+            { 0xC2, (t, r) => Hex.BE(t.List("A").Count, 2) },                       // offline cards: the sorted warrants
+            { 0xC3, (t, r) => r.Idx < t.List("A").Count ? t.List("A")[r.Idx] : r.P },
 
             // time zones: standard (0x15, 32 B) and extended (0x95, 129 B), keyed by TimeNum
             { 0x14, (t, r) => { t.V.Keys.Where(k => k.StartsWith("zone")).ToList().ForEach(k => t.V.Remove(k)); return Ack; } },
@@ -147,6 +149,7 @@ namespace Device
             { 0x81, (t, r) => Encoding.ASCII.GetBytes(t.Sn.PadLeft(16, '0').Substring(0, 16)) },
             { 0x25, (t, r) => { t.V["duresspin" + r.P[0]] = r.P; return Ack; } },
             { 0x77, (t, r) => { t.List("duresscard").Add(r.P); return Ack; } },
+            { 0x76, (t, r) => { t.List("duresscard").Clear(); return Ack; } },
 
             // door control
             { 0x51, (t, r) => { t.DoorState |= (byte)(1 << r.P[0]); return t.Num.ToString()[1] == '7' ? B(1) : Ack; } },

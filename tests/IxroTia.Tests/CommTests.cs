@@ -133,6 +133,24 @@ namespace IxroTia.Tests
         }
 
         [Fact]
+        public void OfflineCards_CountThenReadEachWarrant()
+        {
+            Warrants();
+            Answer = DialogResult.No;
+            Run("mnuInstepWarrant");
+            Run("mnuQueryOfflineCardCount");
+            Assert.Contains("2 张脱机卡", Boxes.Last());
+            Assert.Contains("卡号：0000000000445566", Run("mnuQueryOfflineWarrant"));
+        }
+
+        [Fact]
+        public void ClearDuressCard_IsAcknowledged()
+        {
+            Assert.Contains("清除胁迫卡", Run("mnuClearDuressCard"));
+            Assert.Equal("操作成功！", Boxes.Last());
+        }
+
+        [Fact]
         public void ClearWarrantInDB_DeletesTheControllersRows()
         {
             Warrants();
