@@ -21,7 +21,7 @@ namespace IxroTia.Tests
 
         public CommTests()
         {
-            foreach (int n in new[] { Num, 22001 })
+            foreach (int n in new[] { Num, 22001, 21002 })
                 dal.ExecSQL(new[] { "Delete from sTerminal Where TerminalNum = " + n, "Delete from sDoor Where TerminalNum = " + n, "Delete from mData Where TerminalNum = " + n,
                     "Insert into sTerminal(TerminalNum,TerminalName,tComID,PortNum,InnerVersion) Values(" + n + ",'通讯','127.0.0.1'," + DeviceFixture.Port + ",'2201')",
                     "Insert into sDoor(TerminalNum,DoorNum,DoorName,DoorDelay) Values(" + n + ",1,'大门',10)" });
@@ -68,6 +68,12 @@ namespace IxroTia.Tests
                         d.Controls.Find("txtInput", true)[0].Text = "123456";
                         d.DialogResult = DialogResult.OK;
                     }
+                    else if (d.Modal && d is frmStartIndexLength && d.DialogResult == DialogResult.None)
+                    {
+                        ((NumericUpDown)d.Controls.Find("nudStartIndex", true)[0]).Value = 2;   // the second record only
+                        ((NumericUpDown)d.Controls.Find("nudLength", true)[0]).Value = 1;
+                        d.DialogResult = DialogResult.OK;
+                    }
                     else if (d.Modal && d != f && d.DialogResult == DialogResult.None)
                     {
                         Boxes.Add(d.GetType().Name);
@@ -99,6 +105,15 @@ namespace IxroTia.Tests
             Run("mnuReceiveData");
             Assert.Equal(2, Count("Select * from mData Where TerminalNum = " + Num));
             Assert.Equal("0000", Device(0x31));
+        }
+
+        [Fact]
+        public void ReceiveDataTopN_StoresTheChosenRecord_AndKeepsTheDevicesRecords()
+        {
+            Run("mnuReceiveDataTopN", false, 21002);
+            Assert.Equal(1, Count("Select * from mData Where CardID Like '%654321' And TerminalNum = 21002"));
+            Assert.Equal(1, Count("Select * from mData Where TerminalNum = 21002"));
+            Assert.Equal("0002", Device(0x31, 0, 21002));
         }
 
         [Fact]
@@ -141,6 +156,9 @@ namespace IxroTia.Tests
             Run("mnuQueryOfflineCardCount");
             Assert.Contains("2 张脱机卡", Boxes.Last());
             Assert.Contains("卡号：0000000000445566", Run("mnuQueryOfflineWarrant"));
+            int added = Count("Select Account from sEmployee Where EmployeeName = '脱机卡'");   // unknown cards join as employees
+            dal.ExecSQL("Delete from sEmployee Where EmployeeName = '脱机卡'");                // their date 2000-00-00 breaks later reads
+            Assert.Equal(2, added);
         }
 
         [Fact]

@@ -27,6 +27,8 @@ namespace IxroTia.Tests
                 "21001 record 123456 2025-06-15 13:45:30 0 0",
                 "21001 record 654321 2025-06-16 08:00:00 1 2",
                 "22001 record 123456 2025-06-15 13:45:30 0 0",
+                "21002 record 123456 2025-06-15 13:45:30 0 0",
+                "21002 record 654321 2025-06-16 08:00:00 1 2",
                 "22001 1C 10010105000000" });
             string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Device.exe");
             device = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + Port + " --seed \"" + seed + "\"") { UseShellExecute = false, RedirectStandardInput = true });
