@@ -9,7 +9,7 @@ using static IxroTia.Tests.Dialogs;
 namespace IxroTia.Tests
 {
     /// <summary>frmMain's communication jobs, run from their menu items with the controller selected in the tree,
-    /// against the device stand-in (seeded in DeviceFixture: 21001's clock in 2010 and two records, 22001 one record).</summary>
+    /// against the device stand-in (seeded in DeviceFixture: 21001's clock in 2010 and two records, 22001 one record, 21002 two records).</summary>
     [Collection("Device")]
     public class CommTests : IDisposable
     {
