@@ -141,6 +141,37 @@ namespace IxroTia.Tests
             }
         }
 
+        [Fact]
+        public void OperatorOfRole1_LogsIn_MainWindowHidesAndDisablesTheRestrictedMenus()
+        {
+            dal.ExecSQL(new[] { "Delete from sOperator Where OperaName = '值班员'", "Insert into sOperator(OperaName,OperaPwd,OperaRole) Values('值班员','1',1)" });
+            frmLogin login = new frmLogin();
+            When(d => d == login, d =>
+            {
+                ComboBox cmb = Dialogs.Get<ComboBox>(d, "cmbOperaName");
+                cmb.SelectedIndex = cmb.Items.Cast<System.Data.DataRowView>().ToList().FindIndex(r => r["OperaName"].Equals("值班员"));
+                Dialogs.Get<TextBox>(d, "txtOperaPwd").Text = "1";
+                Dialogs.Get<Button>(d, "btnOK").PerformClick();
+            });
+            try
+            {
+                Assert.Equal(DialogResult.OK, login.ShowDialog());
+                using (frmMain f = Dialogs.OpenMain())
+                {
+                    Assert.EndsWith("值班员", f.Text);
+                    Assert.False(Dialogs.Get<ToolStripMenuItem>(f, "mnuUser").Enabled);
+                    Assert.False(Dialogs.Get<ToolStripMenuItem>(f, "mnuOptions").Enabled);
+                    Assert.False(Dialogs.Get<ToolStripMenuItem>(f, "mnuCommunication").Available);
+                    Assert.False(Dialogs.Get<ToolStripMenuItem>(f, "mnuDeleteSelectNodeDepartment").Available);
+                }
+            }
+            finally
+            {
+                typeof(frmLogin).GetField("CurrOperaRole", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, 0);
+                dal.ExecSQL(new[] { "Delete from sOperator Where OperaName = '值班员'" });
+            }
+        }
+
         // One row per handler shape: the rest open their form with new + ShowDialog as mnuProfController does.
         [Theory]
         [InlineData("mnuAccount", "frmAccount")]
