@@ -172,6 +172,25 @@ namespace IxroTia.Tests
             }
         }
 
+        [Fact]
+        public void Led_SavesTheScreenTextThroughItsForm_SendsItToTheController()
+        {
+            AddController(16007, "条屏控制器");
+            using (frmMain f = Dialogs.OpenMain())
+            {
+                Dialogs.Get<TreeView>(f, "tvData").SelectedNode = Node(f, "16007-条屏控制器");
+                When(d => d.GetType().Name == "frmLedControl", d =>
+                {
+                    System.Data.DataTable dtLed = Dialogs.Get<System.Data.DataTable>(d, "dtLed");
+                    dtLed.Rows.Clear();
+                    dtLed.Rows.Add("欢迎光临", 10);
+                    Dialogs.Get<Button>(d, "btnOK").PerformClick();
+                });
+                Dialogs.Get<ToolStripMenuItem>(f, "mnuLed").PerformClick();
+                Assert.Contains("屏显1发送成功！", Dialogs.Get<Control>(f, "txtResult").Text);
+            }
+        }
+
         // One row per handler shape: the rest open their form with new + ShowDialog as mnuProfController does.
         [Theory]
         [InlineData("mnuAccount", "frmAccount")]
