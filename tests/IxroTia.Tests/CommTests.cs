@@ -18,6 +18,7 @@ namespace IxroTia.Tests
         readonly frmMain f;
         readonly List<string> Boxes = new List<string>();
         DialogResult Answer = DialogResult.Yes;
+        Func<Form, bool> Fill = d => false;           // answers a job's own dialog (true when it did)
 
         public CommTests()
         {
@@ -74,6 +75,7 @@ namespace IxroTia.Tests
                         ((NumericUpDown)d.Controls.Find("nudLength", true)[0]).Value = 1;
                         d.DialogResult = DialogResult.OK;
                     }
+                    else if (d.Modal && d != f && d.DialogResult == DialogResult.None && Fill(d)) { }
                     else if (d.Modal && d != f && d.DialogResult == DialogResult.None)
                     {
                         Boxes.Add(d.GetType().Name);
@@ -230,6 +232,110 @@ namespace IxroTia.Tests
             dal.ExecSQL("Update sDoor Set DoorDelay = 4 Where TerminalNum = " + Num);
             Run("mnuUploadTimernal");
             Assert.Equal(10, Convert.ToInt32(dal.GetDataSet("Select DoorDelay from sDoor Where TerminalNum = " + Num).Tables[0].Rows[0][0]));
+        }
+
+        [Fact]
+        public void PinCodes_SendsTheSpecMarkTable_ReadShowsEachEntry()
+        {
+            dal.ExecSQL(new[] { "Delete from mCCSet", "Insert into mCCSet(SpecMark) Values('1234')", "Insert into mCCSet(SpecMark) Values('5678')" });
+            Assert.Contains("需同步【2】条拼号表信息", Run("tmPinCode"));
+            Assert.Equal("02", Device(0x62));
+            string shown = Run("tmReadPinCode");
+            Assert.Contains("共有【2】条拼号信息", shown);
+            Assert.Contains("56 78 FF", shown);
+        }
+
+        [Fact]
+        public void Temperature_SetLimitsThroughItsForm_ReadLimitsAndTemperature()
+        {
+            Fill = d =>
+            {
+                if (!(d is Terminal.frmTempertureParaSet)) return false;
+                ((NumericUpDown)d.Controls.Find("nudUp", true)[0]).Value = 40;
+                ((NumericUpDown)d.Controls.Find("nudDown", true)[0]).Value = -5;
+                ((NumericUpDown)d.Controls.Find("nudStandard", true)[0]).Value = 0.25m;
+                ((Button)d.Controls.Find("btnOk", true)[0]).PerformClick();
+                return true;
+            };
+            Run("tmTemperatureParaSet");
+            Run("tmTemperatureParaQuery");
+            Assert.Contains("最高温度：40 度\r\n最低温度：-5 度\r\n温度修正值：0.25 度", Boxes.Last());
+            Run("tmTemperatureQuery");
+            Assert.Contains("当前温度： 25.00 度", Boxes.Last());
+        }
+
+        [Fact]
+        public void SpecialMode_OpenThenClose()
+        {
+            Run("tmSpecialOpen");
+            Assert.Equal("01", Device(0x87));
+            Run("tmSpecialClose");
+            Assert.Equal("00", Device(0x87));
+        }
+
+        [Fact]
+        public void LedBatch_SendsTheScreenTextToEachCheckedController()
+        {
+            Node(Num).Checked = Node(22001).Checked = Node(Num).Parent.Checked = true;
+            Fill = d =>
+            {
+                if (!(d is Tools.frmLedControl)) return false;
+                System.Data.DataTable dtLed = Get<System.Data.DataTable>(d, "dtLed");
+                dtLed.Rows.Clear();
+                dtLed.Rows.Add("批量屏显", 10);
+                Get<Button>(d, "btnOK").PerformClick();
+                return true;
+            };
+            string shown = Run("mnuLedBatch", false, Num, false);
+            Assert.Equal(2, shown.Split(new[] { "屏显1发送成功！" }, StringSplitOptions.None).Length - 1);
+        }
+
+        [Fact]
+        public void ReceiveDataBatch_AndTimerAtAutoReceiveTime_CollectTheCheckedControllers()
+        {
+            Node(22001).Checked = Node(22001).Parent.Checked = true;
+            DeviceFixture.Type("22001 record 777001 2025-07-01 09:00:00 0 0");
+            Run("mnuReceiveDataBatch", false, 22001, false);
+            Assert.Equal(1, Count("Select * from mData Where CardID Like '%777001' And TerminalNum = 22001"));
+            DeviceFixture.Type("22001 record 777002 2025-07-01 09:05:00 0 0");
+            typeof(frmMain).GetField("AutoReceiveTime1", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(f, DateTime.Now.ToString("HH:mm"));
+            typeof(frmMain).GetMethod("timer1_Tick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, new object[] { f, EventArgs.Empty });
+            Assert.Equal(1, Count("Select * from mData Where CardID Like '%777002' And TerminalNum = 22001"));
+        }
+
+        [Fact]
+        public void Monitor_ReadsTheSwipeMadeWhileItRuns()
+        {
+            Node(22001).Checked = Node(22001).Parent.Checked = true;
+            Button control = Get<Button>(f, "btnControl");
+            Func<object> last = () => { object d = Get<object>(f, "CurrData"); return d.GetType().GetField("CardID").GetValue(d); };   // the last event read
+            DateTime start = DateTime.Now;
+            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 500 };
+            t.Tick += delegate
+            {
+                if (control.Tag == null && DateTime.Now > start.AddSeconds(2))          // after the first round, which only counts
+                {
+                    control.Tag = 1;
+                    DeviceFixture.Type("22001 record 888001 2025-07-02 10:00:00 0 0");
+                }
+                else if ("0000000000888001".Equals(last()) || DateTime.Now > start.AddSeconds(20)) { t.Stop(); control.PerformClick(); }
+            };
+            t.Start();
+            control.PerformClick();                                  // runs until the second click
+            Assert.Equal("0000000000888001", last());
+        }
+
+        [Fact]
+        public void SyncFingerSingle_ClearsTheLibraryThenSendsEachTemplate()
+        {
+            dal.ExecSQL(new[] { "Delete from mWarrant", "Delete from sEmployee", "Delete from zEnrollNumber", "Delete from zFinger",
+                "Insert into sEmployee(Account,EmployeeID,EmployeeName,DepartmentID,CardID,Status) Values(93,'C93','丙','001','00778899','N')",
+                "Insert into mWarrant(Account,CardID,TerminalNum,DoorNum,Warrant) Values(93,'00778899'," + Num + ",1,1)",
+                "Insert into zEnrollNumber(Account,EnrollNumber) Values(93,5)",
+                "Insert into zFinger(EnrollNumber,DataLength,BackupNumber,FingerName,EnrollData) Values(5,4,0,'右手食指',X'01020304')" });
+            string shown = Run("tsmSyncFingerSingle", false, Num, false);
+            Assert.Contains("清空指纹库：√", shown);
+            Assert.Contains("同步 ∷丙 - 0号指纹信息 √", shown);
         }
     }
 }

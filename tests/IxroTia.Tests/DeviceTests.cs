@@ -14,7 +14,10 @@ namespace IxroTia.Tests
     public class DeviceFixture : IDisposable
     {
         public const int Port = 20001;
-        readonly Process device;
+        static Process device;
+
+        /// <summary>A line typed on the stand-in's console while it runs, e.g. a new swipe record.</summary>
+        internal static void Type(string line) { device.StandardInput.WriteLine(line); }
 
         public DeviceFixture()
         {
