@@ -3,7 +3,8 @@
 //   mono Device.exe [port] [--seed file] [--com dir/COMn]
 //
 // TCP 127.0.0.1:<port> (default 20001) and 127.0.0.1:1001 carry the B7 frames (or xcKey frames,
-// see XcKey.cs); UDP 65535 answers the 'Y', 'Z' and 'W' search probes; UDP <port> answers the
+// see XcKey.cs); UDP 65535 answers the 'Y', 'Z' and 'W' search probes, and 'X' and the ASCII
+// dialogue of one SCE3211 network module (Sce3211.cs); UDP <port> answers the
 // LSEASON / 'P' 05 / RSEASON address change; --com opens a pty and links it as COMn (Serial.cs).
 // Seed file, one line each ('#' starts a comment), terminal = its number or its first 5 digits:
 //   <terminal> version 2201 | sn SN0000000001 | login admin admin | ip 127.0.0.1 | port 20001
@@ -227,10 +228,12 @@ namespace Device
         }
 
         // 'Y' and 'Z' (and 'W' inside an xcKey frame): one reply per terminal, laid out as
-        // frmDeviceSearch reads it. 'X' starts another device family's dialogue: not answered.
+        // frmDeviceSearch reads it. 'X' and the SCE3211 module's commands go to Sce3211.
         static List<byte[]> Search(byte[] d, int port)
         {
             bool wrapped = XcKey.IsWrapped(d, d.Length);
+            byte[] sce = wrapped ? null : Sce3211.Answer(d);
+            if (sce != null) return new List<byte[]> { sce };
             byte[] probe = wrapped ? XcKey.Data(d, d.Length) : d;
             List<byte[]> replies = new List<byte[]>();
             if (probe.Length != 1 || "YZW".IndexOf((char)probe[0]) < 0) return replies;

@@ -371,5 +371,28 @@ namespace IxroTia.Tests
             TerminalControllerTests.C<Button>(f, "btnSave").PerformClick();      // 同一地址：不改变其他测试所用的设备
             Assert.Equal(DialogResult.OK, f.DialogResult);
         }
+
+        [Fact]
+        public void NetDeviceList_FindsSce3211AndSetsItsDataPort()
+        {
+            frmNetDeviceList7878 f = new frmNetDeviceList7878();
+            f.Show();                                                           // timer1：广播搜索
+            DataGridView dg = TerminalControllerTests.C<DataGridView>(f, "dgData");
+            Func<DataGridViewRow> sce = () => dg.Rows.Cast<DataGridViewRow>().FirstOrDefault(x => "SCE3211".Equals(x.Cells["xDeviceType"].Value));
+            for (DateTime end = DateTime.Now.AddSeconds(20); sce() == null && DateTime.Now < end; ) Application.DoEvents();
+            dg.CurrentCell = sce().Cells["xIP"];
+            Assert.Equal("1001", sce().Cells["xPort"].Value);
+            TerminalControllerTests.OnModal(d =>
+            {
+                if (!(d is frmNetDeviceConfig7878)) { d.Close(); return true; }
+                TerminalControllerTests.C<TextBox>(d, "txtPort").Text = "1003";   // IP 仍为 127.0.0.1
+                TerminalControllerTests.OnMessageBox(DialogResult.OK);
+                TerminalControllerTests.C<Button>(d, "btnSave").PerformClick();
+                return true;
+            });
+            f.GetType().GetMethod("dgData_DoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, new object[] { dg, EventArgs.Empty });
+            Assert.Equal("1003", sce().Cells["xPort"].Value);                   // 保存后重新搜索
+            f.Close();
+        }
     }
 }

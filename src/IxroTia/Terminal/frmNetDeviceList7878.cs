@@ -131,7 +131,6 @@ namespace IxroTia.Terminal
             thisrow.Cells["xPort"].Value = "0";
             thisrow.Cells["xDesIP"].Value = "0.0.0.0";
             thisrow.Cells["xDesPort"].Value = "0";
-            thisrow.Cells["xDeviceType"].Value = "0|0";
             thisrow.Cells["xDoorNumber"].Value = "0";
             // Placeholder serial until the device reports one. It is 14 timestamp digits plus j as
             // two hex digits padded to 18, so 32 characters. For example, j = 5 gives
