@@ -44,7 +44,7 @@ namespace IxroTia.Tests
         }
 
         /// <summary>在 form 自己的定时器加载完数据之前让消息循环运转</summary>
-        static void Wait(Func<bool> loaded)
+        internal static void Wait(Func<bool> loaded)
         {
             for (int i = 0; i < 100 && !loaded(); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
         }

@@ -32,7 +32,8 @@ namespace IxroTia.Tests
                 "22001 record 123456 2025-06-15 13:45:30 0 0",
                 "21002 record 123456 2025-06-15 13:45:30 0 0",
                 "21002 record 654321 2025-06-16 08:00:00 1 2",
-                "22001 1C 10010105000000" });
+                "22001 1C 10010105000000",
+                "25001 version 7202" });                          // OtherMainWindowsTests: a 7202 controller
             string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Device.exe");
             device = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + Port + " --seed \"" + seed + "\"") { UseShellExecute = false, RedirectStandardInput = true });
             for (int i = 0; i < 50; i++)
