@@ -27,10 +27,10 @@ namespace IxroTia
                 foreach (ToolStripMenuItem items in menuStrip1.Items)
                 {
                     items.Visible = false;
-                    if (items.Text.Equals("关于")) items.Visible = true;
-                    if (items.Text.Equals("退出管理")) items.Visible = true;
-                    if (items.Text.Equals("重新登录")) items.Visible = true;
-                    if (items.Text.Equals("修改密码")) items.Visible = true;
+                    if ("关于".Equals(items.Text)) items.Visible = true;
+                    if ("退出管理".Equals(items.Text)) items.Visible = true;
+                    if ("重新登录".Equals(items.Text)) items.Visible = true;
+                    if ("修改密码".Equals(items.Text)) items.Visible = true;
                 }
             }
             //取出选取权限的部门清单
