@@ -37,18 +37,24 @@ namespace IxroTia.Tests
         static void Answering(Action act, Func<Form, bool> other, params DialogResult[] answers)
         {
             int n = 0;
+            Exception error = null;
             var seen = new HashSet<Form>();
             Timer t = new Timer { Interval = 50 };
             t.Tick += delegate
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
                     if (!f.Modal || seen.Contains(f)) continue;
-                    else if (f.GetType().Name == "MessageBoxForm") { seen.Add(f); f.DialogResult = answers[n++]; }
-                    else if (other != null && seen.Add(f)) f.BeginInvoke(new Action(() => { if (!other(f)) seen.Remove(f); }));
+                    else if (f.GetType().Name == "MessageBoxForm") { seen.Add(f); f.DialogResult = n < answers.Length ? answers[n] : DialogResult.Cancel; n++; }
+                    else if (other != null && seen.Add(f)) f.BeginInvoke(new Action(() =>
+                    {
+                        try { if (!other(f)) seen.Remove(f); }
+                        catch (Exception e) { error = e; f.Close(); }
+                    }));
             };
             t.Start();
             try { act(); }
             finally { t.Dispose(); }
+            if (error != null) throw new Exception(error.Message, error);
             Assert.Equal(answers.Length, n);
         }
 
@@ -66,7 +72,8 @@ namespace IxroTia.Tests
                 "Insert into sEmployee(Account,EmployeeID,EmployeeName,DepartmentID,CardID,Status) Values(2,'A2','李四','001','00D4E5F6','N')",
                 "Insert into sTerminal(TerminalNum,TerminalName,tComID,PortNum,InnerVersion) Values(25001,'城东网点','127.0.0.1',20001,'7202')",
                 "Insert into sDoor(TerminalNum,DoorNum,DoorName) Values(25001,1,'金库门')",
-                "Insert into sGroupDoor(DoorGroupName,DoorGroupMember,ParentGroupID) Values('城东','25001-1',0)" });
+                "Insert into sGroupDoor(DoorGroupName,DoorGroupMember,ParentGroupID) Values('城东','25001-1',0)",
+                "Delete from mOpenDoorTeam2014", "Insert into mOpenDoorTeam2014(TeamID,TerminalNum,dFlag) Values(5,25001,1)" });   // gone at start
             var f = new frmMain72x2();
             f.Show();
             AccountReportTests.Wait(() => C<TreeView>(f, "tvRoad").Nodes.Count > 0 && !C<Label>(f, "lblGetInfo").Visible);
@@ -107,7 +114,30 @@ namespace IxroTia.Tests
                 dg.Rows[0].Selected = true;
                 Answering(() => C<ToolStripMenuItem>(f, "tmDeleteTeam").PerformClick(), DialogResult.OK);
                 Assert.Equal(0, Q("Select * from mOpenDoorTeam2014").Rows.Count + dg.Rows.Count);
+
+                Answering(() => C<ToolStripMenuItem>(f, "tmGroupDevice").PerformClick(), d =>
+                {
+                    TerminalControllerTests.C<Button>(d, "btnNew").PerformClick();   // controls of frmGroupDoor
+                    TerminalControllerTests.C<TextBox>(d, "txtGroupName").Text = "城西";
+                    AccountReportTests.Click(d, "btnSave");
+                    d.Close();
+                    return true;
+                });
+                Assert.Equal("城东,城西", string.Join(",", C<TreeView>(f, "tvRoad").Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text)));   // site tree reloaded
             }
+        }
+
+        [Fact]
+        public void Start72x2_OperatorOfRole1_SeesOnlyExitReloginAboutAndPassword()
+        {
+            FieldInfo role = typeof(frmLogin).GetField("CurrOperaRole", BindingFlags.NonPublic | BindingFlags.Static);
+            role.SetValue(null, 1);   // as frmLogin leaves it for an operator of role 1
+            try
+            {
+                using (frmMain72x2 f = Open72x2())
+                    Assert.Equal("退出管理,重新登录,关于,修改密码", string.Join(",", C<MenuStrip>(f, "menuStrip1").Items.Cast<ToolStripItem>().Where(i => i.Available).Select(i => i.Text)));
+            }
+            finally { role.SetValue(null, 0); }
         }
 
         [Fact]
@@ -136,14 +166,15 @@ namespace IxroTia.Tests
         // ---------------------------------------------------------------- 6730
 
         // 阳光小区[1] > 01幢[0] > 01幢1单元[2]; 住户甲 has no card yet (CardID = Account), 住户乙 holds card 1234ABCD.
-        frmMain6730 Open6730()
+        frmMain6730 Open6730(string sql = "Delete from mAffirmData2014")
         {
-            dal.ExecSQL(new[] { "Delete from sDepartment", "Delete from sEmployee", "Delete from mAffirmData2014",
+            dal.ExecSQL(new[] { "Delete from sDepartment", "Delete from sEmployee",
                 "Insert into sDepartment(DepartmentID,DepartmentName,ParentID,iDepartmentID,ReaderID) Values('0101','阳光小区','000',101,1)",
                 "Insert into sDepartment(DepartmentID,DepartmentName,ParentID,iDepartmentID,ReaderID) Values('01','01幢','0101',1,0)",
                 "Insert into sDepartment(DepartmentID,DepartmentName,ParentID,iDepartmentID,ReaderID) Values('011','01幢1单元','01',11,2)",
                 "Insert into sEmployee(Account,EmployeeID,EmployeeName,DepartmentID,CardID,Status) Values(10000001,'0110101','住户甲','011','10000001','N')",
                 "Insert into sEmployee(Account,EmployeeID,EmployeeName,DepartmentID,CardID,Status) Values(10000002,'0110102','住户乙','011','1234ABCD','N')" });
+            dal.ExecSQL(sql);
             var f = new frmMain6730();
             f.Show();
             AccountReportTests.Wait(() => C<TreeView>(f, "tvData").Nodes.Count > 0);
@@ -231,11 +262,13 @@ namespace IxroTia.Tests
                 Assert.Equal("10000003-住户丙-011-10000003", Q("Select * from sEmployee Where Account = 10000003").Rows.Cast<DataRow>().Select(r => r["EmployeeID"] + "-" + r["EmployeeName"] + "-" + r["DepartmentID"] + "-" + r["CardID"]).Single());
                 DataGridView dg = C<DataGridView>(f, "dgData");
                 Assert.Equal(3, dg.Rows.Count);
+                Answering(() => Cell(f, 0, "colEdit"), Input("王五"));
+                Assert.Equal("王五", dg.Rows[0].Cells["colEmployeeName"].Value);
                 C<CheckBox>(f, "chkSelectData").Checked = true;
                 Assert.Equal("True,,True", string.Join(",", dg.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["colChecked"].Value)));   // 住户乙 holds a card
                 dg.Rows[0].Cells["colChecked"].Value = false;   // one ticked row: Mono's grid leaves the ticks on the row indexes when a bound row goes
                 Answering(() => C<Button>(f, "btnEmployeeDelete").PerformClick(), Yes);
-                Assert.Equal("住户甲,住户乙", string.Join(",", Q("Select * from sEmployee Order by Account").Rows.Cast<DataRow>().Select(r => r["EmployeeName"])));
+                Assert.Equal("王五,住户乙", string.Join(",", Q("Select * from sEmployee Order by Account").Rows.Cast<DataRow>().Select(r => r["EmployeeName"])));
                 Assert.Equal(2, dg.Rows.Count);
             }
             finally { Leave(f); }
@@ -264,10 +297,61 @@ namespace IxroTia.Tests
                 DataGridView dg = C<DataGridView>(f, "dgData");
                 Assert.Equal("0A0B0C0D", dg.Rows[0].Cells["colToCard"].Value);
 
+                MyReader.Card card = MyReader.csRD800.Card;
+                PutCard(0x01020304);
+                Answering(() => Cell(f, 0, "colReWrite"), ReadCard, DialogResult.OK);   // 此卡不属于本住户
+                MyReader.csRD800.Card = card;
+                ClickNode(f, "tvData_NodeMouseClick", C<TreeView>(f, "tvData").Nodes[0]);
+                Answering(() => C<Button>(f, "btnReadCardInfo").PerformClick(), ReadCard, DialogResult.OK);   // 读卡结果: the owner's unit and row
+                Assert.Equal("011", C<TreeView>(f, "tvData").SelectedNode.Name);
+                Assert.True(dg.Rows[0].Selected);
+
                 Answering(() => Cell(f, 0, "colDispose"), ReadCard, Yes, DialogResult.OK);   // 确定回收 / 卡片初始化成功
                 Assert.Equal("10000001", Q("Select CardID from sEmployee Where Account = 10000001").Rows[0][0]);
                 Assert.Equal(new byte[16], MyReader.csRD800.Card.Blocks[4]);
                 Assert.Null(dg.Rows[0].Cells["colToCard"].Value);
+            }
+            finally { Leave(f); }
+        }
+
+        [Fact]
+        public void SystemCard6730_WrittenForTheClickedDoorController()
+        {
+            frmMain6730 f = Open6730();
+            try
+            {
+                PutCard(0x0E0E0E0E);
+                Answering(() => Handle(f, "picSystemCard_Click", null, EventArgs.Empty), d =>
+                {
+                    if (ReadCard(d)) return true;
+                    TreeView tv = C<TreeView>(d, "tvData");
+                    if (tv.Nodes.Count == 0) return false;
+                    ClickNode(d, "tvData_NodeMouseClick", tv.Nodes[0].Nodes[0].Nodes[0]);   // 01幢1单元[2]
+                    AccountReportTests.Click(d, "btnSignCard");
+                    return true;
+                }, DialogResult.OK);   // 写系统卡成功
+                Assert.Equal("I00000002", (char)MyReader.csRD800.Card.Blocks[2][0] + Encoding.ASCII.GetString(MyReader.csRD800.Card.Blocks[2], 3, 8));
+            }
+            finally { Leave(f); }
+        }
+
+        [Fact]
+        public void Start6730_CreatesCardRightsTable_ReportListsResidentsWithTheirCards()
+        {
+            frmMain6730 f = Open6730("Drop table mAffirmData2014");
+            try
+            {
+                Assert.Equal(0, Q("Select * from mAffirmData2014").Rows.Count);
+                string rows = null;
+                Answering(() => C<ToolStripMenuItem>(f, "tmReportEmployee").PerformClick(), d =>
+                {
+                    DataGridView dg = C<DataGridView>(d, "dgData");
+                    if (dg.Rows.Count == 0) return false;
+                    rows = string.Join(",", dg.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["colEmployeeName"].Value + "/" + r.Cells["colCardIDx"].Value));
+                    d.Close();
+                    return true;
+                });
+                Assert.Equal("住户甲/,住户乙/1234ABCD", rows);
             }
             finally { Leave(f); }
         }
