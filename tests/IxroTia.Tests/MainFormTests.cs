@@ -13,11 +13,11 @@ namespace IxroTia.Tests
     [Collection("Device")]
     public class MainFormTests
     {
-        readonly ADOFactory dal = new ADOFactory();
+        static readonly ADOFactory dal = new ADOFactory();
 
         // Runs act on the first modal form that match accepts, from a timer on the test's thread: its ticks come
         // from the modal loop the caller sits in, so the form's loop is already running (a Close posted earlier is lost).
-        static void When(Func<Form, bool> match, Action<Form> act)
+        internal static void When(Func<Form, bool> match, Action<Form> act)
         {
             int ticks = 0;
             Timer t = new Timer { Interval = 100 };
@@ -31,17 +31,17 @@ namespace IxroTia.Tests
             t.Start();
         }
 
-        static void AnswerMessageBox(string button)
+        internal static void AnswerMessageBox(string button)
         {
             When(f => f.GetType().Name == "MessageBoxForm", f => f.Controls.OfType<Button>().First(b => b.Text == button).PerformClick());
         }
 
-        static TreeNode Node(frmMain f, string text)
+        internal static TreeNode Node(frmMain f, string text)
         {
             return Dialogs.Get<TreeView>(f, "tvData").Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>().Concat(new[] { n })).FirstOrDefault(n => n.Text == text);
         }
 
-        void AddController(int num, string name)
+        internal static void AddController(int num, string name)
         {
             dal.ExecSQL(new[] { "Delete from sTerminal Where TerminalNum = " + num, "Delete from sDoor Where TerminalNum = " + num,
                 "Insert into sTerminal(TerminalNum,TerminalName,tComID,PortNum,InnerVersion) Values(" + num + ",'" + name + "','127.0.0.1'," + DeviceFixture.Port + ",'2201')",
