@@ -70,6 +70,7 @@ namespace IxroTia.Tests
                     Assert.Equal(1, Get<DataGridView>(d, "dgData").Rows.Cast<DataGridViewRow>().Count(r => "24002".Equals(r.Cells["TerminalNum"].Value + "")));
                     Get<Button>(d, "btnCancel").PerformClick();
                 });
+                Assert.True(Get<ToolStripMenuItem>(f, "mnuExpandTimeSetting").Available);     // sTimeAreaExpand exists
                 Get<ToolStripMenuItem>(f, "mnuExpandTimeSetting").PerformClick();
             }
             Assert.Equal("128 08:00-12:00", Value("Select TimeNum || ' ' || TimeArea11 from sTimeAreaExpand Where TerminalNum = 24002"));
@@ -156,7 +157,7 @@ namespace IxroTia.Tests
                 Get<ToolStripMenuItem>(f, "mnuDeleteAllSelectedTerminal").PerformClick();
                 Assert.Null(Node(f, "24006-勾选删除"));
             }
-            Assert.Equal(0L, Value("Select Count(*) from sTerminal Where TerminalNum = 24006") );
+            Assert.Equal(0L, Value("Select Count(*) from sTerminal Where TerminalNum = 24006"));
             Assert.Equal(1L, Value("Select Count(*) from sDoor Where TerminalNum = 24007"));
         }
 
