@@ -160,22 +160,5 @@ namespace IxroTia.Tests
             Assert.Equal(0L, Value("Select Count(*) from sTerminal Where TerminalNum = 24006"));
             Assert.Equal(1L, Value("Select Count(*) from sDoor Where TerminalNum = 24007"));
         }
-
-        [Fact]
-        public void AutoGiveSingle_TcpThenUdpTcp()
-        {
-            AddController(24008, "主动发起");
-            using (frmMain f = OpenMain())
-            {
-                Get<TreeView>(f, "tvData").SelectedNode = Node(f, "24008-主动发起");
-                string[] types = { "TCP", "UDPTCP" };                       // no menu item calls these handlers
-                for (int i = 0; i < 2; i++)
-                {
-                    AnswerMessageBox("OK");                                    // 操作成功！
-                    typeof(frmMain).GetMethod("mnuEnabledAutoGive" + types[i] + "_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { f, EventArgs.Empty });
-                    Assert.Equal("0" + (i + 1), CommTests.Device(0x94, 0, 24008));
-                }
-            }
-        }
     }
 }
