@@ -37,7 +37,7 @@ namespace IxroTia.Tests
         }
 
         // What the stand-in now holds, read with one command of its own.
-        static string Device(byte code, int snr = 0, int num = Num)
+        internal static string Device(byte code, int snr = 0, int num = Num)
         {
             byte[] d = null;
             MyTrans2013.ToSocket s = DeviceTests.Connect(num);

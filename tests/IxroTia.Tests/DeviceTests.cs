@@ -10,10 +10,12 @@ using Xunit;
 namespace IxroTia.Tests
 {
     /// <summary>Starts the device stand-in (stubs/device, copied beside the tests) on 127.0.0.1:20001
-    /// once for every test class in the "Device" collection (it also holds TCP 1001 and UDP 65535).</summary>
+    /// once for every test class in the "Device" collection (it also holds TCP 1001 and UDP 65535),
+    /// with a serial port COM3 where the program looks for ports: the test host's working directory.</summary>
     public class DeviceFixture : IDisposable
     {
         public const int Port = 20001;
+        static readonly string Com = Path.Combine(Environment.CurrentDirectory, "COM3");
         static Process device;
 
         /// <summary>A line typed on the stand-in's console while it runs, e.g. a new swipe record.</summary>
@@ -34,7 +36,7 @@ namespace IxroTia.Tests
                 "21002 record 654321 2025-06-16 08:00:00 1 2",
                 "22001 1C 10010105000000" });
             string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Device.exe");
-            device = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + Port + " --seed \"" + seed + "\"") { UseShellExecute = false, RedirectStandardInput = true });
+            device = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + Port + " --seed \"" + seed + "\" --com \"" + Com + "\"") { UseShellExecute = false, RedirectStandardInput = true });
             for (int i = 0; i < 50; i++)
             {
                 try { new TcpClient("127.0.0.1", Port).Close(); return; }
@@ -42,7 +44,7 @@ namespace IxroTia.Tests
             }
         }
 
-        public void Dispose() { device.Kill(); }
+        public void Dispose() { device.Kill(); File.Delete(Com); }
     }
 
     [CollectionDefinition("Device")]

@@ -17,7 +17,7 @@ namespace IxroTia.Tests
 
         // Runs act on the first modal form that match accepts, from a timer on the test's thread: its ticks come
         // from the modal loop the caller sits in, so the form's loop is already running (a Close posted earlier is lost).
-        static void When(Func<Form, bool> match, Action<Form> act)
+        internal static void When(Func<Form, bool> match, Action<Form> act)
         {
             int ticks = 0;
             Timer t = new Timer { Interval = 100 };
@@ -31,19 +31,24 @@ namespace IxroTia.Tests
             t.Start();
         }
 
-        static void AnswerMessageBox(string button)
+        // Clicks one button on each of the next message boxes, in turn.
+        internal static void AnswerMessageBox(params string[] buttons)
         {
-            When(f => f.GetType().Name == "MessageBoxForm", f => f.Controls.OfType<Button>().First(b => b.Text == button).PerformClick());
+            When(f => f.GetType().Name == "MessageBoxForm", f =>
+            {
+                f.Controls.OfType<Button>().First(b => b.Text == buttons[0]).PerformClick();
+                if (buttons.Length > 1) AnswerMessageBox(buttons.Skip(1).ToArray());
+            });
         }
 
-        static TreeNode Node(frmMain f, string text)
+        internal static TreeNode Node(frmMain f, string text)
         {
             return Dialogs.Get<TreeView>(f, "tvData").Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>().Concat(new[] { n })).FirstOrDefault(n => n.Text == text);
         }
 
-        void AddController(int num, string name)
+        internal static void AddController(int num, string name)
         {
-            dal.ExecSQL(new[] { "Delete from sTerminal Where TerminalNum = " + num, "Delete from sDoor Where TerminalNum = " + num,
+            new ADOFactory().ExecSQL(new[] { "Delete from sTerminal Where TerminalNum = " + num, "Delete from sDoor Where TerminalNum = " + num,
                 "Insert into sTerminal(TerminalNum,TerminalName,tComID,PortNum,InnerVersion) Values(" + num + ",'" + name + "','127.0.0.1'," + DeviceFixture.Port + ",'2201')",
                 "Insert into sDoor(TerminalNum,DoorNum,DoorName) Values(" + num + ",1,'大门')" });
         }
