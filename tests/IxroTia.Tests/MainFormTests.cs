@@ -31,9 +31,14 @@ namespace IxroTia.Tests
             t.Start();
         }
 
-        internal static void AnswerMessageBox(string button)
+        // Clicks one button on each of the next message boxes, in turn.
+        internal static void AnswerMessageBox(params string[] buttons)
         {
-            When(f => f.GetType().Name == "MessageBoxForm", f => f.Controls.OfType<Button>().First(b => b.Text == button).PerformClick());
+            When(f => f.GetType().Name == "MessageBoxForm", f =>
+            {
+                f.Controls.OfType<Button>().First(b => b.Text == buttons[0]).PerformClick();
+                if (buttons.Length > 1) AnswerMessageBox(buttons.Skip(1).ToArray());
+            });
         }
 
         internal static TreeNode Node(frmMain f, string text)
@@ -43,7 +48,7 @@ namespace IxroTia.Tests
 
         internal static void AddController(int num, string name)
         {
-            dal.ExecSQL(new[] { "Delete from sTerminal Where TerminalNum = " + num, "Delete from sDoor Where TerminalNum = " + num,
+            new ADOFactory().ExecSQL(new[] { "Delete from sTerminal Where TerminalNum = " + num, "Delete from sDoor Where TerminalNum = " + num,
                 "Insert into sTerminal(TerminalNum,TerminalName,tComID,PortNum,InnerVersion) Values(" + num + ",'" + name + "','127.0.0.1'," + DeviceFixture.Port + ",'2201')",
                 "Insert into sDoor(TerminalNum,DoorNum,DoorName) Values(" + num + ",1,'大门')" });
         }
