@@ -223,6 +223,11 @@ namespace IxroTia
             AutoReceiveData();
         }
 
+        private void mnuInstepWarrantBatch_Click(object sender, EventArgs e)
+        {
+            TransTxcodeBatch("批量同步权限", 0xAA, false, 0);
+        }
+
         private void mnuInstepTimeBatch_Click(object sender, EventArgs e)
         {
             TransTxcodeBatch("批量校准时间", 0x1C, false, 0);

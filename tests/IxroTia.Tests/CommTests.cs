@@ -150,6 +150,20 @@ namespace IxroTia.Tests
         }
 
         [Fact]
+        public void InstepWarrantBatch_DownloadsTheWarrantsOfEachCheckedController()
+        {
+            Warrants();
+            dal.ExecSQL("Insert into mWarrant(Account,CardID,TerminalNum,DoorNum,Warrant) Values(91,'00112233',21002,1,1)");
+            Node(Num).Checked = Node(21002).Checked = Node(Num).Parent.Checked = true;
+            Device(0x12);
+            Device(0x12, 0, 21002);
+            Run("mnuInstepWarrantBatch");
+            Func<int, int> held = n => { string r = Device(0x3B, 0, n); return Convert.ToInt32(r.Substring(0, 4), 16) + Convert.ToInt32(r.Substring(4), 16); };
+            Assert.Equal(2, held(Num));
+            Assert.Equal(1, held(21002));
+        }
+
+        [Fact]
         public void OfflineCards_CountThenReadEachWarrant()
         {
             Warrants();
