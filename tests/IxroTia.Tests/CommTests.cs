@@ -22,10 +22,11 @@ namespace IxroTia.Tests
 
         public CommTests()
         {
-            foreach (int n in new[] { Num, 22001, 21002 })
+            foreach (int n in new[] { Num, 22001, 21002, 26001 })
                 dal.ExecSQL(new[] { "Delete from sTerminal Where TerminalNum = " + n, "Delete from sDoor Where TerminalNum = " + n, "Delete from mData Where TerminalNum = " + n,
                     "Insert into sTerminal(TerminalNum,TerminalName,tComID,PortNum,InnerVersion) Values(" + n + ",'通讯','127.0.0.1'," + DeviceFixture.Port + ",'2201')",
                     "Insert into sDoor(TerminalNum,DoorNum,DoorName,DoorDelay) Values(" + n + ",1,'大门',10)" });
+            dal.ExecSQL("Update sTerminal Set InnerVersion = '8501' Where TerminalNum = 26001");    // elevator controller, through CastleBZ
             f = OpenMain();
         }
 
@@ -161,6 +162,17 @@ namespace IxroTia.Tests
             Func<int, int> held = n => { string r = Device(0x3B, 0, n); return Convert.ToInt32(r.Substring(0, 4), 16) + Convert.ToInt32(r.Substring(4), 16); };
             Assert.Equal(2, held(Num));
             Assert.Equal(1, held(21002));
+        }
+
+        [Fact]
+        public void ElevatorWarrants_DownloadThroughCastleBZ_ReadBackShowsTheCards()
+        {
+            Warrants();
+            dal.ExecSQL("Update mWarrant Set TerminalNum = 26001");
+            Run("mnuInstepWarrant", false, 26001, false);
+            string shown = Run("tmReadWarrantFromHard", false, 26001, false);
+            Assert.Contains("排序权限：2条[DLL]", shown);
+            Assert.Contains("卡号：0000000000445566 帐户状态：有效", shown);
         }
 
         [Fact]
