@@ -1,0 +1,128 @@
+using System;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+using static IxroTia.Tests.Dialogs;
+
+namespace IxroTia.Tests
+{
+    /// <summary>The live monitoring console frmProfController (实时监控), opened from frmMain's menu, on network controller
+    /// 27001 (two doors, listen port 27011; its second digit 7 makes the stand-in answer 0x51 with the 1 the console reads).</summary>
+    [Collection("Device")]
+    public class ProfControllerTests
+    {
+        readonly ADODAL.ADOFactory dal = new ADODAL.ADOFactory();
+
+        public ProfControllerTests()
+        {
+            dal.ExecSQL(new[] { "Delete from sTerminal Where TerminalNum = 27001", "Delete from sDoor Where TerminalNum = 27001",
+                "Delete from mData Where TerminalNum = 27001", "Delete from sEmployee Where Account = 27001",
+                "Insert into sTerminal(TerminalNum,TerminalName,tComID,PortNum,ListenPortNum,InnerVersion) Values(27001,'监控','127.0.0.1'," + DeviceFixture.Port + ",27011,'2201')",
+                "Insert into sDoor(TerminalNum,DoorNum,DoorName) Values(27001,1,'正门')",
+                "Insert into sEmployee(Account,EmployeeID,EmployeeName,CardID,CardType) Values(27001,'E27001','王监控','000000000027A001','1')" });
+            DeviceFixture.Type("27001 push 27011");   // the controller pushes its swipes to the console's port,
+            DeviceFixture.Type("27001 93 00");        // over UDP (push mode 0)
+        }
+
+        // Opens the console from the menu, shows the network controllers with 27001 alone selected, runs job, closes it.
+        static void Console(Action<Form> job)
+        {
+            Exception error = null;
+            using (frmMain f = OpenMain())
+            {
+                MainFormTests.When(d => d.Name == "frmProfController", d =>
+                {
+                    try
+                    {
+                        Get<RadioButton>(d, "rb2").Checked = true;
+                        foreach (ListViewItem i in Get<ListView>(d, "lvTerminal").Items) i.Selected = i.Text.StartsWith("27001\r\n");
+                        job(d);
+                    }
+                    catch (Exception e) { error = e; }
+                    d.Close();
+                });
+                Get<ToolStripMenuItem>(f, "mnuProfController").PerformClick();
+            }
+            if (error != null) throw new Exception("in the console", error);
+        }
+
+        static bool Until(Func<bool> done)
+        {
+            for (int i = 0; i < 100 && !done(); i++) { Application.DoEvents(); Thread.Sleep(50); }
+            return done();
+        }
+
+        static string Cell(Form d, string column)
+        {
+            return Get<DataGridView>(d, "dgData").Rows.Cast<DataGridViewRow>().Last().Cells[column].Value + "";
+        }
+
+        // 实时监控 on, then a swipe at the controller; the console waits for its UDP listener before the swipe is made.
+        static void Monitor(Form d, string swipe)
+        {
+            Get<Button>(d, "btnWatchIntime").PerformClick();
+            Assert.True(Until(() => Get<System.Net.Sockets.UdpClient>(d, "udpclient") != null));
+            DeviceFixture.Type("27001 record " + swipe);
+        }
+
+        [Fact]
+        public void Swipe_PushedWhileMonitoring_ShowsPersonAndDoor_StoredInmData()
+        {
+            dal.ExecSQL("Update sSystemPara Set enToDatabase = 1, DatabaseName = 'mData'");   // 系统设置: keep monitored swipes in mData
+            string[] row = null;
+            try
+            {
+                Console(d =>
+                {
+                    Monitor(d, "27A001 2025-06-15 13:45:30 0 0");
+                    Assert.True(Until(() => Get<DataGridView>(d, "dgData").Rows.Count > 0));
+                    row = new[] { "CardID", "EmployeeID", "EmployeeName", "DoorName", "SignTime" }.Select(c => Cell(d, c)).ToArray();
+                    Get<Button>(d, "btnWatchIntime").PerformClick();
+                    Assert.Equal("监控已停止！", Get<ToolStripStatusLabel>(d, "tsInfo").Text);
+                });
+            }
+            finally { dal.ExecSQL("Update sSystemPara Set enToDatabase = 0, DatabaseName = 'mDataTemp'"); }
+            Assert.Equal(new[] { "000000000027A001", "E27001", "王监控", "监控-正门（进门）", "2025-06-15 13:45:30" }, row);
+            System.Data.DataRow r = dal.GetDataSet("Select * from mData Where TerminalNum = 27001").Tables[0].Rows[0];
+            Assert.Equal(new object[] { "000000000027A001", new DateTime(2025, 6, 15, 13, 45, 30), 1, 27001 }, new[] { r["CardID"], r["sDateTime"], Convert.ToInt32(r["DoorNum"]), Convert.ToInt32(r["Account"]) });
+        }
+
+        [Fact]
+        public void OpenOuterDoor_DeviceDoorOne_Opens_StatusQueryShowsIt()
+        {
+            DeviceFixture.Type("27001 B2");   // reset: doors shut
+            string opened = null, status = null;
+            Console(d =>
+            {
+                Get<Panel>(d, "plControl").Visible = true;   // the door buttons, which editions 2009 and 0801 show
+                MainFormTests.AnswerMessageBox("Yes");
+                Get<Button>(d, "button2").PerformClick();    // 开外门
+                opened = Cell(d, "EmployeeName") + Cell(d, "OperaStatus");
+                MainFormTests.AnswerMessageBox("Yes");
+                Get<Button>(d, "button7").PerformClick();    // 门磁状态查询
+                status = Cell(d, "OperaStatus");
+            });
+            Assert.Equal("远程开门成功！", opened);
+            Assert.Equal("01", CommTests.Device(0x37, 0, 27001));
+            Assert.StartsWith("1号门：开启  1号锁：关闭  2号门：关闭", status);
+        }
+
+        [Fact]
+        public void SwipeAskingConfirmation_ConfirmedFromConsole_ControllerAnswers()
+        {
+            string asked = null, status = null;
+            Console(d =>
+            {
+                Monitor(d, "27A001 2025-06-15 13:45:30 1 39");   // reader 1-B, event 39: asks the console to confirm
+                Assert.True(Until(() => Get<Panel>(d, "plConfirm").Visible));
+                asked = Get<Label>(d, "lblConfirm").Text;
+                Get<Button>(d, "btnConfirm").PerformClick();      // sends 0x52 to the controller
+                status = Cell(d, "OperaStatus");
+                Get<Button>(d, "btnWatchIntime").PerformClick();
+            });
+            Assert.Equal("【王监控】请求确认通过！", asked);
+            Assert.Equal("请求已被确认！", status);
+        }
+    }
+}
