@@ -124,5 +124,42 @@ namespace IxroTia.Tests
             Assert.Equal("【王监控】请求确认通过！", asked);
             Assert.Equal("请求已被确认！", status);
         }
+
+        [Fact]
+        public void Deadline_SwipeOutsideTheCardsHours_ShownAsNoRight()
+        {
+            dal.ExecSQL(new[] { "Update sSystemPara Set enDeadline = 1", "Delete from mDeadline Where CardID = '000000000027A001'",
+                "Insert into mDeadline(Account,CardID,TerminalNum,DoorNum,StartDate,EndDate,TimeArea) Values(27001,'000000000027A001',27001,1,'2000-01-01','2099-12-31','08:00-12:00')" });
+            string[] shown = null;
+            try
+            {
+                Console(d =>
+                {
+                    Monitor(d, "27A001 2025-06-15 09:10:00 0 0");
+                    DeviceFixture.Type("27001 record 27A001 2025-06-15 13:45:30 0 0");
+                    DataGridView g = Get<DataGridView>(d, "dgData");
+                    Assert.True(Until(() => g.Rows.Count == 2));
+                    shown = g.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["OperaStatus"].Value + "").ToArray();
+                    Get<Button>(d, "btnWatchIntime").PerformClick();
+                });
+            }
+            finally { dal.ExecSQL("Update sSystemPara Set enDeadline = 0"); }
+            Assert.Equal(new[] { new gFunction.Trade().ParseOperaCode(0), "卡无权，已过有效期" }, shown);
+        }
+
+        [Fact]
+        public void SpecialMode_SetFromTheControllersMenu_WorkModeQueryReadsItBack()
+        {
+            DeviceFixture.Type("27001 86 00");   // normal mode
+            string shown = null;
+            Console(d =>
+            {
+                Get<ToolStripMenuItem>(d, "tmSepcialModelOpen").PerformClick();   // 开启特殊模式 (0x86)
+                Get<ToolStripMenuItem>(d, "tmQueryModel").PerformClick();         // 工作模式查询 (0x87)
+                shown = Get<ListBox>(d, "lstResult").Items[2] + "";
+            });
+            Assert.Equal("「监控」 工作模式：特殊工作模式", shown);
+            Assert.Equal("01", CommTests.Device(0x87, 0, 27001));
+        }
     }
 }
