@@ -11,7 +11,7 @@
 //   <terminal> record <card hex> <yyyy-MM-dd> <HH:mm:ss> <door 0-3> <event code>
 //   <terminal> <Txcode hex> [<payload hex>]   applied as if the program had sent that write,
 //       e.g. "20001 1C 25061507134530" sets the clock, "20001 10 <16 bytes>" stores a warrant.
-//   <terminal> push <port>   where swipes are pushed (UDP 127.0.0.1:<port>, if push mode 0x93 is 0 or 2)
+//   <terminal> push <port>   where swipes are pushed to 127.0.0.1:<port>: by UDP if push mode 0x93 is 0 or 2, by TCP if 1 or 2
 // Lines typed on standard input while it runs are applied the same way; a "record" line then
 // is a swipe happening now, and it is pushed.
 using System;
@@ -90,12 +90,14 @@ namespace Device
                 case "record":
                     Record r = new Record { Card = w[2], Time = DateTime.Parse(w[3] + " " + w[4]), Rb = (byte)(int.Parse(w[5]) << 6 | int.Parse(w[6])) };
                     t.Records.Add(r);
-                    if (live && t.PushPort > 0 && t.Get("93", null)[0] % 2 == 0)
+                    int mode = t.Get("93", null)[0];
+                    if (live && t.PushPort > 0 && mode < 3)
                     {
                         // The swipe as the real-time monitor reads it: code 0x11, card, time, reader/event.
                         byte[] f = Frame(0x01, (byte)(t.Num >> 8), (byte)t.Num, new byte[] { 0x11 }.Concat(r.Bytes(false)).ToArray());
-                        using (UdpClient u = new UdpClient()) u.Send(f, f.Length, new IPEndPoint(IPAddress.Loopback, t.PushPort));
-                        Console.WriteLine("[{0}] push 11 -> udp {1}", t.Num, t.PushPort);
+                        if (mode != 1) using (UdpClient u = new UdpClient()) u.Send(f, f.Length, new IPEndPoint(IPAddress.Loopback, t.PushPort));
+                        if (mode != 0) using (TcpClient c = new TcpClient("127.0.0.1", t.PushPort)) c.GetStream().Write(f, 0, f.Length);
+                        Console.WriteLine("[{0}] push 11 -> {1} {2}", t.Num, mode == 0 ? "udp" : mode == 1 ? "tcp" : "udp+tcp", t.PushPort);
                     }
                     break;
                 default:

@@ -89,6 +89,21 @@ namespace IxroTia.Tests
         }
 
         [Fact]
+        public void Swipe_PushedOverTcp_ShownToo()
+        {
+            DeviceFixture.Type("27001 93 01");   // push mode 1: TCP
+            string card = null;
+            Console(d =>
+            {
+                Monitor(d, "27A001 2025-06-15 13:45:30 0 0");
+                Assert.True(Until(() => Get<DataGridView>(d, "dgData").Rows.Count > 0));
+                card = Cell(d, "CardID") + Cell(d, "EmployeeName");
+                Get<Button>(d, "btnWatchIntime").PerformClick();
+            });
+            Assert.Equal("000000000027A001王监控", card);
+        }
+
+        [Fact]
         public void OpenOuterDoor_DeviceDoorOne_Opens_StatusQueryShowsIt()
         {
             DeviceFixture.Type("27001 B2");   // reset: doors shut
