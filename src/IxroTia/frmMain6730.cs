@@ -238,7 +238,7 @@ namespace IxroTia
 
         private void tmExit_Click(object sender, EventArgs e)
         {
-            this.Dispose();
+            this.Close();
         }
 
         private void tmAbout_Click(object sender, EventArgs e)

@@ -86,7 +86,7 @@ namespace MyTerminal
             {
                 // The result format is
                 // "terminalNum,IP,port,serverPort,SN,firmware|firmware,doorCount". The caller
-                // reads it through CurrDevice after the form is disposed.
+                // reads it through CurrDevice after the form is closed.
                 _CurrDevice =
                     dgData.CurrentRow.Cells[colTerminalNum.Name].Value.ToString() + "," +
                     dgData.CurrentRow.Cells[colDeviceIP.Name].Value.ToString() + "," +
@@ -96,7 +96,7 @@ namespace MyTerminal
                     dgData.CurrentRow.Cells[colDeviceInnerVersion.Name].Value + "|" +
                     dgData.CurrentRow.Cells[colDeviceInnerVersion.Name].Value + "," +
                     dgData.CurrentRow.Cells[colDoorCount.Name].Value;
-                Dispose();
+                Close();
             }
         }
         private void dgData_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
@@ -446,7 +446,7 @@ namespace MyTerminal
                     dgData.CurrentRow.Cells[colDeviceInnerVersion.Name].Value + "|" +
                     dgData.CurrentRow.Cells[colDeviceInnerVersion.Name].Value + "," +
                     dgData.CurrentRow.Cells[colDoorCount.Name].Value;
-                Dispose();
+                Close();
             }
             else
                 btnConfig_Click(sender, e);

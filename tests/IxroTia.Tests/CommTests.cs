@@ -236,7 +236,9 @@ namespace IxroTia.Tests
             Warrants();
             Run("tsmSetInfoToDevice");
             Assert.Equal("000002", Device(0xDA));
-            Assert.Contains("445566", Run("tsmGetInfoFromDevice"));
+            string got = Run("tsmGetInfoFromDevice");
+            Assert.Contains("445566", got);
+            Assert.Contains("1号门名称 {大门}", got);   // 中文门名经 Encoding.Default（zh_CN.UTF-8 区域设置下为 GB18030）往返
         }
 
         [Fact]

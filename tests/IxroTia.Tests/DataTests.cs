@@ -216,6 +216,8 @@ namespace IxroTia.Tests
                 dal.ExecSQL("Delete from sDepartment Where DepartmentID = 'T20'");
                 Answer(backup, () => Click(form, "btnRestoreDB_Click"));
                 Assert.Equal("备份", dal.GetDataSet("Select DepartmentName from sDepartment Where DepartmentID = 'T20'").Tables[0].Rows[0][0]);
+                Answer(Path.Combine(Application.StartupPath, "CastleWin.mdb"), () => Click(form, "btnRestoreDB_Click"));   // 源文件与目标文件相同，不可恢复
+                Assert.Equal("备份", dal.GetDataSet("Select DepartmentName from sDepartment Where DepartmentID = 'T20'").Tables[0].Rows[0][0]);
 
                 string cwd = Directory.GetCurrentDirectory();
                 Directory.SetCurrentDirectory(Application.StartupPath);

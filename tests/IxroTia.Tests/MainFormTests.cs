@@ -86,6 +86,7 @@ namespace IxroTia.Tests
                     Dialogs.Get<Button>(d, "btnSave").PerformClick();
                 });
                 Dialogs.Get<ToolStripMenuItem>(f, "mnuNewT").PerformClick();
+                Assert.True(f.Enabled);   // 对话框保存后自行关闭，主窗口可再用
                 Assert.Equal(new[] { "1-1号门", "2-2号门" }, Node(f, "26001-新控制器").Nodes.Cast<TreeNode>().Select(n => n.Text));
                 Assert.Equal("2201", dal.GetDataSet("Select InnerVersion from sTerminal Where TerminalNum = 26001").Tables[0].Rows[0][0]);
             }
@@ -193,6 +194,50 @@ namespace IxroTia.Tests
                 });
                 Dialogs.Get<ToolStripMenuItem>(f, "mnuLed").PerformClick();
                 Assert.Contains("屏显1发送成功！", Dialogs.Get<Control>(f, "txtResult").Text);
+            }
+        }
+
+        [Fact]
+        public void Options_Saved_CloseAndMainWindowUsable()
+        {
+            using (frmMain f = Dialogs.OpenMain())
+            {
+                When(d => d.Name == "frmOptions", d =>
+                {
+                    AnswerMessageBox("OK");   // 参数保存成功！
+                    Dialogs.Get<Button>(d, "btnSave").PerformClick();
+                });
+                Dialogs.Get<ToolStripMenuItem>(f, "mnuOptions").PerformClick();
+                Assert.True(f.Enabled);
+            }
+        }
+
+        // 短信模块 starts MessagesSet.exe beside the program (its stand-in) and stays hidden until it exits.
+        [Fact]
+        public void MessageModule_StartsMessagesSet_MainWindowHiddenUntilItExits()
+        {
+            using (frmMain f = Dialogs.OpenMain())
+            {
+                bool hidden = false, failed = false;
+                new System.Threading.Thread(() =>
+                {
+                    for (int i = 0; i < 100; i++, System.Threading.Thread.Sleep(100))
+                        foreach (System.Diagnostics.Process p in System.Diagnostics.Process.GetProcesses())
+                            if (File.Exists("/proc/" + p.Id + "/cmdline") && File.ReadAllText("/proc/" + p.Id + "/cmdline").Contains("MessagesSet.exe"))
+                            {
+                                hidden = !f.Visible;
+                                p.Kill();
+                                return;
+                            }
+                }).Start();
+                using (Timer t = new Timer { Interval = 100 })   // 短信模块无法启用！
+                {
+                    t.Tick += delegate { Form b = Application.OpenForms.Cast<Form>().FirstOrDefault(o => o.Modal); if (b != null) { failed = true; b.Close(); } };
+                    t.Start();
+                    Dialogs.Get<ToolStripMenuItem>(f, "mnuMessage").PerformClick();
+                }
+                Assert.False(failed);
+                Assert.True(hidden && f.Visible);
             }
         }
 

@@ -72,6 +72,7 @@ namespace IxroTia.Tests
                 });
                 Assert.True(Get<ToolStripMenuItem>(f, "mnuExpandTimeSetting").Available);     // sTimeAreaExpand exists
                 Get<ToolStripMenuItem>(f, "mnuExpandTimeSetting").PerformClick();
+                Assert.True(f.Enabled);
             }
             Assert.Equal("128 08:00-12:00", Value("Select TimeNum || ' ' || TimeArea11 from sTimeAreaExpand Where TerminalNum = 24002"));
         }

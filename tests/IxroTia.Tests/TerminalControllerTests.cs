@@ -250,6 +250,7 @@ namespace IxroTia.Tests
                 return box == boxes.Length;
             });
             C<Button>(f, "btnTime").PerformClick();
+            Assert.True(f.Enabled);   // 时段列表以 Close 结束：权限设置窗口可再用
             DataRow w = Q("Select * from mWarrant Where Account = 27601").Rows.Cast<DataRow>().Single();
             Assert.Equal(new object[] { 20001, 2, 3, 2, "0000027601" },
                 new[] { w["TerminalNum"], w["DoorNum"], w["TimeNum"], w["Warrant"] }.Select(Convert.ToInt32).Cast<object>().Concat(new[] { w["CardID"] }));

@@ -112,7 +112,7 @@ namespace IxroTia.Account
         {
             frmSetDevice frm = new frmSetDevice();
             frm.ShowDialog();
-            this.Dispose();
+            this.Close();
             DataSet ds1 = dal.GetDataSet("Select * from sSignCardDevice");
             if (ds1.Tables[0].Rows.Count > 0)
             {
@@ -173,7 +173,7 @@ namespace IxroTia.Account
                 MessageBox.Show("请选择卡号信息！", "数据操作", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-            this.Dispose();
+            this.Close();
         }
 
         private void btnReceiveData_Click(object sender, EventArgs e)

@@ -231,7 +231,7 @@ namespace IxroTia.Account
             {
                 MessageBox.Show("共导入" + intCount + "条记录！", "数据操作", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 if (intCount == sPb.Maximum)
-                    Dispose();
+                    Close();
                 else
                     btnErrorReport.Visible = true;
             }

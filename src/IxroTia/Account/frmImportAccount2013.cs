@@ -306,7 +306,7 @@ namespace IxroTia.Account
 				// report stays reachable.
 				if (num == this.sPb.Maximum)
 				{
-					base.Dispose();
+					base.Close();
 				}
 				else
 				{

@@ -522,7 +522,7 @@ namespace IxroTia.Account
 
             frmSetDevice f = new frmSetDevice();
             f.ShowDialog();
-            Dispose();
+            Close();
             //重置发卡设备
             DataSet ds = dal.GetDataSet("Select * from sSignCardDevice");
             if (ds.Tables[0].Rows.Count > 0)

@@ -225,7 +225,7 @@ namespace IxroTia.Controller
         private void btnCancel_Click(object sender, System.EventArgs e)
         {
             // Cancel leaves CurrTimeNum at -1.
-            Dispose();
+            Close();
         }
         /// <summary>
         /// 确定按钮事件
@@ -241,10 +241,10 @@ namespace IxroTia.Controller
                 return;
             }
             // The period number (TimeNum), not the row ID, is returned to the caller. It must be
-            // set before Dispose, because the caller reads CurrTimeNum after the form closes.
+            // set before Close, because the caller reads CurrTimeNum after the form closes.
             _CurrTimeNum = Convert.ToInt32(dgData.CurrentRow.Cells["TimeNum"].Value);
             //关闭
-            Dispose();
+            Close();
         }
         /// <summary>
         /// 双击 编辑时段

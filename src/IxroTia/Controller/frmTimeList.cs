@@ -89,12 +89,12 @@ namespace IxroTia.Controller
                 return;
             }
             _CurrTimeNum = Convert.ToInt32(dgData.CurrentRow.Cells["TimeNum"].Value);
-            Dispose();
+            Close();
         }
 
         private void btnCancel_Click(object sender, EventArgs e)
         {
-            Dispose();
+            Close();
         }
     }
 }

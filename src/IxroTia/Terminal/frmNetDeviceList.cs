@@ -302,8 +302,8 @@ namespace IxroTia.Terminal
             {
                 _CurrDevice = dgData.CurrentRow.Cells["xTerminalNum"].Value + "," + dgData.CurrentRow.Cells["xIP"].Value;
                 _CurrDevice += "," + dgData.CurrentRow.Cells["xPort"].Value + "," + dgData.CurrentRow.Cells["xDesPort"].Value;
-                // Disposing closes the dialog; the chosen controller is left in CurrDevice.
-                this.Dispose();
+                // Close() ends the dialog; the chosen controller is left in CurrDevice.
+                this.Close();
             }
         }
 
@@ -322,7 +322,7 @@ namespace IxroTia.Terminal
             {
                 _CurrDevice = dgData.CurrentRow.Cells["xTerminalNum"].Value + "," + dgData.CurrentRow.Cells["xIP"].Value;
                 _CurrDevice += "," + dgData.CurrentRow.Cells["xPort"].Value + "," + dgData.CurrentRow.Cells["xDesPort"].Value;
-                this.Dispose();
+                this.Close();
             }
             else
                 //修改控制器参数

@@ -524,9 +524,9 @@ namespace IxroTia.Terminal
             _CurrDevice = dgData.CurrentRow.Cells["xTerminalNum"].Value.ToString() + "," + dgData.CurrentRow.Cells["xIP"].Value.ToString();
             _CurrDevice = _CurrDevice + "," + dgData.CurrentRow.Cells["xPort"].Value.ToString() + "," + dgData.CurrentRow.Cells["xDesPort"].Value.ToString();
             _CurrDevice = _CurrDevice + "," + dgData.CurrentRow.Cells["xTerminalSnr"].Value + "," + dgData.CurrentRow.Cells["xDeviceType"].Value + "," + dgData.CurrentRow.Cells["xDoorNumber"].Value;
-            // Disposing closes the form. CurrDevice stays readable afterwards because it is a
+            // Close() ends the form. CurrDevice stays readable afterwards because it is a
             // plain field.
-            base.Dispose();
+            base.Close();
         }
 
         private void btnSearchNode_Click(object sender, EventArgs e)
@@ -602,7 +602,7 @@ namespace IxroTia.Terminal
                 _CurrDevice = dgData.CurrentRow.Cells["xTerminalNum"].Value.ToString() + "," + dgData.CurrentRow.Cells["xIP"].Value.ToString();
                 _CurrDevice = _CurrDevice + "," + dgData.CurrentRow.Cells["xPort"].Value.ToString() + "," + dgData.CurrentRow.Cells["xDesPort"].Value.ToString();
                 _CurrDevice = _CurrDevice + "," + dgData.CurrentRow.Cells["xTerminalSnr"].Value + "," + dgData.CurrentRow.Cells["xDeviceType"].Value + "," + dgData.CurrentRow.Cells["xDoorNumber"].Value;
-                base.Dispose();
+                base.Close();
             }
             else btnConfig_Click(sender, e);
         }

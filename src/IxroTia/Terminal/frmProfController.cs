@@ -1421,7 +1421,7 @@ private System.ComponentModel.IContainer components = null;
                             Terminal7202.frmFingerManager dlg = new Terminal7202.frmFingerManager();
                             if (dlg.ShowDialog() != DialogResult.OK)
                             {
-                                this.Dispose();
+                                this.Close();
                                 return;
                             }
                         }
@@ -1441,7 +1441,7 @@ private System.ComponentModel.IContainer components = null;
             if (lvTerminal.Items.Count == 0)
             {
                 MessageBox.Show("请先添加控制器信息！", "无控制器信息", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                this.Dispose();
+                this.Close();
             }
         }
         #endregion

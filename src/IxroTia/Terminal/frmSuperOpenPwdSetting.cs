@@ -231,8 +231,8 @@ namespace IxroTia.Terminal
             if (dal.UpdateRecordset("Delete from mDoorSuperPwd Where ID = " + id) > 0)
             {
                 MessageBox.Show("超级开门密码信息删除成功！", "删除超级开门密码", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                // Disposing closes the dialog, and the list then reloads.
-                Dispose();
+                // Closing the dialog lets the list reload.
+                Close();
             }
             else
                 MessageBox.Show("未删除指定超级开门密码信息", "删除超级开门密码", MessageBoxButtons.OK, MessageBoxIcon.Error);

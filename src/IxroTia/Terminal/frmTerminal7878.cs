@@ -513,7 +513,7 @@ namespace IxroTia.Terminal
                     frm.userPwd = txtUserPwd.Text.Trim();
                     this._Ret = frm.ShowDialog();
                     if (_Ret == DialogResult.OK)
-                        base.Dispose();
+                        base.Close();
                     return;
                 }
 
@@ -596,8 +596,8 @@ namespace IxroTia.Terminal
                 if (dal.ExecSQL(strSql) > 0)
                 {
                     MessageBox.Show("控制器信息保存成功!");
-                    // The form is disposed first; Ret is still read afterwards by the caller.
-                    base.Dispose();
+                    // The form is closed first; Ret is still read afterwards by the caller.
+                    base.Close();
                     this._Ret = DialogResult.OK;
                 }
                 else

@@ -204,9 +204,8 @@ namespace IxroTia.Tools
             DialogResult result = openFileDialog1.ShowDialog();
             if (result == DialogResult.OK)
             {
-                // This is an exact string comparison against the live file path under the startup
-                // folder. It only blocks picking that exact path as the source.
-                if (openFileDialog1.FileName.Equals(Application.StartupPath + "\\CastleWin.mdb"))
+                // The live database itself cannot be the source.
+                if (openFileDialog1.FileName.Equals(Path.Combine(Application.StartupPath, "CastleWin.mdb")))
                 {
                     MessageBox.Show("源文件与目标文件相同，不可恢复！", "恢复数据库……", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
@@ -217,7 +216,7 @@ namespace IxroTia.Tools
                         // Overwrites the live database in place. The copy fails while another
                         // connection holds the file open, which is why the error message asks
                         // about that.
-                        File.Copy(openFileDialog1.FileName, Application.StartupPath + "\\CastleWin.mdb", true);
+                        File.Copy(openFileDialog1.FileName, Path.Combine(Application.StartupPath, "CastleWin.mdb"), true);
                         MessageBox.Show("数据库恢复成功！", "恢复数据库……", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
                     catch (Exception er)

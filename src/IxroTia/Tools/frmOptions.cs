@@ -152,7 +152,7 @@ namespace IxroTia.Tools
 			if (dal.UpdateRecordset(str) > 0)
 			{
 				MessageBox.Show("参数保存成功！","保存",MessageBoxButtons.OK,MessageBoxIcon.Information);
-				this.Dispose();
+				this.Close();
 			}
 			else
 				MessageBox.Show("参数保存失败！","保存",MessageBoxButtons.OK,MessageBoxIcon.Error);

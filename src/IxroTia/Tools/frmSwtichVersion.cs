@@ -1122,7 +1122,7 @@ namespace IxroTia.Tools
 
 		private void btnExit_Click(object sender, System.EventArgs e)
 		{
-			this.Dispose();
+			this.Close();
 		}
 
 		private void frmSwtichVersion_Load(object sender, System.EventArgs e)
