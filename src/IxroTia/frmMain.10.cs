@@ -573,6 +573,7 @@ namespace IxroTia
                             case 0x01:
                                 DirectoryInfo dir = new DirectoryInfo(Application.StartupPath + "\\LedConfig\\");
                                 FileInfo[] files = dir.GetFiles();
+                                Array.Sort(files, (a, b) => string.CompareOrdinal(a.Name, b.Name));
                                 Byte rNum = 0;
                                 txtResult.SelectedText = "\r\n";
                                 foreach (FileInfo reTurn in files)
@@ -603,8 +604,7 @@ namespace IxroTia
 
                                     }
                                     // rNum goes up for every file in the folder, matching or not,
-                                    // so a screen's number is its file's position in the list
-                                    // GetFiles returns.
+                                    // so a screen's number is its file's position in name order.
                                     rNum++;
                                 }
                                 break;

@@ -26,7 +26,9 @@ namespace IxroTia
             return null;
         }
 
-        private byte[] ReceiveBuf = new byte[1024];
+        // 接收缓冲区：CommitTcpTrade 把应答数组赋给它，csjSendTrans 向它复制 1024 字节，故至少保留 1024 字节
+        private byte[] receiveBuf = new byte[1024];
+        private byte[] ReceiveBuf { get { return receiveBuf; } set { receiveBuf = value; Array.Resize(ref receiveBuf, Math.Max(value.Length, 1024)); } }
         private int ReceiveBufLen = 0;
         enum enuReadType { BYNODE = 1 }
 

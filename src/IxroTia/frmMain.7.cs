@@ -282,7 +282,7 @@ namespace IxroTia
                                             else
                                             {
                                                 txtResult.SelectedText = "> 初始化" + (i + 1) + "号门出门延时时间(3秒)：";
-                                                CommitTcpTrade(MySocket, 0x22, ((i) << 8) + 3, xTerminalNum, null, PortNum);
+                                                CommitTcpTrade(MySocket, 0x22, ((i) << 8) + 30, xTerminalNum, null, PortNum);
                                             }
                                         }
                                     }
@@ -548,8 +548,8 @@ namespace IxroTia
             }
             // After three null replies the trade fails.
             if (TcpReceiveBuff == null) return false;
-            // ReceiveBuf is replaced by the reply array, so afterwards its length equals that
-            // reply's length. ProcessData reads the reply from these two fields.
+            // The reply goes into ReceiveBuf (kept at 1024 bytes or more) and its length into
+            // ReceiveBufLen. ProcessData reads the reply from these two fields.
             ReceiveBuf = TcpReceiveBuff;
             ReceiveBufLen = TcpReceiveBuff.Length;
             string DisplayString=ProcessData(MySocket,xTxcode, xTerminalNum, true, MySocket._PortNum);
@@ -666,7 +666,7 @@ namespace IxroTia
                                     else
                                     {
                                         txtResult.SelectedText = "> 初始化" + (i + 1) + "号门出门延时时间(3秒)：";
-                                        CommitTcpTradeX(0x22, ((i) << 8) + 3, xTerminalNum, null, PortNum, "");
+                                        CommitTcpTradeX(0x22, ((i) << 8) + 30, xTerminalNum, null, PortNum, "");
                                     }
                                 }
                             }

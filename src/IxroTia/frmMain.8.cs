@@ -1399,7 +1399,7 @@ namespace IxroTia
                                         sql += xTerminalNum + ",'" + cardid + "','" + account + "','" + passwod + "','" + activeDate + "'," + xTxcode + ",";
                                         for (int k = 0; k < Convert.ToInt32(xTerminalNum.ToString().Substring(0, 1)); k++)
                                         {
-                                            string sqlex = sql + (k + 1) + "," + Convert.ToInt32(mPdata[(mPdata.Length - 5) + k]) + ")";
+                                            string sqlex = sql + (k + 1) + "," + (mPdata[mPdata.Length - 1] >> k * 2 & 3) + ")";
                                             dal.ExecSQL(sqlex);
                                         }
                                     }
@@ -1414,7 +1414,7 @@ namespace IxroTia
                                     }
                                     else
                                     {
-                                        passwod = gFunction.EncryptDecrypt.Encrypt(passwod);
+                                        passwod = gFunction.EncryptDecrypt.Encrypt(passwod.Replace("无", "FFFFFF"));
                                         if (cardid.Equals("00000000")) return "";
 
                                         DataSet ds = dal.GetDataSet("Select Account from sEmployee Where CardID = '" + cardid + "'");
@@ -1425,6 +1425,7 @@ namespace IxroTia
                                         if (Account == 0)
                                         {
                                             Account = this.GetNewAccount();
+                                            account = account.Contains("黑名单") ? "B" : account.Contains("超级卡") ? "S" : account.Equals("已删除") ? "X" : "N";//按人员管理的帐户状态存入
                                             string sql2 = "Insert into sEmployee(Account,EmployeeID,EmployeeName,DepartmentID,CardID,OpenPwd,ActiveDate,Status,CardType,Mobile) Values(";
                                             if (xTxcode.Equals((byte)0xC3))
                                             {
@@ -1903,6 +1904,11 @@ namespace IxroTia
                     case 148:
                         txtResult.SelectedText = ((int)mPdata[0]).ToString("D").Replace("0", "UDP主动发起")
                             .Replace("1", "TCP主动发起").Replace("2", "UDP+TCP主动发起").Replace("3", "主动发起全部关闭") + "！\r\n";
+                        break;
+                    #endregion
+                    #region 查询特殊模式
+                    case 135:
+                        txtResult.SelectedText = "> 工作模式：" + (mPdata[0] == 0x01 ? "特殊工作模式" : "普通工作模式") + "！\r\n";
                         break;
                     #endregion
                     #region 恢复出厂设置指令

@@ -227,7 +227,7 @@ namespace IxroTia.Tests
         public void InitTerminal_WritesTheFactoryExitDelay()
         {
             Run("mnuInitTerminal", false, 22001);
-            Assert.Equal("0001", Device(0x40, 0, 22001));     // door 1: 3 s, sent as 3 * 5 / 10 (Trade 34)
+            Assert.Equal("000F", Device(0x40, 0, 22001));     // door 1: 3 s, passed in tenths and sent as 30 * 5 / 10 (Trade 34)
         }
 
         [Fact]
@@ -362,6 +362,95 @@ namespace IxroTia.Tests
             string shown = Run("tsmSyncFingerSingle", false, Num, false);
             Assert.Contains("清空指纹库：√", shown);
             Assert.Contains("同步 ∷丙 - 0号指纹信息 √", shown);
+        }
+
+        [Fact]
+        public void InstepWarrant_BatchPacked_DownloadsAllInD1Packets()
+        {
+            Warrants();
+            Get<CheckBox>(f, "chkBatch").Checked = true;           // 选项 → 批量打包下载 (with 常连接)
+            System.Windows.Forms.Timer stop = new System.Windows.Forms.Timer { Interval = 15000 };   // ends a download that retries for ever
+            stop.Tick += delegate { stop.Stop(); typeof(frmMain).GetField("StopComm", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(f, true); };
+            stop.Start();
+            Answer = DialogResult.No;
+            string shown = Run("mnuInstepWarrant");
+            stop.Dispose();
+            Assert.Contains("已下载 [2] 条权限信息！交易全部完成！", shown);
+            Assert.Equal("00020000", Device(0x3B));
+        }
+
+        [Fact]
+        public void Led_AfterAnotherCommand_SendsEachScreenUnderItsNumber()
+        {
+            Run("mnuQueryTime");
+            Fill = d =>
+            {
+                if (!(d is Tools.frmLedControl)) return false;
+                System.Data.DataTable dtLed = Get<System.Data.DataTable>(d, "dtLed");
+                dtLed.Rows.Clear();
+                for (int i = 1; i <= 12; i++) dtLed.Rows.Add("S" + i.ToString("00"), 10);
+                Get<Button>(d, "btnOK").PerformClick();
+                return true;
+            };
+            Assert.Contains("屏显12发送成功！", Run("mnuLed", false, Num, false));
+            Assert.True(f.Enabled);
+            Thread.Sleep(200);
+            string log = string.Join("\n", DeviceFixture.Log);
+            for (int i = 1; i <= 12; i++)                          // length 3, speed 10, screen i - 1, "Snn"
+                Assert.Contains("[" + Num + "] 01 00030A" + (i - 1).ToString("X2") + "53" + BitConverter.ToString(System.Text.Encoding.ASCII.GetBytes(i.ToString("00"))).Replace("-", "") + " -> 0533", log);
+        }
+
+        // Only this person and its door-1 warrant on Num, as 人员管理 and 权限设置 write them (16-digit card, no password: FFFFFF).
+        void Person(int account, string card)
+        {
+            dal.ExecSQL(new[] { "Delete from mWarrant", "Delete from sEmployee",
+                "Insert into sEmployee(Account,EmployeeID,EmployeeName,DepartmentID,CardID,OpenPwd,ActiveDate,Status) Values(" + account + ",'C" + account + "','丁','001','" + card + "','" + gFunction.EncryptDecrypt.Encrypt("FFFFFF") + "','2030-12-31','N')",
+                "Insert into mWarrant(Account,CardID,TerminalNum,DoorNum,Warrant) Values(" + account + ",'" + card + "'," + Num + ",1,1)" });
+        }
+
+        [Fact]
+        public void OfflineWarrant_CardOnlyOnTheDeviceJoinsAsPerson_NextSyncSendsItAgain()
+        {
+            Person(94, "0000000000778899");
+            Answer = DialogResult.No;
+            Run("mnuInstepWarrant");
+            dal.ExecSQL(new[] { "Delete from mWarrant", "Delete from sEmployee" });   // the card is now held only by the device
+            Run("mnuQueryOfflineWarrant");
+            System.Data.DataRow p = dal.GetDataSet("Select * from sEmployee Where CardID = '0000000000778899'").Tables[0].Rows[0];
+            Run("mnuInstepWarrant");
+            dal.ExecSQL(new[] { "Delete from mWarrant", "Delete from sEmployee" });
+            Assert.Equal("N", p["Status"]);
+            Assert.Equal("00010000", Device(0x3B));
+        }
+
+        [Fact]
+        public void ReadWarrantFromHard_CompareFindsNoDifference_WhenTheDeviceHoldsTheSyncedWarrants()
+        {
+            Person(95, "0000000000445566");
+            Answer = DialogResult.No;
+            Run("mnuInstepWarrant");
+            string info = null;
+            Fill = d =>
+            {
+                if (!(d is Report.frmCompareWarrant)) return false;
+                info = Get<ToolStripStatusLabel>(d, "tsInfo").Text;
+                d.Close();
+                return true;
+            };
+            Answer = DialogResult.Yes;
+            Run("tmReadWarrantFromHard");
+            dal.ExecSQL(new[] { "Delete from mWarrant", "Delete from sEmployee" });
+            Assert.Contains("共 1 条权限，其中 0 条与控制器不一致", info);
+            Assert.True(f.Enabled);
+        }
+
+        [Fact]
+        public void SpecialModeQuery_ShowsTheControllersMode()
+        {
+            Run("tmSpecialOpen");
+            Assert.Contains("工作模式：特殊工作模式", Run("tmSpecialQuery"));
+            Run("tmSpecialClose");
+            Assert.Contains("工作模式：普通工作模式", Run("tmSpecialQuery"));
         }
     }
 }

@@ -21,6 +21,9 @@ namespace IxroTia.Tests
         /// <summary>A line typed on the stand-in's console while it runs, e.g. a new swipe record.</summary>
         internal static void Type(string line) { device.StandardInput.WriteLine(line); }
 
+        /// <summary>What the stand-in printed, a line per command it answered, e.g. "[21001] 01 00030A00533031 -> 0533".</summary>
+        internal static readonly System.Collections.Concurrent.ConcurrentQueue<string> Log = new System.Collections.Concurrent.ConcurrentQueue<string>();
+
         public DeviceFixture()
         {
             string seed = Path.GetTempFileName();
@@ -37,7 +40,9 @@ namespace IxroTia.Tests
                 "22001 1C 10010105000000",
                 "25001 version 7202" });                          // OtherMainWindowsTests: a 7202 controller
             string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Device.exe");
-            device = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + Port + " --seed \"" + seed + "\" --com \"" + Com + "\"") { UseShellExecute = false, RedirectStandardInput = true });
+            device = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + Port + " --seed \"" + seed + "\" --com \"" + Com + "\"") { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true });
+            device.OutputDataReceived += (o, e) => Log.Enqueue(e.Data);
+            device.BeginOutputReadLine();
             for (int i = 0; i < 50; i++)
             {
                 try { new TcpClient("127.0.0.1", Port).Close(); return; }
