@@ -30,6 +30,7 @@ namespace IxroTia.Tests
                 Get<TreeView>(f, "tvData").SelectedNode = pick(Node(f, num + "-门控"));
                 When(ready, d => { fill(d); d.Close(); });
                 Get<ToolStripMenuItem>(f, item).PerformClick();
+                Assert.True(f.Enabled);
             }
         }
 
@@ -134,6 +135,29 @@ namespace IxroTia.Tests
             DataRow r = sql.GetDataSet("Select * from mVideoCard Where TerminalNum = 23005").Tables[0].Rows[0];
             Assert.Equal("大厅摄像", r["DeviceName"]);
             Assert.Equal(3, Convert.ToInt32(r["ComID"]));
+        }
+
+        [Fact]
+        public void EditDoor_OfANewControllerWithoutDuressCode_SendsTheDoorSettings()
+        {
+            dal.ExecSQL(new[] { "Delete from sTerminal Where TerminalNum = 23006", "Delete from sDoor Where TerminalNum = 23006", "Delete from sReader Where TerminalNum = 23006" });
+            Terminal.frmTerminal7878 t = new Terminal.frmTerminal7878();     // 新增控制器 (its doors as it inserts them)
+            t.Show();
+            Get<TextBox>(t, "txtTerminalNum").Text = "23006";
+            Get<TextBox>(t, "txtTerminalName").Text = "新门";
+            Get<Control>(t, "txtIP").Text = "127.0.0.1";
+            Get<TextBox>(t, "txtPortNum").Text = DeviceFixture.Port.ToString();
+            AnswerMessageBox("OK");
+            Click(t, "btnSave");
+            using (frmMain f = OpenMain())
+            {
+                Get<TreeView>(f, "tvData").SelectedNode = Node(f, "23006-新门").Nodes[0];
+                When(d => d is Terminal.frmTerminalAdvance, d => { Get<NumericUpDown>(d, "mupDelay").Value = 4; AnswerMessageBox("Yes"); Click(d, "btnSave"); d.Close(); });
+                Get<ToolStripMenuItem>(f, "mnuEditDoor").PerformClick();
+                Assert.True(f.Enabled);
+            }
+            Assert.Equal("0014", CommTests.Device(0x40, 0, 23006));     // door index 0: 40 tenths, sent as 40 * 5 / 10
+            dal.ExecSQL(new[] { "Delete from sTerminal Where TerminalNum = 23006", "Delete from sDoor Where TerminalNum = 23006", "Delete from sReader Where TerminalNum = 23006" });
         }
     }
 }

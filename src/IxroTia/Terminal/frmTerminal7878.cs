@@ -582,7 +582,7 @@ namespace IxroTia.Terminal
                     // 1–12 of the 15, and a first digit of 0 inserts only the controller row.
                     for (int i = 0; i < Convert.ToInt32(xstrtid.Substring(0, 1)); i++)
                     {
-                        strSql[i * 3 + 1] = "Insert into sDoor(TerminalNum,DoorNum,DoorName,DoorDelay) Values(" + xstrtid + "," + (i + 1) + ",'" + (i + 1) + "号门'," + wait + ")";
+                        strSql[i * 3 + 1] = "Insert into sDoor(TerminalNum,DoorNum,DoorName,DoorDelay,ForcePwd) Values(" + xstrtid + "," + (i + 1) + ",'" + (i + 1) + "号门'," + wait + ",'" + gFunction.EncryptDecrypt.Encrypt("FFFFFF") + "')";
                         strSql[i * 3 + 2] = "Insert into sReader(invalidCount,TerminalNum,ReaderNum,ReaderName,SnapImage,VoiceFile) Values(0," + xstrtid + ",'R" + (i + 1) + "-A','进门读头','0','')";
                         // Numbers starting with "4" get only the entry reader "A" per door. Their
                         // "B" slots stay unset.
