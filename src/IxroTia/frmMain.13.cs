@@ -71,7 +71,15 @@ namespace IxroTia
 
         private void mnuOftenSetting_Click(object sender, EventArgs e)
         {
+            // 作用于树中选中的门，同门的右键菜单项
+            if (tvData.SelectedNode == null || !tvData.SelectedNode.ImageKey.Equals("Door"))
+            {
+                MessageBox.Show("请先在控制器列表中选择门！", "常开常闭设置", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
             Terminal.frmOftenList frm = new IxroTia.Terminal.frmOftenList();
+            frm.TerminalNum = Convert.ToInt32(((DataRow)tvData.SelectedNode.Tag)["TerminalNum"]);
+            frm.DoorNum = Convert.ToInt32(((DataRow)tvData.SelectedNode.Tag)["DoorNum"]);
             frm.ShowDialog();
         }
 

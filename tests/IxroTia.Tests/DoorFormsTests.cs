@@ -159,5 +159,20 @@ namespace IxroTia.Tests
             Assert.Equal("0014", CommTests.Device(0x40, 0, 23006));     // door index 0: 40 tenths, sent as 40 * 5 / 10
             dal.ExecSQL(new[] { "Delete from sTerminal Where TerminalNum = 23006", "Delete from sDoor Where TerminalNum = 23006", "Delete from sReader Where TerminalNum = 23006" });
         }
+
+        [Fact]
+        public void OftenSetting_FromTheMenu_StoresTheScheduleForTheSelectedDoor()
+        {
+            dal.ExecSQL("Delete from mDoorOftenStatus Where TerminalNum In (0,23007)");
+            Job(23007, n => n.Nodes[1], "mnuOftenSetting", d => d is Terminal.frmOftenList, d =>
+            {
+                Get<DateTimePicker>(d, "dtpStart").Value = DateTime.Today.AddHours(8);
+                Get<DateTimePicker>(d, "dtpEnd").Value = DateTime.Today.AddHours(18);
+                Get<CheckBox>(d, "chkWeek1").Checked = true;
+                Click(d, "btnAdd");
+            });
+            Assert.Equal(4, Convert.ToInt32(Row("Select DoorNumCmb from mDoorOftenStatus Where TerminalNum = 23007")[0]));   // 2号门 01 常开
+            dal.ExecSQL("Delete from mDoorOftenStatus Where TerminalNum = 23007");
+        }
     }
 }
