@@ -174,5 +174,36 @@ namespace IxroTia.Tests
             Assert.Equal(4, Convert.ToInt32(Row("Select DoorNumCmb from mDoorOftenStatus Where TerminalNum = 23007")[0]));   // 2号门 01 常开
             dal.ExecSQL("Delete from mDoorOftenStatus Where TerminalNum = 23007");
         }
+
+        [Fact]
+        public void FirstCard_SavesTheCardForTheDoor_AndSyncsTheController()
+        {
+            AddController(23008, "首卡");
+            dal.ExecSQL(new[] { "Delete from sEmployee Where Account = 231", "Delete from mWarrant Where TerminalNum = 23008", "Delete from sDepartment Where DepartmentID = '001'",
+                "Insert into sDepartment(DepartmentID,DepartmentName,ParentID,iDepartmentID) Values('001','总部','000',1)",
+                "Insert into sEmployee(Account,EmployeeID,EmployeeName,DepartmentID,CardID,Status,ActiveDate) Values(231,'F1','首卡人','001','0000000000231001','N','2030-12-31')" });
+            CommTests.Device(0x12, 0, 23008);
+            using (frmMain f = OpenMain())
+            {
+                When(d => d is Controller.frmFirstCard && Get<TreeView>(d, "tvData").Nodes.Count > 0, d =>
+                {
+                    When(l => l is Account.frmEmployeeList, l =>
+                    {
+                        Get<TreeView>(l, "tvData").Nodes[0].Nodes.Cast<TreeNode>().Single(n => "231-0000000000231001".Equals(n.Tag)).Checked = true;
+                        Click(l, "btnOK");
+                    });
+                    Click(d, "btnAddEmployee");
+                    TreeView tv = Get<TreeView>(d, "tvData");
+                    tv.SelectedNode = tv.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "23008-首卡").Nodes[0];
+                    AnswerMessageBox("Yes");                 // 立即同步权限
+                    Click(d, "btnFirstCard");
+                });
+                Get<ToolStripMenuItem>(f, "mnuFirstCard").PerformClick();
+                Assert.True(f.Enabled);
+            }
+            Assert.Equal(1, Convert.ToInt32(Row("Select dFlag from mWarrant Where FirstCard = 1 And CardID = '0000000000231001' And TerminalNum = 23008")[0]));
+            Assert.Equal("00010000", CommTests.Device(0x3B, 0, 23008));
+            dal.ExecSQL(new[] { "Delete from sEmployee Where Account = 231", "Delete from mWarrant Where TerminalNum = 23008" });
+        }
     }
 }

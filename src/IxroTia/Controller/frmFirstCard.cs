@@ -18,12 +18,8 @@ namespace IxroTia.Controller
 		private System.Windows.Forms.ContextMenuStrip cmMenu;
 		private System.Windows.Forms.ToolStripMenuItem tmCancelFirstCard;
 
-		public int pTerminalNum
-		{
-			// Valid only while a door node is selected: its parent is the controller node, whose
-			// Tag holds the sTerminal row.
-			get {return Convert.ToInt32(((DataRow)tvData.SelectedNode.Parent.Tag)["TerminalNum"]);}
-		}
+		// 设置或撤销首卡时所选门的控制器，窗体关闭后仍可读取
+		public int pTerminalNum;
 	
 		private System.ComponentModel.IContainer components = null;
 
@@ -150,6 +146,7 @@ namespace IxroTia.Controller
 			string TerminalNum = ((DataRow)tvData.SelectedNode.Tag)["TerminalNum"].ToString().Replace("_","");
 			string DoorNum = ((DataRow)tvData.SelectedNode.Tag)["DoorNum"].ToString();
 			string[] strSQL = new string[lvEmployee.SelectedItems.Count];
+			pTerminalNum = Convert.ToInt32(TerminalNum);
 			int iSave;
 
 			for (int i=0; i<lvEmployee.SelectedItems.Count; i++)
@@ -205,6 +202,7 @@ namespace IxroTia.Controller
 				string TerminalNum = ((DataRow)tvData.SelectedNode.Tag)["TerminalNum"].ToString().Replace("_","");
 				string DoorNum = ((DataRow)tvData.SelectedNode.Tag)["DoorNum"].ToString();
 				int iSave;
+				pTerminalNum = Convert.ToInt32(TerminalNum);
 
 				for (int i=0; i<lvEmployee.Items.Count; i++)
 				{
