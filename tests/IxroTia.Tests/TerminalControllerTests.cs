@@ -297,6 +297,28 @@ namespace IxroTia.Tests
             Assert.Equal(new[] { "1层", "2层", "3层" },
                 Q("Select DoorName from sDoor Where TerminalNum = 30001 Order by DoorNum").Rows.Cast<DataRow>().Select(d => d[0].ToString()));
         }
+
+        [Fact]
+        public void WarrantSet78787_SavesAGroupWarrant_ThenSyncListsItsControllerOnce()
+        {
+            dal.ExecSQL(new[] { "Delete from mWarrant", "Delete from sGroup Where GroupName = '七八组'", "Insert into sGroup(GroupName,GroupMember) Values('七八组','')" });
+            frmWarrantSet78787 f = new frmWarrantSet78787();
+            MainFormTests.When(d => d is frmWarrantSet78787 && C<TreeView>(d, "tvData").Nodes.Count > 0, d =>
+            {
+                MainFormTests.AnswerMessageBox("OK");                      // 请选择待设置权限的人员或组信息！
+                C<Button>(d, "btnSaveWarrant").PerformClick();
+                TreeView tv = C<TreeView>(d, "tvData");
+                tv.SelectedNode = tv.Nodes.Cast<TreeNode>().Single(n => n.Text == "七八组");
+                C<ListView>(d, "lvDoor").Items.Cast<ListViewItem>().Single(i => "20001-1".Equals(i.Tag)).Checked = true;
+                MainFormTests.AnswerMessageBox("OK");                      // 权限保存完毕！
+                C<Button>(d, "btnSaveWarrant").PerformClick();
+                C<Button>(d, "btnInstep").PerformClick();
+            });
+            Assert.Equal(DialogResult.OK, f.ShowDialog());
+            Assert.Equal("20001", f.TerminalNumList);
+            Assert.Equal(1, Q("Select * from mWarrant Where Account = 0 And dFlag = 0 And TerminalNum = 20001 And DoorNum = 1").Rows.Count);
+            dal.ExecSQL(new[] { "Delete from mWarrant", "Delete from sGroup Where GroupName = '七八组'" });
+        }
     }
 
     /// <summary>Controller settings sent to the device stand-in.</summary>

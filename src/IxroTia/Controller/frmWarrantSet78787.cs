@@ -256,7 +256,7 @@ namespace IxroTia.Controller
             // stored.
             if (tvData.CheckBoxes)
                 GetEmployeeList(ref EmployeeList, tvData.Nodes[0]);
-            else
+            else if (tvData.SelectedNode != null)
                 EmployeeList = tvData.SelectedNode.Tag + ",";
             if (EmployeeList.Length == 0)
             {
@@ -778,6 +778,7 @@ namespace IxroTia.Controller
         private void btnInstep_Click(object sender, EventArgs e)
         {
             //获取当前需要同步的设备的控制器信息
+            _TerminalNumList = "";
             DataSet dsSync = dal.GetDataSet("Select Distinct(TerminalNum) as TerminalNum from mWarrant Where dFlag = 0");
             for (int i = 0; i < dsSync.Tables[0].Rows.Count; i++)
                 _TerminalNumList += "," + dsSync.Tables[0].Rows[i]["TerminalNum"];
