@@ -160,5 +160,39 @@ namespace IxroTia.Tests
             Assert.Equal(0L, Value("Select Count(*) from sTerminal Where TerminalNum = 24006"));
             Assert.Equal(1L, Value("Select Count(*) from sDoor Where TerminalNum = 24007"));
         }
+
+        [Fact]
+        public void TeamPaste_ThenAddAndSync_KeepsThePastedTeam_AndSendsTheMembersCards()
+        {
+            AddController(24008, "组队源");
+            AddController(24009, "组队目标");
+            dal.ExecSQL(new[] { "Delete from mOpenDoorTeam2014 Where TerminalNum In (24008,24009)", "Delete from sEmployee Where Account In (243,244)",
+                "Insert into sEmployee(Account,EmployeeID,EmployeeName,DepartmentID,CardID,Status) Values(243,'T1','丙','001','0000000000123456','N')",
+                "Insert into sEmployee(Account,EmployeeID,EmployeeName,DepartmentID,CardID,Status) Values(244,'T2','丁','001','0000000000ABCDEF','N')",
+                "Insert into mOpenDoorTeam2014(TeamID,TerminalNum,Account1,CardID1,Account2,CardID2,sTime,eTime,dFlag) Values(0,24008,'243','0000000000123456','244','0000000000ABCDEF','2025-01-01 08:00','2025-12-31 18:00',1)" });
+            CommTests.Device(0x89, 0, 24009);                          // empty team table
+            using (frmMain f = OpenMain())
+            {
+                TreeView tv = Get<TreeView>(f, "tvData");
+                tv.SelectedNode = Node(f, "24008-组队源");
+                Get<ToolStripMenuItem>(f, "tmTeamCopy").PerformClick();
+                tv.SelectedNode = Node(f, "24009-组队目标");
+                When(d => d is Terminal7202.frmTeamSet, d =>
+                {
+                    Get<ComboBox>(d, "cmbEmployee1").SelectedValue = "244-0000000000ABCDEF";
+                    Get<ComboBox>(d, "cmbEmployee2").SelectedValue = "243-0000000000123456";
+                    Get<Button>(d, "btnAdd").PerformClick();
+                    Get<Button>(d, "btnSync").PerformClick();
+                    d.Close();
+                });
+                AnswerMessageBox("Yes");                               // 粘贴完成，需要现在查看结果吗？
+                Get<ToolStripMenuItem>(f, "tmTeamPaste").PerformClick();
+                Assert.True(f.Enabled);
+            }
+            Assert.Equal("0 243,1 244", Value("Select Group_Concat(TeamID || ' ' || Account1) from (Select * from mOpenDoorTeam2014 Where TerminalNum = 24009 Order by TeamID)"));
+            Assert.StartsWith("00123456ABCDEF", CommTests.Device(0x84, 0, 24009));
+            Assert.StartsWith("01ABCDEF123456", CommTests.Device(0x84, 1, 24009));
+            dal.ExecSQL(new[] { "Delete from mOpenDoorTeam2014 Where TerminalNum In (24008,24009)", "Delete from sEmployee Where Account In (243,244)" });
+        }
     }
 }

@@ -52,13 +52,13 @@ namespace IxroTia.Terminal7202
         }
 
         /// <summary>
-        /// 保存一个组队：TeamID 取该控制器有效组队（dFlag = 1）的最大值 + 1，超过 63 时从 0 重新开始并将原有组队置为 dFlag = 0。
+        /// 保存一个组队：TeamID 取该控制器本轮组队（dFlag = 1）的最大值 + 1，没有时取其全部组队（如粘贴来的 dFlag = 0）的最大值 + 1，超过 63 时从 0 重新开始并将原有组队置为 dFlag = 0。
         /// </summary>
         internal static bool SaveTeam(int xTerminalNum, string Member1, string Member2, DateTime sTime, DateTime eTime)
         {
             int newTeamID = 0;
-            DataTable dt = ParaSQL.GetTable("Select Max(TeamID) from mOpenDoorTeam2014 Where TerminalNum = @P0 and dFlag = 1", xTerminalNum);
-            if (dt.Rows[0][0] != DBNull.Value) newTeamID = Convert.ToInt32(dt.Rows[0][0]) + 1;
+            DataTable dt = ParaSQL.GetTable("Select Top 1 TeamID from mOpenDoorTeam2014 Where TerminalNum = @P0 Order by dFlag desc,TeamID desc", xTerminalNum);
+            if (dt.Rows.Count > 0) newTeamID = Convert.ToInt32(dt.Rows[0][0]) + 1;
             if (newTeamID > 63)
             {
                 newTeamID = 0;
@@ -130,8 +130,8 @@ namespace IxroTia.Terminal7202
                     hexBytes[0] = Convert.ToByte(dr2["TeamID"].ToString(), 10);
                     for (int i = 0; i < 3; i++)
                     {
-                        hexBytes[1 + i] = Convert.ToByte(dr2["CardID1"].ToString().PadLeft(8, '0').Substring(2 + i * 2, 2), 16);
-                        hexBytes[4 + i] = Convert.ToByte(dr2["CardID2"].ToString().PadLeft(8, '0').Substring(2 + i * 2, 2), 16);
+                        hexBytes[1 + i] = Convert.ToByte(dr2["CardID1"].ToString().PadLeft(16, '0').Substring(10 + i * 2, 2), 16);
+                        hexBytes[4 + i] = Convert.ToByte(dr2["CardID2"].ToString().PadLeft(16, '0').Substring(10 + i * 2, 2), 16);
                     }
                     string[] xTime = { Convert.ToDateTime(dr2["sTime"]).ToString("yyMMddHHmm"), Convert.ToDateTime(dr2["eTime"]).ToString("yyMMddHHmm") };
                     for (int i = 0; i < 10; i++) hexBytes[7 + i] = Convert.ToByte(xTime[i / 5].Substring(i % 5 * 2, 2), 16);
