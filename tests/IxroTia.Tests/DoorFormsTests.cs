@@ -30,6 +30,7 @@ namespace IxroTia.Tests
                 Get<TreeView>(f, "tvData").SelectedNode = pick(Node(f, num + "-门控"));
                 When(ready, d => { fill(d); d.Close(); });
                 Get<ToolStripMenuItem>(f, item).PerformClick();
+                Assert.True(f.Enabled);
             }
         }
 
@@ -134,6 +135,75 @@ namespace IxroTia.Tests
             DataRow r = sql.GetDataSet("Select * from mVideoCard Where TerminalNum = 23005").Tables[0].Rows[0];
             Assert.Equal("大厅摄像", r["DeviceName"]);
             Assert.Equal(3, Convert.ToInt32(r["ComID"]));
+        }
+
+        [Fact]
+        public void EditDoor_OfANewControllerWithoutDuressCode_SendsTheDoorSettings()
+        {
+            dal.ExecSQL(new[] { "Delete from sTerminal Where TerminalNum = 23006", "Delete from sDoor Where TerminalNum = 23006", "Delete from sReader Where TerminalNum = 23006" });
+            Terminal.frmTerminal7878 t = new Terminal.frmTerminal7878();     // 新增控制器 (its doors as it inserts them)
+            t.Show();
+            Get<TextBox>(t, "txtTerminalNum").Text = "23006";
+            Get<TextBox>(t, "txtTerminalName").Text = "新门";
+            Get<Control>(t, "txtIP").Text = "127.0.0.1";
+            Get<TextBox>(t, "txtPortNum").Text = DeviceFixture.Port.ToString();
+            AnswerMessageBox("OK");
+            Click(t, "btnSave");
+            using (frmMain f = OpenMain())
+            {
+                Get<TreeView>(f, "tvData").SelectedNode = Node(f, "23006-新门").Nodes[0];
+                When(d => d is Terminal.frmTerminalAdvance, d => { Get<NumericUpDown>(d, "mupDelay").Value = 4; AnswerMessageBox("Yes"); Click(d, "btnSave"); d.Close(); });
+                Get<ToolStripMenuItem>(f, "mnuEditDoor").PerformClick();
+                Assert.True(f.Enabled);
+            }
+            Assert.Equal("0014", CommTests.Device(0x40, 0, 23006));     // door index 0: 40 tenths, sent as 40 * 5 / 10
+            dal.ExecSQL(new[] { "Delete from sTerminal Where TerminalNum = 23006", "Delete from sDoor Where TerminalNum = 23006", "Delete from sReader Where TerminalNum = 23006" });
+        }
+
+        [Fact]
+        public void OftenSetting_FromTheMenu_StoresTheScheduleForTheSelectedDoor()
+        {
+            dal.ExecSQL("Delete from mDoorOftenStatus Where TerminalNum In (0,23007)");
+            Job(23007, n => n.Nodes[1], "mnuOftenSetting", d => d is Terminal.frmOftenList, d =>
+            {
+                Get<DateTimePicker>(d, "dtpStart").Value = DateTime.Today.AddHours(8);
+                Get<DateTimePicker>(d, "dtpEnd").Value = DateTime.Today.AddHours(18);
+                Get<CheckBox>(d, "chkWeek1").Checked = true;
+                Click(d, "btnAdd");
+            });
+            Assert.Equal(4, Convert.ToInt32(Row("Select DoorNumCmb from mDoorOftenStatus Where TerminalNum = 23007")[0]));   // 2号门 01 常开
+            dal.ExecSQL("Delete from mDoorOftenStatus Where TerminalNum = 23007");
+        }
+
+        [Fact]
+        public void FirstCard_SavesTheCardForTheDoor_AndSyncsTheController()
+        {
+            AddController(23008, "首卡");
+            dal.ExecSQL(new[] { "Delete from sEmployee Where Account = 231", "Delete from mWarrant Where TerminalNum = 23008", "Delete from sDepartment Where DepartmentID = '001'",
+                "Insert into sDepartment(DepartmentID,DepartmentName,ParentID,iDepartmentID) Values('001','总部','000',1)",
+                "Insert into sEmployee(Account,EmployeeID,EmployeeName,DepartmentID,CardID,Status,ActiveDate) Values(231,'F1','首卡人','001','0000000000231001','N','2030-12-31')" });
+            CommTests.Device(0x12, 0, 23008);
+            using (frmMain f = OpenMain())
+            {
+                When(d => d is Controller.frmFirstCard && Get<TreeView>(d, "tvData").Nodes.Count > 0, d =>
+                {
+                    When(l => l is Account.frmEmployeeList, l =>
+                    {
+                        Get<TreeView>(l, "tvData").Nodes[0].Nodes.Cast<TreeNode>().Single(n => "231-0000000000231001".Equals(n.Tag)).Checked = true;
+                        Click(l, "btnOK");
+                    });
+                    Click(d, "btnAddEmployee");
+                    TreeView tv = Get<TreeView>(d, "tvData");
+                    tv.SelectedNode = tv.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "23008-首卡").Nodes[0];
+                    AnswerMessageBox("Yes");                 // 立即同步权限
+                    Click(d, "btnFirstCard");
+                });
+                Get<ToolStripMenuItem>(f, "mnuFirstCard").PerformClick();
+                Assert.True(f.Enabled);
+            }
+            Assert.Equal(1, Convert.ToInt32(Row("Select dFlag from mWarrant Where FirstCard = 1 And CardID = '0000000000231001' And TerminalNum = 23008")[0]));
+            Assert.Equal("00010000", CommTests.Device(0x3B, 0, 23008));
+            dal.ExecSQL(new[] { "Delete from sEmployee Where Account = 231", "Delete from mWarrant Where TerminalNum = 23008" });
         }
     }
 }
