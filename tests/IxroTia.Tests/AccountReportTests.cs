@@ -462,6 +462,39 @@ namespace IxroTia.Tests
             }
             finally { File.WriteAllText(setup, old); }
         }
+
+        [Fact]
+        public void ImportAccount2013_PutsEachPersonInHisOwnDepartment()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "roster17.xls");
+            var book = new NPOI.HSSF.UserModel.HSSFWorkbook();
+            NPOI.SS.UserModel.ISheet sheet = book.CreateSheet("Sheet1");
+            string[][] rows = { new[] { "编号", "姓名", "部门号", "部门", "卡号", "性别", "开门密码", "备注" },
+                new[] { "E1", "张三", "", "总部\\研发中心\\一组", "12345678" }, new[] { "E2", "吴一", "", "总部\\研发中心", "87654321" } };
+            for (int i = 0; i < rows.Length; i++)
+                for (int j = 0; j < rows[i].Length; j++) (sheet.GetRow(i) ?? sheet.CreateRow(i)).CreateCell(j).SetCellValue(rows[i][j]);
+            using (FileStream fs = File.Create(file)) book.Write(fs);
+            var f = new Account.frmImportAccount2013();
+            string parsed = null;
+            Show(f, boxes =>
+            {
+                Click(f, "btnOpenFile");
+                Click(f, "btnParseDepartment");   // 导入时存入各行的部门号
+                parsed = string.Join(",", C<DataGridView>(f, "dgData").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["姓名"].Value + "-" + r.Cells["部门号"].Value));
+            }, DialogResult.OK, d =>
+            {
+                if (d is Tools.frmInputBox) C<TextBox>(d, "txtInput").Text = "123456";
+                Func<Control, System.Collections.Generic.IEnumerable<Control>> all = null;
+                all = c => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(all(x)));
+                ComboBox name = all(d).OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);   // 打开文件：文件名
+                if (name == null) return false;
+                name.Text = file;
+                ((Button)d.AcceptButton).PerformClick();
+                return true;
+            });
+            File.Delete(file);
+            Assert.Equal("张三-20000,吴一-10000", parsed);
+        }
     }
 
     /// <summary>组队同步到控制器替身（127.0.0.1）并清除。</summary>

@@ -502,7 +502,7 @@ namespace IxroTia.Account
 							}
 							else
 							{
-								beginDepartmentID = 
+								text = beginDepartmentID = 
 									dataSet2.Tables[0].Rows[0]["DepartmentID"].ToString();
 							}
 							dataSet2.Dispose();
