@@ -530,5 +530,28 @@ namespace IxroTia.Tests
                 Assert.Equal("00", teams());
             }, DialogResult.Yes);
         }
+
+        [Fact]
+        public void GetCardID_CollectsEachRecordOfTheControllerOnce()
+        {
+            ADODAL.ADOFactory dal = new ADODAL.ADOFactory();
+            string[] clean = { "Delete from sTerminal Where TerminalNum = 20074", "Delete from sDoor Where TerminalNum = 20074", "Delete from mData Where TerminalNum = 20074" };
+            dal.ExecSQL(clean.Concat(new[] { "Insert into sTerminal(TerminalNum,TerminalName,tComID,PortNum,InnerVersion) Values(20074,'发卡','127.0.0.1',20001,'2201')",
+                "Insert into sDoor(TerminalNum,DoorNum,DoorName) Values(20074,1,'大门')" }).ToArray());
+            foreach (string card in new[] { "741001", "741002", "741003" }) DeviceFixture.Type("20074 record " + card + " 2025-06-15 13:45:30 0 0");
+            AccountReportTests.Wait(() => CommTests.Device(0x31, 0, 20074) == "0003");
+            var f = new Account.frmGetCardID();
+            using (Dialogs.OpenMain())   // 人员信息 → 读卡 opens it from the main window, which has read the event names
+            AccountReportTests.Show(f, boxes =>
+            {
+                ComboBox terminals = Dialogs.Get<ComboBox>(f, "cmbTerminalNum");
+                AccountReportTests.Wait(() => terminals.Items.Count > 0);   // timer2 fills it
+                terminals.SelectedValue = 20074;
+                AccountReportTests.Click(f, "btnReceiveData");   // 从采集的刷卡数据中选取：采集
+            }, DialogResult.Yes);
+            Assert.Equal("0000000000741001,0000000000741002,0000000000741003", string.Join(",", dal.GetDataSet("Select CardID from mData Where TerminalNum = 20074 Order by CardID").Tables[0].Rows.Cast<DataRow>().Select(r => r[0])));
+            Assert.Equal("0000", CommTests.Device(0x31, 0, 20074));
+            dal.ExecSQL(clean);
+        }
     }
 }

@@ -279,7 +279,7 @@ namespace IxroTia.Account
                         byte[] Req = new byte[RetBuf.Length];
                         for (int j = 0; j < Req.Length; j++)
                             Req[j] = Convert.ToByte((Num_count >> (Req.Length - 1 - j) * 8) % 256);
-                        Req = xyTrade.Encoder(xTerminalNum, 0x32, Num_count, null, xInnerVersion);
+                        Req = xyTrade.Encoder(xTerminalNum, 0x32, i, null, xInnerVersion);
                         if (IsTcp)
                         {
                             MyTrans2013.ToSocket tcpCom = new MyTrans2013.ToSocket();
