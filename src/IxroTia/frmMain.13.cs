@@ -109,7 +109,14 @@ namespace IxroTia
         private void mnuBatchEmployee_Click(object sender, EventArgs e)
         {
             Account.frmGetDataFromDevice frm = new IxroTia.Account.frmGetDataFromDevice();
-            frm.ShowDialog();
+            if (frm.ShowDialog() == DialogResult.OK)
+            {
+                //采集双击之门的控制器，再列出新采集的卡号以供登记
+                xTopNumber = 0;
+                ReceiveData(frm.TerminalNum);
+                frm.ShowData = true;
+                frm.ShowDialog();
+            }
         }
 
         private void mnuCardType_Click(object sender, EventArgs e)

@@ -363,5 +363,33 @@ namespace IxroTia.Tests
             Assert.Contains("清空指纹库：√", shown);
             Assert.Contains("同步 ∷丙 - 0号指纹信息 √", shown);
         }
+
+        [Fact]
+        public void BatchEmployee_CollectsTheDoubleClickedDoorsController_ThenListsItsNewCards()
+        {
+            DeviceFixture.Type(Num + " record 531001 2025-07-03 09:00:00 0 0");
+            string listed = null;
+            Fill = d =>
+            {
+                if (!(d is Account.frmGetDataFromDevice)) return false;
+                ListViewItem door = Get<ListView>(d, "lvDoor").Items.Cast<ListViewItem>().FirstOrDefault(i => i.Tag.Equals(Num + "-1"));
+                if (door != null && !door.Focused)   // 双击门：确定采集数据？
+                {
+                    door.Focused = true;
+                    d.BeginInvoke(new Action(() => d.GetType().GetMethod("lvDoor_DoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(d, new object[] { door.ListView, EventArgs.Empty })));
+                }
+                return true;
+            };
+            MainFormTests.When(d => d is Account.frmGetDataFromDevice && Get<DataGridView>(d, "dgData").Rows.Count > 0, d =>   // shown again
+            {
+                listed = string.Join(",", Get<DataGridView>(d, "dgData").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["CardID"].Value));
+                d.Close();
+            });
+            Run("mnuBatchEmployee", false, Num, false);
+            Assert.Equal(new[] { "确定采集数据？" }, Boxes);
+            Assert.Equal(3, Count("Select * from mData Where TerminalNum = " + Num));
+            Assert.Equal("0000000000531001,0000000000654321,0000000000123456", listed);
+            Assert.True(f.Enabled);
+        }
     }
 }
