@@ -885,13 +885,13 @@ namespace IxroTia
             }
             if (MessageBox.Show("当前选取了" + cntDataChecked + "条住户信息，确定删除吗？", "操作提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                 return;
-            for (int i = 0; i < dgData.Rows.Count; i++)
+            for (int i = dgData.Rows.Count - 1; i >= 0; i--)
             {
                 if (Convert.ToBoolean(dgData.Rows[i].Cells["colChecked"].Value))
                 {
                     if (dal.ExecSQL("Delete from sEmployee Where Account = " + dgData.Rows[i].Cells["colAccount"].Value) > 0)
                     {
-                        dgData.Rows.RemoveAt(i--);
+                        ((System.Data.DataRowView)dgData.Rows[i].DataBoundItem).Delete();
                         cntDataChecked--;
                     }
                 }

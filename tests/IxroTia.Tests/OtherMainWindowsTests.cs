@@ -266,7 +266,7 @@ namespace IxroTia.Tests
                 Assert.Equal("王五", dg.Rows[0].Cells["colEmployeeName"].Value);
                 C<CheckBox>(f, "chkSelectData").Checked = true;
                 Assert.Equal("True,,True", string.Join(",", dg.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["colChecked"].Value)));   // 住户乙 holds a card
-                dg.Rows[0].Cells["colChecked"].Value = false;   // one ticked row: Mono's grid leaves the ticks on the row indexes when a bound row goes
+                dg.Rows[0].Cells["colChecked"].Value = false;   // 住户丙 alone
                 Answering(() => C<Button>(f, "btnEmployeeDelete").PerformClick(), Yes);
                 Assert.Equal("王五,住户乙", string.Join(",", Q("Select * from sEmployee Order by Account").Rows.Cast<DataRow>().Select(r => r["EmployeeName"])));
                 Assert.Equal(2, dg.Rows.Count);
@@ -373,6 +373,22 @@ namespace IxroTia.Tests
                 Answering(() => Handle(f, "picBlackCard_Click", C<PictureBox>(f, "picBlackCard"), EventArgs.Empty), ReadCard, Yes, DialogResult.OK);   // 确定制作 / 写黑名单卡完成
                 Assert.Equal(new byte[] { (byte)'H', 1 }, new[] { MyReader.csRD800.Card.Blocks[2][0], MyReader.csRD800.Card.Blocks[2][15] });
                 Assert.Equal(new byte[] { 0x12, 0x34, 0xAB, 0xCD }, MyReader.csRD800.Card.Blocks[4].Take(4));
+            }
+            finally { Leave(f); }
+        }
+
+        [Fact]
+        public void Residents6730_TwoTicked_ExactlyThoseDeleted()
+        {
+            frmMain6730 f = Open6730("Insert into sEmployee(Account,EmployeeID,EmployeeName,DepartmentID,CardID,Status) Values(10000003,'0110103','住户丙','011','10000003','N')");
+            try
+            {
+                ClickNode(f, "tvData_NodeMouseClick", Unit(f));
+                DataGridView dg = C<DataGridView>(f, "dgData");
+                dg.Rows[0].Cells["colChecked"].Value = dg.Rows[2].Cells["colChecked"].Value = true;   // 住户甲, 住户丙
+                Answering(() => C<Button>(f, "btnEmployeeDelete").PerformClick(), Yes);
+                Assert.Equal("住户乙", string.Join(",", Q("Select * from sEmployee Order by Account").Rows.Cast<DataRow>().Select(r => r["EmployeeName"])));
+                Assert.Equal("住户乙", dg.Rows.Cast<DataGridViewRow>().Single().Cells["colEmployeeName"].Value);
             }
             finally { Leave(f); }
         }
