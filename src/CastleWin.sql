@@ -53,6 +53,11 @@ CREATE TABLE sSystemPara (
   VoiceFlag             BIT  NOT NULL DEFAULT 0,
   PCVersion             TEXT COLLATE NOCASE
 );
+-- The one row every edition reads (frmMain_Load inserts these values only into an empty table;
+-- frmMain6730 and frmMain72x2 never run it): super password Encrypt("FFFFFF"), the program's version
+-- (0.0.0.0: no AssemblyVersion is set), so frmMain does not take a new database for an old one.
+INSERT INTO sSystemPara (SuperOpenPwd, AutoReceiveTime1, AutoReceiveTime2, PCVersion)
+  VALUES ('B1140BFA4AE9B76047710D1FF90358EF', '06:00', '22:00', '0.0.0.0');
 
 CREATE TABLE sVersion (
   xVer     TEXT COLLATE NOCASE,
@@ -306,12 +311,14 @@ CREATE TABLE sDepartment (
   DepartmentID   TEXT COLLATE NOCASE,         -- inferred key, '001'
   DepartmentName TEXT COLLATE NOCASE,
   ParentID       TEXT COLLATE NOCASE,         -- '000' = root
-  iDepartmentID  INT,
+  iDepartmentID  INTEGER PRIMARY KEY AUTOINCREMENT,   -- frmMain6730 takes the newest row by it
   tNote          TEXT COLLATE NOCASE DEFAULT '',
   ReaderID       INT DEFAULT 0,
   ForGate        INT DEFAULT 0,
   ForAttend      INT DEFAULT 0
 );
+-- The root the trees and frmXQInit (SCA6730) rename rather than create, as frmInitDatabase leaves it.
+INSERT INTO sDepartment (DepartmentID, DepartmentName, ParentID) VALUES ('001', '总部', '000');
 
 CREATE TABLE sEmployee (
   Account      INT NOT NULL,                  -- inferred key; allocated as max+1

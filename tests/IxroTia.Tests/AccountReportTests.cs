@@ -56,8 +56,7 @@ namespace IxroTia.Tests
 
         void Employees()
         {
-            dal.ExecSQL(new[] {
-                "Insert into sDepartment(DepartmentID,DepartmentName,ParentID,iDepartmentID) Values('001','总部','000',1)",
+            dal.ExecSQL(new[] {   // 新库已有根部门 001 总部
                 "Insert into sDepartment(DepartmentID,DepartmentName,ParentID,iDepartmentID) Values('002','财务','001',2)",
                 "Insert into sEmployee(Account,EmployeeID,EmployeeName,DepartmentID,CardID,Status) Values(1,'E1','张三','001','00A1B2C3','N')",
                 "Insert into sEmployee(Account,EmployeeID,EmployeeName,DepartmentID,CardID,Status) Values(2,'E2','李四','002','00D4E5F6','N')" });
@@ -172,7 +171,7 @@ namespace IxroTia.Tests
         [Fact]
         public void CardUser_WritesResidentCardReadFromReader()
         {
-            dal.ExecSQL(new[] {
+            dal.ExecSQL(new[] { "Delete from sDepartment",
                 "Insert into sDepartment(DepartmentID,DepartmentName,ParentID,iDepartmentID,ReaderID) Values('0101','阳光小区','000',1,1)",
                 "Insert into sDepartment(DepartmentID,DepartmentName,ParentID,iDepartmentID,ReaderID) Values('01','01幢','0101',2,0)",
                 "Insert into sDepartment(DepartmentID,DepartmentName,ParentID,iDepartmentID,ReaderID) Values('011','01幢1单元','01',3,2)",

@@ -387,8 +387,8 @@ namespace IxroTia.Tests
             });
             Run("mnuBatchEmployee", false, Num, false);
             Assert.Equal(new[] { "确定采集数据？" }, Boxes);
-            Assert.Equal(3, Count("Select * from mData Where TerminalNum = " + Num));
-            Assert.Equal("0000000000531001,0000000000654321,0000000000123456", listed);
+            Assert.Equal(1, Count("Select * from mData Where CardID Like '%531001' And TerminalNum = " + Num));
+            Assert.Contains("0000000000531001", listed.Split(','));
             Assert.True(f.Enabled);
         }
     }

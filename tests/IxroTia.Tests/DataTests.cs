@@ -39,12 +39,12 @@ namespace IxroTia.Tests
             dal.ExecSQL("Delete from sDepartment Where DepartmentID like 'T1%'");
             Assert.Equal(1, dal.ExecSQL("Insert into sDepartment(DepartmentID,DepartmentName,ParentID) Values('T10','部门','000')"));
             Assert.Equal(2, dal.ExecSQL(new string[] { "Insert into sDepartment(DepartmentID,DepartmentName,ParentID) Values('T11','a','T10')", null, "",
-                "Update sDepartment Set iDepartmentID = 7 Where DepartmentID = 'T10'" }));
+                "Update sDepartment Set iDepartmentID = 31337 Where DepartmentID = 'T10'" }));
             Assert.ThrowsAny<Exception>(() => dal.ExecSQL(new string[] { "Delete from sDepartment Where DepartmentID = 'T11'", "Insert into NoSuchTable Values(1)" }));
             Assert.Equal(1, dal.UpdateRecordset("Update sDepartment Set DepartmentName = 'b' Where DepartmentID = 't11'"));
 
             DataTable t = dal.GetDataSet("Select * from sDepartment Where DepartmentID like 'T1%' Order by DepartmentID").Tables[0];
-            Assert.Equal(new object[] { "T10", 7, "T11", "b" }, new[] { t.Rows[0]["DepartmentID"], t.Rows[0]["iDepartmentID"], t.Rows[1]["DepartmentID"], t.Rows[1]["DepartmentName"] });
+            Assert.Equal(new object[] { "T10", 31337L, "T11", "b" }, new[] { t.Rows[0]["DepartmentID"], t.Rows[0]["iDepartmentID"], t.Rows[1]["DepartmentID"], t.Rows[1]["DepartmentName"] });
             var reader = dal.GetRecordset(CommandType.Text, "Select * from sDepartment Where ParentID = 'T10'", null);
             Assert.True(reader.Read());
             Assert.Equal("T11", reader["DepartmentID"]);

@@ -132,5 +132,20 @@ namespace IxroTia.Tests
             DataTable dt = dal.GetDataSet("Select * from sDepartment").Tables[0];
             Assert.Equal("001", Assert.Single(dt.Rows.Cast<DataRow>())["DepartmentID"]);
         }
+
+        [Fact]
+        public void XQInit6730_OnTheProgramsNewDatabase_BuildsTheCommunityUnderTheSystemCardsCode()
+        {
+            System.IO.File.Delete(ADODAL.ADOHelper.GetDbName());   // SCA6730 的首次启动：程序自己新建的数据库
+            var f = new SCA_6730.frmXQInit { AccessibleName = "0101,阳光小区" };   // 系统卡：小区代码,小区名称
+            Assert.Equal(DialogResult.OK, AccountReportTests.Show(f, boxes =>
+            {
+                foreach (string n in new[] { "nudFloor", "nudHome", "nudCardPerHome", "nudCell" }) TerminalControllerTests.C<NumericUpDown>(f, n).Value = 1;
+                TerminalControllerTests.C<NumericUpDown>(f, "nudBuilding").Value = 2;
+                TerminalControllerTests.C<Button>(f, "btnInit").PerformClick();
+            }, DialogResult.Yes));
+            Assert.Equal("01-0101,0101-000-阳光小区,011-01,02-0101,021-02", string.Join(",", dal.GetDataSet("Select * from sDepartment Order by DepartmentID").Tables[0].Rows.Cast<DataRow>()
+                .Select(r => r["DepartmentID"] + "-" + r["ParentID"] + (r["ParentID"].Equals("000") ? "-" + r["DepartmentName"] : ""))));
+        }
     }
 }

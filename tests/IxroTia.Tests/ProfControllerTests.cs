@@ -175,5 +175,21 @@ namespace IxroTia.Tests
             Assert.Equal("「监控」 工作模式：特殊工作模式", shown);
             Assert.Equal("01", CommTests.Device(0x87, 0, 27001));
         }
+
+        [Fact]
+        public void Console_OpenedFrom72x2_OnTheProgramsNewDatabase()
+        {
+            System.IO.File.Delete(ADODAL.ADOHelper.GetDbName());   // 72x2 opens its main window without frmMain_Load
+            dal.ExecSQL("Insert into sTerminal(TerminalNum,TerminalName,tComID,PortNum,InnerVersion) Values(27001,'网点','127.0.0.1'," + DeviceFixture.Port + ",'7202')");
+            bool shown = false;
+            using (frmMain72x2 f = new frmMain72x2())
+            {
+                f.Show();
+                MainFormTests.When(d => d.Name == "frmProfController" && d.Visible, d => { shown = true; d.Close(); });
+                Get<ToolStripMenuItem>(f, "tmListener").PerformClick();   // 实时监控
+                Assert.True(shown);
+                Assert.True(f.Enabled);
+            }
+        }
     }
 }
