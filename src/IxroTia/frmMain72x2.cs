@@ -511,12 +511,12 @@ namespace IxroTia
                                 Application.DoEvents();
                                 byte[] hexBytes = new byte[17];
                                 hexBytes[0] = Convert.ToByte(dr2["TeamID"].ToString(), 10);
-                                hexBytes[1] = Convert.ToByte(dr2["CardID1"].ToString().PadLeft(8,'0').Substring(2, 2), 16);
-                                hexBytes[2] = Convert.ToByte(dr2["CardID1"].ToString().PadLeft(8,'0').Substring(4, 2), 16);
-                                hexBytes[3] = Convert.ToByte(dr2["CardID1"].ToString().PadLeft(8,'0').Substring(6, 2), 16);
-                                hexBytes[4] = Convert.ToByte(dr2["CardID2"].ToString().PadLeft(8,'0').Substring(2, 2), 16);
-                                hexBytes[5] = Convert.ToByte(dr2["CardID2"].ToString().PadLeft(8,'0').Substring(4, 2), 16);
-                                hexBytes[6] = Convert.ToByte(dr2["CardID2"].ToString().PadLeft(8,'0').Substring(6, 2), 16);
+                                hexBytes[1] = Convert.ToByte(dr2["CardID1"].ToString().PadLeft(16,'0').Substring(10, 2), 16);
+                                hexBytes[2] = Convert.ToByte(dr2["CardID1"].ToString().PadLeft(16,'0').Substring(12, 2), 16);
+                                hexBytes[3] = Convert.ToByte(dr2["CardID1"].ToString().PadLeft(16,'0').Substring(14, 2), 16);
+                                hexBytes[4] = Convert.ToByte(dr2["CardID2"].ToString().PadLeft(16,'0').Substring(10, 2), 16);
+                                hexBytes[5] = Convert.ToByte(dr2["CardID2"].ToString().PadLeft(16,'0').Substring(12, 2), 16);
+                                hexBytes[6] = Convert.ToByte(dr2["CardID2"].ToString().PadLeft(16,'0').Substring(14, 2), 16);
                                 hexBytes[7] = Convert.ToByte((Convert.ToDateTime(dr2["sTime"]).Year % 2000).ToString(), 16);
                                 hexBytes[8] = Convert.ToByte((Convert.ToDateTime(dr2["sTime"]).Month).ToString(), 16);
                                 hexBytes[9] = Convert.ToByte(Convert.ToDateTime(dr2["sTime"]).Day.ToString(), 16);
@@ -655,10 +655,10 @@ namespace IxroTia
                             if (ret.Substring(2).Equals("".PadRight(32, '0'))) continue;
                             string sTime = "20" + bOut[7].ToString("X2") + "-" + bOut[8].ToString("X2") + "-" + bOut[9].ToString("X2") + " " + bOut[10].ToString("X2") + ":" + bOut[11].ToString("X2");
                             string eTime = "20" + bOut[12].ToString("X2") + "-" + bOut[13].ToString("X2") + "-" + bOut[14].ToString("X2") + " " + bOut[15].ToString("X2") + ":" + bOut[16].ToString("X2");
-                            string CardID1 = "00" + bOut[1].ToString("X2") + bOut[2].ToString("X2") + bOut[3].ToString("X2");
-                            string CardID2 = "00" + bOut[4].ToString("X2") + bOut[5].ToString("X2") + bOut[6].ToString("X2");
+                            string CardID1 = "0000000000" + bOut[1].ToString("X2") + bOut[2].ToString("X2") + bOut[3].ToString("X2");
+                            string CardID2 = "0000000000" + bOut[4].ToString("X2") + bOut[5].ToString("X2") + bOut[6].ToString("X2");
                             sqlStr[iCount] = "Insert into mOpenDoorTeam2014(TeamID,TerminalNum,Account1,CardID1,Account2,CardID2,sTime,eTime,isCopy,dFlag) Values(";
-                            sqlStr[iCount++] += iCount + "," + _TerminalNum + ",''," + "'" + CardID1 + "','','" + CardID2 + "','" + sTime + "','" + eTime + "',0,1)";
+                            sqlStr[iCount++] += bOut[0] + "," + _TerminalNum + ",''," + "'" + CardID1 + "','','" + CardID2 + "','" + sTime + "','" + eTime + "',0,1)";
                         }
                     }
                     dgData.Refresh();

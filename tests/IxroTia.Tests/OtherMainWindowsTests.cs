@@ -68,8 +68,8 @@ namespace IxroTia.Tests
         {
             dal.ExecSQL(new[] { "Delete from sDepartment", "Delete from sEmployee", "Delete from sGroupDoor", "Delete from sTerminal Where TerminalNum = 25001", "Delete from sDoor Where TerminalNum = 25001",
                 "Insert into sDepartment(DepartmentID,DepartmentName,ParentID,iDepartmentID) Values('001','押运','000',1)",
-                "Insert into sEmployee(Account,EmployeeID,EmployeeName,DepartmentID,CardID,Status) Values(1,'A1','张三','001','00A1B2C3','N')",
-                "Insert into sEmployee(Account,EmployeeID,EmployeeName,DepartmentID,CardID,Status) Values(2,'A2','李四','001','00D4E5F6','N')",
+                "Insert into sEmployee(Account,EmployeeID,EmployeeName,DepartmentID,CardID,Status) Values(1,'A1','张三','001','0000000000A1B2C3','N')",
+                "Insert into sEmployee(Account,EmployeeID,EmployeeName,DepartmentID,CardID,Status) Values(2,'A2','李四','001','0000000000D4E5F6','N')",
                 "Insert into sTerminal(TerminalNum,TerminalName,tComID,PortNum,InnerVersion) Values(25001,'城东网点','127.0.0.1',20001,'7202')",
                 "Insert into sDoor(TerminalNum,DoorNum,DoorName) Values(25001,1,'金库门')",
                 "Insert into sGroupDoor(DoorGroupName,DoorGroupMember,ParentGroupID) Values('城东','25001-1',0)",
@@ -104,7 +104,7 @@ namespace IxroTia.Tests
                 Answering(() => C<Button>(f, "btnSaveSingle").PerformClick(), Yes);   // 自己不能跟自己组成队伍
                 SaveTeam(f);
                 SaveTeam(f);
-                Assert.Equal(new[] { "0-1-00A1B2C3-2-00D4E5F6-2026-07-01 08:00-2026-07-01 10:00-1", "1-1-00A1B2C3-2-00D4E5F6-2026-07-01 08:00-2026-07-01 10:00-1" },
+                Assert.Equal(new[] { "0-1-0000000000A1B2C3-2-0000000000D4E5F6-2026-07-01 08:00-2026-07-01 10:00-1", "1-1-0000000000A1B2C3-2-0000000000D4E5F6-2026-07-01 08:00-2026-07-01 10:00-1" },
                     Q("Select * from mOpenDoorTeam2014 Where TerminalNum = 25001 Order by TeamID").Rows.Cast<DataRow>().Select(r => string.Join("-", new[] { r["TeamID"], r["Account1"], r["CardID1"], r["Account2"], r["CardID2"], r["sTime"], r["eTime"], r["dFlag"] })));
                 DataGridView dg = C<DataGridView>(f, "dgData");
                 Assert.Equal("张三,李四,25001-城东网点", string.Join(",", new[] { "cEmployeeName1", "cEmployeeName2", "cTerminalName" }.Select(c => dg.Rows[0].Cells[c].Value)));
@@ -154,7 +154,7 @@ namespace IxroTia.Tests
 
                 Answering(() => C<ToolStripMenuItem>(f, "mnuRead").PerformClick(), Yes);         // 这就去读取组队权限
                 DataRow r = Q("Select * from mOpenDoorTeam2014").Rows.Cast<DataRow>().Single();
-                Assert.Equal("25001-00A1B2C3-00D4E5F6-2026-07-01 08:00-2026-07-01 10:00", string.Join("-", new[] { r["TerminalNum"], r["CardID1"], r["CardID2"], r["sTime"], r["eTime"] }));
+                Assert.Equal("0-25001-0000000000A1B2C3-0000000000D4E5F6-2026-07-01 08:00-2026-07-01 10:00", string.Join("-", new[] { r["TeamID"], r["TerminalNum"], r["CardID1"], r["CardID2"], r["sTime"], r["eTime"] }));
                 Assert.Equal("张三", C<DataGridView>(f, "dgData").Rows[0].Cells["cEmployeeName1"].Value);
 
                 Answering(() => C<ToolStripMenuItem>(f, "mnuDelete").PerformClick(), Yes, Yes);
@@ -247,6 +247,23 @@ namespace IxroTia.Tests
                 Assert.Equal("02", tv.SelectedNode.Name);
                 ClickNode(f, "tvData_NodeMouseClick", Unit(f));
                 Assert.False(C<Button>(f, "btnCellDelete").Enabled);   // 有住户的单元楼不能删
+            }
+            finally { Leave(f); }
+        }
+
+        [Fact]
+        public void Community6730_EachNewBuildingGetsTheNextNumber()
+        {
+            frmMain6730 f = Open6730();
+            try
+            {
+                TreeView tv = C<TreeView>(f, "tvData");
+                foreach (string name in new[] { "02幢", "3号楼" })
+                {
+                    ClickNode(f, "tvData_NodeMouseClick", tv.Nodes[0]);
+                    Answering(() => C<Button>(f, "btnCellNew").PerformClick(), Input(name), Yes);
+                }
+                Assert.Equal("01-01幢,02-02幢,03-3号楼", string.Join(",", Q("Select * from sDepartment Where ParentID = '0101' Order by DepartmentID").Rows.Cast<DataRow>().Select(r => r["DepartmentID"] + "-" + r["DepartmentName"])));
             }
             finally { Leave(f); }
         }
