@@ -56,8 +56,7 @@ namespace IxroTia.Tests
 
         void Employees()
         {
-            dal.ExecSQL(new[] {
-                "Insert into sDepartment(DepartmentID,DepartmentName,ParentID,iDepartmentID) Values('001','总部','000',1)",
+            dal.ExecSQL(new[] {   // 新库已有根部门 001 总部
                 "Insert into sDepartment(DepartmentID,DepartmentName,ParentID,iDepartmentID) Values('002','财务','001',2)",
                 "Insert into sEmployee(Account,EmployeeID,EmployeeName,DepartmentID,CardID,Status) Values(1,'E1','张三','001','00A1B2C3','N')",
                 "Insert into sEmployee(Account,EmployeeID,EmployeeName,DepartmentID,CardID,Status) Values(2,'E2','李四','002','00D4E5F6','N')" });
@@ -172,7 +171,7 @@ namespace IxroTia.Tests
         [Fact]
         public void CardUser_WritesResidentCardReadFromReader()
         {
-            dal.ExecSQL(new[] {
+            dal.ExecSQL(new[] { "Delete from sDepartment",
                 "Insert into sDepartment(DepartmentID,DepartmentName,ParentID,iDepartmentID,ReaderID) Values('0101','阳光小区','000',1,1)",
                 "Insert into sDepartment(DepartmentID,DepartmentName,ParentID,iDepartmentID,ReaderID) Values('01','01幢','0101',2,0)",
                 "Insert into sDepartment(DepartmentID,DepartmentName,ParentID,iDepartmentID,ReaderID) Values('011','01幢1单元','01',3,2)",
@@ -462,6 +461,39 @@ namespace IxroTia.Tests
             }
             finally { File.WriteAllText(setup, old); }
         }
+
+        [Fact]
+        public void ImportAccount2013_PutsEachPersonInHisOwnDepartment()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "roster17.xls");
+            var book = new NPOI.HSSF.UserModel.HSSFWorkbook();
+            NPOI.SS.UserModel.ISheet sheet = book.CreateSheet("Sheet1");
+            string[][] rows = { new[] { "编号", "姓名", "部门号", "部门", "卡号", "性别", "开门密码", "备注" },
+                new[] { "E1", "张三", "", "总部\\研发中心\\一组", "12345678" }, new[] { "E2", "吴一", "", "总部\\研发中心", "87654321" } };
+            for (int i = 0; i < rows.Length; i++)
+                for (int j = 0; j < rows[i].Length; j++) (sheet.GetRow(i) ?? sheet.CreateRow(i)).CreateCell(j).SetCellValue(rows[i][j]);
+            using (FileStream fs = File.Create(file)) book.Write(fs);
+            var f = new Account.frmImportAccount2013();
+            string parsed = null;
+            Show(f, boxes =>
+            {
+                Click(f, "btnOpenFile");
+                Click(f, "btnParseDepartment");   // 导入时存入各行的部门号
+                parsed = string.Join(",", C<DataGridView>(f, "dgData").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["姓名"].Value + "-" + r.Cells["部门号"].Value));
+            }, DialogResult.OK, d =>
+            {
+                if (d is Tools.frmInputBox) C<TextBox>(d, "txtInput").Text = "123456";
+                Func<Control, System.Collections.Generic.IEnumerable<Control>> all = null;
+                all = c => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(all(x)));
+                ComboBox name = all(d).OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);   // 打开文件：文件名
+                if (name == null) return false;
+                name.Text = file;
+                ((Button)d.AcceptButton).PerformClick();
+                return true;
+            });
+            File.Delete(file);
+            Assert.Equal("张三-20000,吴一-10000", parsed);
+        }
     }
 
     /// <summary>组队同步到控制器替身（127.0.0.1）并清除。</summary>
@@ -496,6 +528,29 @@ namespace IxroTia.Tests
                 AccountReportTests.Click(f, "btnClear");
                 Assert.Equal("00", teams());
             }, DialogResult.Yes);
+        }
+
+        [Fact]
+        public void GetCardID_CollectsEachRecordOfTheControllerOnce()
+        {
+            ADODAL.ADOFactory dal = new ADODAL.ADOFactory();
+            string[] clean = { "Delete from sTerminal Where TerminalNum = 20074", "Delete from sDoor Where TerminalNum = 20074", "Delete from mData Where TerminalNum = 20074" };
+            dal.ExecSQL(clean.Concat(new[] { "Insert into sTerminal(TerminalNum,TerminalName,tComID,PortNum,InnerVersion) Values(20074,'发卡','127.0.0.1',20001,'2201')",
+                "Insert into sDoor(TerminalNum,DoorNum,DoorName) Values(20074,1,'大门')" }).ToArray());
+            foreach (string card in new[] { "741001", "741002", "741003" }) DeviceFixture.Type("20074 record " + card + " 2025-06-15 13:45:30 0 0");
+            AccountReportTests.Wait(() => CommTests.Device(0x31, 0, 20074) == "0003");
+            var f = new Account.frmGetCardID();
+            using (Dialogs.OpenMain())   // 人员信息 → 读卡 opens it from the main window, which has read the event names
+            AccountReportTests.Show(f, boxes =>
+            {
+                ComboBox terminals = Dialogs.Get<ComboBox>(f, "cmbTerminalNum");
+                AccountReportTests.Wait(() => terminals.Items.Count > 0);   // timer2 fills it
+                terminals.SelectedValue = 20074;
+                AccountReportTests.Click(f, "btnReceiveData");   // 从采集的刷卡数据中选取：采集
+            }, DialogResult.Yes);
+            Assert.Equal("0000000000741001,0000000000741002,0000000000741003", string.Join(",", dal.GetDataSet("Select CardID from mData Where TerminalNum = 20074 Order by CardID").Tables[0].Rows.Cast<DataRow>().Select(r => r[0])));
+            Assert.Equal("0000", CommTests.Device(0x31, 0, 20074));
+            dal.ExecSQL(clean);
         }
     }
 }
