@@ -147,5 +147,19 @@ namespace IxroTia.Tests
             Assert.Equal("01-0101,0101-000-阳光小区,011-01,02-0101,021-02", string.Join(",", dal.GetDataSet("Select * from sDepartment Order by DepartmentID").Tables[0].Rows.Cast<DataRow>()
                 .Select(r => r["DepartmentID"] + "-" + r["ParentID"] + (r["ParentID"].Equals("000") ? "-" + r["DepartmentName"] : ""))));
         }
+
+        [Fact]
+        public void LedControl_ListsTheScreensInTheirOrder()
+        {
+            string dir = System.IO.Path.Combine(Application.StartupPath, "LedConfig");
+            System.IO.Directory.CreateDirectory(dir);
+            foreach (string file in System.IO.Directory.GetFiles(dir, "RecConfig*.ini")) System.IO.File.Delete(file);
+            for (int i = 1; i <= 12; i++) new RWini.ClassIniFile(System.IO.Path.Combine(dir, "RecConfig" + i.ToString("00") + ".ini")).WriteString("RecConfig", "RecContent", "S" + i.ToString("00"));
+            using (frmLedControl f = new frmLedControl())
+            {
+                f.Show();
+                Assert.Equal(Enumerable.Range(1, 12).Select(i => "S" + i.ToString("00")), Dialogs.Get<DataTable>(f, "dtLed").Rows.Cast<DataRow>().Select(r => r["RecContent"].ToString()));
+            }
+        }
     }
 }

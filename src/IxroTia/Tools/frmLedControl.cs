@@ -26,7 +26,10 @@ namespace IxroTia.Tools
             dtLed.Columns.Add("RecContent", typeof(string));
             dtLed.Columns.Add("RecSpeed", typeof(int)).DefaultValue = 10;
             if (!Directory.Exists(LedPath)) Directory.CreateDirectory(LedPath);
-            foreach (FileInfo fi in new DirectoryInfo(LedPath).GetFiles("RecConfig*.ini"))
+            // 按文件名的顺序列出，即各屏的编号顺序（mnuLed 也按此顺序下发）
+            FileInfo[] files = new DirectoryInfo(LedPath).GetFiles("RecConfig*.ini");
+            Array.Sort(files, (a, b) => string.CompareOrdinal(a.Name, b.Name));
+            foreach (FileInfo fi in files)
             {
                 ClassIniFile iniFile = new ClassIniFile(fi.FullName);
                 dtLed.Rows.Add(iniFile.GetString("RecConfig", "RecContent", ""), iniFile.GetInt("RecConfig", "RecSpeed", 10));
