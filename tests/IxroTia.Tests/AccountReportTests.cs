@@ -84,6 +84,7 @@ namespace IxroTia.Tests
         public void Department_AddsUniqueNumericSubDepartment()
         {
             Employees();
+            dal.ExecSQL("Insert into sDepartment(DepartmentID,DepartmentName,ParentID) Values('00001','导入','000')");   // 全新导入花名册所建：自动编号 3
             var f = new Account.frmDepartment();
             f.ParentID = "001";
             Assert.Equal(DialogResult.OK, Show(f, boxes =>
@@ -101,7 +102,7 @@ namespace IxroTia.Tests
             }));
             Assert.Equal("003", f.DepartmentID);
             DataRow r = Rows("Select * from sDepartment Where DepartmentID = '003'").Rows[0];
-            Assert.Equal(new object[] { "销售", "001", 3 }, new[] { r["DepartmentName"], r["ParentID"], Convert.ToInt32(r["iDepartmentID"]) });
+            Assert.Equal(new object[] { "销售", "001", 4 }, new[] { r["DepartmentName"], r["ParentID"], Convert.ToInt32(r["iDepartmentID"]) });
         }
 
         [Fact]

@@ -30,7 +30,7 @@ namespace IxroTia.Account
         {
             string xDepartmentID = txtDepartmentID.Text.Trim();
             string xDepartmentName = txtDepartmentName.Text.Trim();
-            // 编号须为数字（iDepartmentID 按它排序）；名称不能含“-”，树节点按“编号-名称”拆分
+            // 编号须为数字；名称不能含“-”，树节点按“编号-名称”拆分。iDepartmentID 为自动编号
             if (!gFunction.Match.IsNumber(xDepartmentID))
             {
                 MessageBox.Show("部门编号必须是数字！", "新增部门", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -46,8 +46,8 @@ namespace IxroTia.Account
                 MessageBox.Show("部门编号【" + xDepartmentID + "】已经存在！", "新增部门", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            ParaSQL.ExecSQL("Insert into sDepartment(DepartmentID,DepartmentName,ParentID,iDepartmentID,tNote) Values(@P0,@P1,@P2,@P3,@P4)",
-                xDepartmentID, xDepartmentName, _ParentID, Convert.ToInt32(xDepartmentID), txtNote.Text.Trim());
+            ParaSQL.ExecSQL("Insert into sDepartment(DepartmentID,DepartmentName,ParentID,tNote) Values(@P0,@P1,@P2,@P3)",
+                xDepartmentID, xDepartmentName, _ParentID, txtNote.Text.Trim());
             _DepartmentID = xDepartmentID;
             this.DialogResult = DialogResult.OK;
         }
