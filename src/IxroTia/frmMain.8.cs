@@ -1908,7 +1908,12 @@ namespace IxroTia
                     #endregion
                     #region 查询特殊模式
                     case 135:
-                        txtResult.SelectedText = "> 工作模式：" + (mPdata[0] == 0x01 ? "特殊工作模式" : "普通工作模式") + "！\r\n";
+                        {
+                            string mode = mPdata[0] == 0x01 ? "特殊工作模式" : "普通工作模式";
+                            if (ResultType >= 2) txtResult.SelectedText = "> 工作模式：" + mode + "！\r\n";
+                            if (ResultType == 1 || ResultType == 3)
+                                MessageBox.Show("控制器当前为" + mode + "！", "查询特殊模式", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        }
                         break;
                     #endregion
                     #region 恢复出厂设置指令

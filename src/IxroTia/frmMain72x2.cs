@@ -255,6 +255,7 @@ namespace IxroTia
 
         private void frmMain72x2_Load(object sender, EventArgs e)
         {
+            frmMain.dtOperaResult = dal.GetDataSet("Select * from sEventCode").Tables[0];//实时监控按事件代码表解析刷卡结果
         }
 
         private void tvData1_NodeMouseClick(object sender, TreeNodeMouseClickEventArgs e)
@@ -732,7 +733,7 @@ namespace IxroTia
                 int iTeamID = Convert.ToInt32(dgData.CurrentRow.Cells["cTeamID"].Value);
                 int iTerminalNum = Convert.ToInt32(dgData.CurrentRow.Cells["cTerminalNum"].Value);
                 int iCount = dal.UpdateRecordset("Delete from mOpenDoorTeam2014 Where TeamID = " + iTeamID + " and TerminalNum = " + iTerminalNum);
-                dgData.Rows.RemoveAt(dgData.CurrentCell.RowIndex);
+                ((DataRowView)dgData.CurrentRow.DataBoundItem).Delete();
             }
         }
 

@@ -470,7 +470,7 @@ namespace IxroTia.Tests
             var book = new NPOI.HSSF.UserModel.HSSFWorkbook();
             NPOI.SS.UserModel.ISheet sheet = book.CreateSheet("Sheet1");
             string[][] rows = { new[] { "编号", "姓名", "部门号", "部门", "卡号", "性别", "开门密码", "备注" },
-                new[] { "E1", "张三", "", "总部\\研发中心\\一组", "12345678" }, new[] { "E2", "吴一", "", "总部\\研发中心", "87654321" } };
+                new[] { "E1", "张三", "", "总部\\研发中心\\一组", "12345678" }, new[] { "E2", "吴一", "", "总部\\研发中心", "87654321" }, new[] { "E3", "李四", "", "总部", "11112222" } };
             for (int i = 0; i < rows.Length; i++)
                 for (int j = 0; j < rows[i].Length; j++) (sheet.GetRow(i) ?? sheet.CreateRow(i)).CreateCell(j).SetCellValue(rows[i][j]);
             using (FileStream fs = File.Create(file)) book.Write(fs);
@@ -493,7 +493,7 @@ namespace IxroTia.Tests
                 return true;
             });
             File.Delete(file);
-            Assert.Equal("张三-20000,吴一-10000", parsed);
+            Assert.Equal("张三-20000,吴一-10000,李四-00001", parsed);
         }
     }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -384,6 +385,10 @@ namespace IxroTia.Tests
         [Fact]
         public void Led_AfterAnotherCommand_SendsEachScreenUnderItsNumber()
         {
+            string led = Path.Combine(Application.StartupPath, "LedConfig"), built = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LedConfig");
+            if (Directory.Exists(led)) Directory.Delete(led, true);   // the folder as the build leaves it beside the program
+            Directory.CreateDirectory(led);
+            if (Directory.Exists(built)) foreach (string file in Directory.GetFiles(built)) File.Copy(file, Path.Combine(led, Path.GetFileName(file)));
             Run("mnuQueryTime");
             Fill = d =>
             {
@@ -450,9 +455,11 @@ namespace IxroTia.Tests
         public void SpecialModeQuery_ShowsTheControllersMode()
         {
             Run("tmSpecialOpen");
-            Assert.Contains("工作模式：特殊工作模式", Run("tmSpecialQuery"));
+            Run("tmSpecialQuery");
+            Assert.Contains("特殊工作模式", Boxes.Last());            // 按节点查询：答复在消息框中，txtResult 在 picMark 之下
             Run("tmSpecialClose");
-            Assert.Contains("工作模式：普通工作模式", Run("tmSpecialQuery"));
+            Run("tmSpecialQuery");
+            Assert.Contains("普通工作模式", Boxes.Last());
         }
 
         [Fact]

@@ -16,15 +16,20 @@ namespace IxroTia.Tests
         /// <summary>Opens the edition's main window as the program starts it (frmMain.ShowMainForm; 7878 shows frmMain).</summary>
         internal static frmMain OpenMain()
         {
-            // The window reads its pictures (NoPhoto.gif for unknown cards, ReStart.jpg and Logo.png for the consoles) from Application.StartupPath, which under the test host is the host's folder.
-            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "images"));
-            foreach (string file in Directory.GetFiles(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "images")).Concat(new[] { "NoPhoto.gif", "ReStart.jpg", "Logo.png" }))
-                if (!File.Exists(Path.Combine(Application.StartupPath, file.Contains("images") ? "images" : "", Path.GetFileName(file))))
-                    File.Copy(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, file), Path.Combine(Application.StartupPath, file.Contains("images") ? "images" : "", Path.GetFileName(file)));
+            Beside();
             new RWini.ClassIniFile(Path.Combine(Application.StartupPath, "Setup.ini")).WriteInt("UserCardAB", "UserCardAB", 0);
             frmMain.ShowMainForm();
             Application.DoEvents();
             return Application.OpenForms.OfType<frmMain>().Last();
+        }
+
+        // The windows read their pictures (NoPhoto.gif for unknown cards, ReStart.jpg and Logo.png for the consoles) from Application.StartupPath, which under the test host is the host's folder.
+        internal static void Beside()
+        {
+            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "images"));
+            foreach (string file in Directory.GetFiles(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "images")).Concat(new[] { "NoPhoto.gif", "ReStart.jpg", "Logo.png" }))
+                if (!File.Exists(Path.Combine(Application.StartupPath, file.Contains("images") ? "images" : "", Path.GetFileName(file))))
+                    File.Copy(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, file), Path.Combine(Application.StartupPath, file.Contains("images") ? "images" : "", Path.GetFileName(file)));
         }
     }
 }

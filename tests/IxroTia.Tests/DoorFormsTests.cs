@@ -161,6 +161,22 @@ namespace IxroTia.Tests
         }
 
         [Fact]
+        public void EditDoor_OnAnElevatorFloor_SendsTheFloorSettings()
+        {
+            dal.ExecSQL(new[] { "Delete from sTerminal Where TerminalNum = 23009", "Delete from sDoor Where TerminalNum = 23009" });
+            Terminal.frmElevator t = new Terminal.frmElevator { terminalNum = 23009, terminalName = "电梯", terminalIP = "127.0.0.1", portNum = DeviceFixture.Port, listenPortNum = 20002, innerVersion = "8501", userName = "admin", userPwd = "admin" };
+            t.Show();
+            Get<NumericUpDown>(t, "nudUp").Value = 2;            // 电梯控制器：楼层存为门
+            AnswerMessageBox("OK");
+            Click(t, "btnSave");
+            Terminal.frmTerminalAdvance a = new Terminal.frmTerminalAdvance { TerminalNum = 23009, DoorNum = 1 };   // 修改门信息 on the first floor
+            When(d => d == a, d => { Get<NumericUpDown>(d, "mupDelay").Value = 4; AnswerMessageBox("Yes"); Click(d, "btnSave"); d.Close(); });
+            a.ShowDialog();
+            Assert.Equal("0014", CommTests.Device(0x40, 0, 23009));
+            dal.ExecSQL(new[] { "Delete from sTerminal Where TerminalNum = 23009", "Delete from sDoor Where TerminalNum = 23009" });
+        }
+
+        [Fact]
         public void OftenSetting_FromTheMenu_StoresTheScheduleForTheSelectedDoor()
         {
             dal.ExecSQL("Delete from mDoorOftenStatus Where TerminalNum In (0,23007)");

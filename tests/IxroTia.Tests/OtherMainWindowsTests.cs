@@ -109,8 +109,9 @@ namespace IxroTia.Tests
                 DataGridView dg = C<DataGridView>(f, "dgData");
                 Assert.Equal("张三,李四,25001-城东网点", string.Join(",", new[] { "cEmployeeName1", "cEmployeeName2", "cTerminalName" }.Select(c => dg.Rows[0].Cells[c].Value)));
 
-                dg.CurrentCell = dg.Rows[1].Cells[dg.ColumnCount - 1];   // the delete column
-                Answering(() => Handle(f, "dgData_CellClick", dg, new DataGridViewCellEventArgs(dg.ColumnCount - 1, 1)), Yes);
+                dg.CurrentCell = dg.Rows[0].Cells[dg.ColumnCount - 1];   // the delete column, on a team that is not the last
+                Answering(() => Handle(f, "dgData_CellClick", dg, new DataGridViewCellEventArgs(dg.ColumnCount - 1, 0)), Yes);
+                Assert.Equal("1", string.Join(",", dg.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["cTeamID"].Value)));
                 dg.Rows[0].Selected = true;
                 Answering(() => C<ToolStripMenuItem>(f, "tmDeleteTeam").PerformClick(), DialogResult.OK);
                 Assert.Equal(0, Q("Select * from mOpenDoorTeam2014").Rows.Count + dg.Rows.Count);

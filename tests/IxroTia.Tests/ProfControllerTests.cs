@@ -177,19 +177,37 @@ namespace IxroTia.Tests
         }
 
         [Fact]
-        public void Console_OpenedFrom72x2_OnTheProgramsNewDatabase()
+        public void Console_OpenedFrom72x2_OnTheProgramsNewDatabase_ShowsAndStoresTheSwipe()
         {
-            System.IO.File.Delete(ADODAL.ADOHelper.GetDbName());   // 72x2 opens its main window without frmMain_Load
-            dal.ExecSQL("Insert into sTerminal(TerminalNum,TerminalName,tComID,PortNum,InnerVersion) Values(27001,'网点','127.0.0.1'," + DeviceFixture.Port + ",'7202')");
-            bool shown = false;
+            System.IO.File.Delete(ADODAL.ADOHelper.GetDbName());   // 72x2 opens its main window without frmMain_Load,
+            frmMain.dtOperaResult = new System.Data.DataTable();     // in a process where frmMain never ran
+            Beside();
+            dal.ExecSQL(new[] { "Insert into sTerminal(TerminalNum,TerminalName,tComID,PortNum,ListenPortNum,InnerVersion) Values(27001,'网点','127.0.0.1'," + DeviceFixture.Port + ",27011,'7202')",
+                "Insert into sDoor(TerminalNum,DoorNum,DoorName) Values(27001,1,'正门')", "Update sSystemPara Set enToDatabase = 1, DatabaseName = 'mData'",
+                "Insert into sEmployee(Account,EmployeeID,EmployeeName,CardID,CardType) Values(27001,'E27001','王监控','000000000027A001','1')" });
+            string name = null;
             using (frmMain72x2 f = new frmMain72x2())
             {
                 f.Show();
-                MainFormTests.When(d => d.Name == "frmProfController" && d.Visible, d => { shown = true; d.Close(); });
+                MainFormTests.When(d => d.Name == "frmProfController" && d.Visible, d =>
+                {
+                    try
+                    {
+                        Get<RadioButton>(d, "rb2").Checked = true;
+                        foreach (ListViewItem i in Get<ListView>(d, "lvTerminal").Items) i.Selected = i.Text.StartsWith("27001\r\n");
+                        Monitor(d, "27A001 2025-06-15 13:45:30 0 0");
+                        if (Until(() => Get<DataGridView>(d, "dgData").Rows.Count > 0)) name = Cell(d, "EmployeeName");
+                        Get<Button>(d, "btnWatchIntime").PerformClick();
+                    }
+                    catch (Exception e) { name = e.ToString(); }
+                    d.Close();
+                });
                 Get<ToolStripMenuItem>(f, "tmListener").PerformClick();   // 实时监控
-                Assert.True(shown);
                 Assert.True(f.Enabled);
             }
+            dal.ExecSQL("Update sSystemPara Set enToDatabase = 0, DatabaseName = 'mDataTemp'");
+            Assert.Equal("王监控", name);
+            Assert.Equal(1, dal.GetDataSet("Select * from mData Where TerminalNum = 27001").Tables[0].Rows.Count);
         }
     }
 }

@@ -443,6 +443,7 @@ namespace IxroTia.Account
 				// right to five digits: "A\B\C" gives B=10000 (parent 00001, tNote "A") and
 				// C=20000 (parent 10000, tNote "A\B").
 				string beginDepartmentID = "00001";
+				if (!text4.Equals(text2)) text = beginDepartmentID;//只有根部门的路径取根部门号
 				if (i.Equals(0))
 				{
 					this.dal.ExecSQL("Insert into sDepartment(DepartmentID,DepartmentName,ParentID,tNote) Values('00001','" + this.SqlText(array[0]) + "','000','')");

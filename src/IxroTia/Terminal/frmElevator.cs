@@ -58,14 +58,14 @@ namespace IxroTia.Terminal
         }
 
         /// <summary>
-        /// 重建楼层：1至地下层数为“地下n层”，其后为“n层”
+        /// 重建楼层：1至地下层数为“地下n层”，其后为“n层”；胁迫码同新增控制器的门（无）
         /// </summary>
         internal static void SaveFloors(int TerminalNum, int UPElevatorNum, int DOWNElevatorNum)
         {
             ParaSQL.ExecSQL("Delete from sDoor Where TerminalNum = @P0", TerminalNum);
             for (int i = 1; i <= UPElevatorNum + DOWNElevatorNum; i++)
-                ParaSQL.ExecSQL("Insert into sDoor(TerminalNum,DoorNum,DoorName,DoorDelay) Values(@P0,@P1,@P2,30)",
-                    TerminalNum, i, i <= DOWNElevatorNum ? "地下" + i + "层" : (i - DOWNElevatorNum) + "层");
+                ParaSQL.ExecSQL("Insert into sDoor(TerminalNum,DoorNum,DoorName,DoorDelay,ForcePwd) Values(@P0,@P1,@P2,30,@P3)",
+                    TerminalNum, i, i <= DOWNElevatorNum ? "地下" + i + "层" : (i - DOWNElevatorNum) + "层", gFunction.EncryptDecrypt.Encrypt("FFFFFF"));
         }
 
         /// <summary>
