@@ -438,8 +438,7 @@ namespace IxroTia
             if (Type.Equals("MJ"))
             {
                 #region 找到组权限中的所有卡
-                ds = dal.GetDataSet(query.Replace("vWarrant", "vGroupWarrant").Replace("and Account > 0", ""));
-                foreach (DataRow drGroupWarrant in ds.Tables[0].Rows)
+                foreach (DataRow drGroupWarrant in ParaSQL.GetTable("Select * from vGroupWarrant Where TerminalNum = @P0", xTerminalNum).Rows)
                 {
                     // On group rows CardID carries the group ID, so non-integer values are skipped
                     // before they reach the GroupID query.
@@ -456,10 +455,10 @@ namespace IxroTia
                                 bool goon = true;
                                 foreach (DataRow drWarrant in dsReturn.Tables[0].Rows)
                                 {
-                                    // The match is on Account against every row already returned.
-                                    // An employee who already has any door here is not added again
-                                    // for the group's door.
-                                    if (drWarrant["Account"].Equals(drEmployee["Account"]))
+                                    // The match is on Account and door against every row already
+                                    // returned. An employee who already has this door here is not
+                                    // added again for the group's door.
+                                    if (drWarrant["Account"].Equals(drEmployee["Account"]) && drWarrant["DoorNum"].ToString().Equals(drGroupWarrant["DoorNum"].ToString()))
                                     {
                                         goon = false; break;
                                     }

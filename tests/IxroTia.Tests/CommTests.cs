@@ -447,6 +447,31 @@ namespace IxroTia.Tests
         }
 
         [Fact]
+        public void WarrantSet78787_GroupOnTwoDoors_SyncSendsEachMemberBothDoors()
+        {
+            string pwd = gFunction.EncryptDecrypt.Encrypt("FFFFFF");
+            dal.ExecSQL(new[] { "Delete from mWarrant", "Delete from sEmployee", "Delete from sGroup Where GroupName = '门卫组'", "Insert into sDoor(TerminalNum,DoorNum,DoorName) Values(" + Num + ",2,'二门')",
+                "Insert into sEmployee(Account,EmployeeID,EmployeeName,DepartmentID,CardID,OpenPwd,ActiveDate,Status) Values(97,'C97','张三','001','0000000000970001','" + pwd + "','2030-12-31','N')",
+                "Insert into sEmployee(Account,EmployeeID,EmployeeName,DepartmentID,CardID,OpenPwd,ActiveDate,Status) Values(98,'C98','李四','001','0000000000980001','" + pwd + "','2030-12-31','N')",
+                "Insert into sGroup(GroupName,GroupMember) Values('门卫组','97,98')" });
+            Controller.frmWarrantSet78787 w = new Controller.frmWarrantSet78787();
+            MainFormTests.When(d => d == w && Get<TreeView>(d, "tvData").Nodes.Count > 0, d =>
+            {
+                Get<TreeView>(d, "tvData").SelectedNode = Get<TreeView>(d, "tvData").Nodes.Cast<TreeNode>().Single(n => n.Text == "门卫组");
+                foreach (ListViewItem i in Get<ListView>(d, "lvDoor").Items) i.Checked = i.Tag.ToString().StartsWith(Num + "-");
+                MainFormTests.AnswerMessageBox("OK");                      // 权限保存完毕！
+                Get<Button>(d, "btnSaveWarrant").PerformClick();
+                Get<Button>(d, "btnInstep").PerformClick();                // 立即同步：主窗口同步所列控制器
+            });
+            w.ShowDialog();
+            Answer = DialogResult.No;                     // 全新下载
+            Run("mnuInstepWarrant");
+            dal.ExecSQL(new[] { "Delete from mWarrant", "Delete from sEmployee", "Delete from sGroup Where GroupName = '门卫组'" });
+            Assert.Equal(Num.ToString(), w.TerminalNumList);
+            Assert.Equal(new[] { "0101000005", "0101000005" }, new[] { 0, 1 }.Select(i => Device(0xC0, i).Substring(22)));   // 每人：1、2 号门时段 1，自由通行
+        }
+
+        [Fact]
         public void SpecialModeQuery_ShowsTheControllersMode()
         {
             Run("tmSpecialOpen");
