@@ -170,6 +170,27 @@ namespace IxroTia.Tests
         }
 
         [Fact]
+        public void Account_ColoursOnlyTheSuperCardRow()
+        {
+            Employees();
+            dal.ExecSQL("Update sEmployee Set DepartmentID = '001'");   // 两人同在总部，一起列出
+            frmLogin.CurrOperaName = "admin";
+            var f = new Account.frmAccount();
+            Show(f, boxes =>
+            {
+                DataGridView dg = C<DataGridView>(f, "dgData");
+                C<RadioButton>(f, "rbAll").Checked = true;
+                Wait(() => dg.Rows.Count > 1);
+                dg.CurrentCell = dg.Rows.Cast<DataGridViewRow>().First(r => r.Cells["EmployeeName"].Value.ToString() == "李四").Cells["EmployeeID"];
+                ((ToolStripMenuItem)typeof(Account.frmAccount).GetField("tsmSuper", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f)).PerformClick();
+                Assert.Equal(2, boxes());   // 确定设为超级卡、成功
+                Func<string, System.Drawing.Color> back = name => dg.Rows.Cast<DataGridViewRow>().First(r => r.Cells["EmployeeName"].Value.ToString() == name).Cells["EmployeeID"].InheritedStyle.BackColor;
+                Assert.Equal(new[] { dg.DefaultCellStyle.BackColor, System.Drawing.Color.Green }, new[] { back("张三"), back("李四") });
+            });
+            Assert.Equal("S", Rows("Select * from sEmployee Where Account = 2").Rows[0]["Status"]);
+        }
+
+        [Fact]
         public void CardUser_WritesResidentCardReadFromReader()
         {
             dal.ExecSQL(new[] { "Delete from sDepartment",

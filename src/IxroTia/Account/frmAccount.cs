@@ -303,6 +303,8 @@ namespace IxroTia.Account
             {
                 // Snr is unbound, so it is renumbered from 1 after every binding.
                 dr.Cells["Snr"].Value = dr.Index + 1;
+                // Mono's rows share the RowTemplate's style object: each row gets its own copy.
+                dr.DefaultCellStyle = new DataGridViewCellStyle(dr.DefaultCellStyle);
                 switch (dr.Cells["Status"].Value.ToString())
                 {
                     // X shows red, B black and S green; other statuses keep the default style.
