@@ -455,7 +455,7 @@ namespace IxroTia.Tests
         public void WarrantSet78787_GroupOnTwoDoors_SyncSendsEachMemberBothDoors()
         {
             string pwd = gFunction.EncryptDecrypt.Encrypt("FFFFFF");
-            dal.ExecSQL(new[] { "Delete from mWarrant", "Delete from sEmployee", "Delete from sGroup Where GroupName = '门卫组'", "Insert into sDoor(TerminalNum,DoorNum,DoorName) Values(" + Num + ",2,'二门')",
+            dal.ExecSQL(new[] { "Delete from mWarrant", "Delete from sEmployee", "Delete from sGroup Where GroupName = '门卫组'", "Delete from sGroupDoor", "Insert into sDoor(TerminalNum,DoorNum,DoorName) Values(" + Num + ",2,'二门')",
                 "Insert into sEmployee(Account,EmployeeID,EmployeeName,DepartmentID,CardID,OpenPwd,ActiveDate,Status) Values(97,'C97','张三','001','0000000000970001','" + pwd + "','2030-12-31','N')",
                 "Insert into sEmployee(Account,EmployeeID,EmployeeName,DepartmentID,CardID,OpenPwd,ActiveDate,Status) Values(98,'C98','李四','001','0000000000980001','" + pwd + "','2030-12-31','N')",
                 "Insert into sGroup(GroupName,GroupMember) Values('门卫组','97,98')" });
