@@ -717,7 +717,7 @@ namespace IxroTia
             }
             if (dal.ExecSQL(sqlString) == sqlString.Length)
             {
-                for (int i = dgData.SelectedRows.Count - 1; i >= 0; i--) dgData.Rows.RemoveAt(dgData.SelectedRows[i].Index);
+                for (int i = dgData.SelectedRows.Count - 1; i >= 0; i--) ((DataRowView)dgData.SelectedRows[i].DataBoundItem).Delete();
             }
         }
 
