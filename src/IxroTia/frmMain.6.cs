@@ -480,6 +480,7 @@ namespace IxroTia
                                     drNew["Warrant"] = drGroupWarrant["Warrant"];
                                     drNew["FirstCard"] = drGroupWarrant["FirstCard"];
                                     drNew["dFlag"] = drGroupWarrant["dFlag"];
+                                    drNew["Direction"] = drGroupWarrant["Direction"];
                                     dsReturn.Tables[0].Rows.Add(drNew);
                                 }
                             }

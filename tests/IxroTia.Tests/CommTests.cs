@@ -451,9 +451,11 @@ namespace IxroTia.Tests
             Assert.True(f.Enabled);
         }
 
-        [Fact]
-        public void WarrantSet78787_GroupOnTwoDoors_SyncSendsEachMemberBothDoors()
+        // 门卫组 (张三, 李四) × doors 1 and 2 through 78787 权限设置 (保存权限, 立即同步), then 同步权限 as a full download
+        // on Num reporting version; each member's record as the controller holds it, last 5 bytes.
+        string[] GroupSync(string version)
         {
+            DeviceFixture.Type(Num + " version " + version);
             string pwd = gFunction.EncryptDecrypt.Encrypt("FFFFFF");
             dal.ExecSQL(new[] { "Delete from mWarrant", "Delete from sEmployee", "Delete from sGroup Where GroupName = '门卫组'", "Delete from sGroupDoor", "Insert into sDoor(TerminalNum,DoorNum,DoorName) Values(" + Num + ",2,'二门')",
                 "Insert into sEmployee(Account,EmployeeID,EmployeeName,DepartmentID,CardID,OpenPwd,ActiveDate,Status) Values(97,'C97','张三','001','0000000000970001','" + pwd + "','2030-12-31','N')",
@@ -472,8 +474,21 @@ namespace IxroTia.Tests
             Answer = DialogResult.No;                     // 全新下载
             Run("mnuInstepWarrant");
             dal.ExecSQL(new[] { "Delete from mWarrant", "Delete from sEmployee", "Delete from sGroup Where GroupName = '门卫组'" });
+            DeviceFixture.Type(Num + " version 2201");
             Assert.Equal(Num.ToString(), w.TerminalNumList);
-            Assert.Equal(new[] { "0101000005", "0101000005" }, new[] { 0, 1 }.Select(i => Device(0xC0, i).Substring(22)));   // 每人：1、2 号门时段 1，自由通行
+            return new[] { 0, 1 }.Select(i => Device(0xC0, i)).Select(r => r.Substring(r.Length - 10)).ToArray();
+        }
+
+        [Fact]
+        public void WarrantSet78787_GroupOnTwoDoors_SyncSendsEachMemberBothDoors()
+        {
+            Assert.Equal(new[] { "0101000005", "0101000005" }, GroupSync("2201"));   // 每人：1、2 号门时段 1，自由通行
+        }
+
+        [Fact]
+        public void WarrantSet78787_GroupOnAnInOutController_SendsEachMemberBothDoorsEntries()
+        {
+            Assert.Equal(new[] { "0100010011", "0100010011" }, GroupSync("2901"));   // 进出模式：1 号门进、2 号门进各时段 1
         }
 
         [Fact]
