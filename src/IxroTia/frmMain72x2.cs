@@ -709,15 +709,17 @@ namespace IxroTia
             DialogResult dR = MessageBox.Show("确定删除选定组队权限吗？", "批量删除组队权限", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
             if (dR == DialogResult.Cancel) return;
             string[] sqlString = new string[dgData.SelectedRows.Count];
+            DataRowView[] drvTeam = new DataRowView[dgData.SelectedRows.Count];
             for (int i = 0; i < dgData.SelectedRows.Count; i++)
             {
+                drvTeam[i] = (DataRowView)dgData.SelectedRows[i].DataBoundItem;
                 int iTeamID = Convert.ToInt32(dgData.SelectedRows[i].Cells["cTeamID"].Value);
                 int iTerminalNum = Convert.ToInt32(dgData.SelectedRows[i].Cells["cTerminalNum"].Value);
                 sqlString[i] = "Delete from mOpenDoorTeam2014 Where TeamID = " + iTeamID + " and TerminalNum = " + iTerminalNum;
             }
             if (dal.ExecSQL(sqlString) == sqlString.Length)
             {
-                for (int i = dgData.SelectedRows.Count - 1; i >= 0; i--) ((DataRowView)dgData.SelectedRows[i].DataBoundItem).Delete();
+                foreach (DataRowView drv in drvTeam) drv.Delete();
             }
         }
 

@@ -137,10 +137,18 @@ namespace IxroTia.Tests
                 Click(f, "btnSave");
                 Assert.Equal(1, boxes());   // 请输入姓名
                 C<TextBox>(f, "txtEmployeeName").Text = "王五";
+                C<DateTimePicker>(f, "dtpActiveDate").Value = new DateTime(2030, 5, 6);
+                C<TextBox>(f, "txtRemark").Text = "王五备注";
+                Click(f, "btnSave");
+            }));
+            f = new Account.frmEmployee { Account = 3 };   // 修改人员：显示存下的值，原样保存不变
+            Assert.Equal(DialogResult.OK, Show(f, boxes =>
+            {
+                Assert.Equal("2030-05-06|王五备注|正常", C<DateTimePicker>(f, "dtpActiveDate").Value.ToString("yyyy-MM-dd") + "|" + C<TextBox>(f, "txtRemark").Text + "|" + C<TextBox>(f, "txtAccountStatus").Text);
                 Click(f, "btnSave");
             }));
             DataRow r = Rows("Select * from sEmployee Where EmployeeName = '王五'").Rows[0];
-            Assert.Equal(new object[] { 3, "002", "0000000000C0FFEE", "N" }, new[] { Convert.ToInt32(r["Account"]), r["DepartmentID"], r["CardID"], r["Status"] });
+            Assert.Equal(new object[] { 3, "002", "0000000000C0FFEE", "N", "2030-05-06", "王五备注" }, new[] { Convert.ToInt32(r["Account"]), r["DepartmentID"], r["CardID"], r["Status"], Convert.ToDateTime(r["ActiveDate"]).ToString("yyyy-MM-dd"), r["Remark"] });
         }
 
         [Fact]

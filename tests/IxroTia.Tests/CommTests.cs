@@ -506,9 +506,16 @@ namespace IxroTia.Tests
         public void BatchEmployee_CollectsTheDoubleClickedDoorsController_ThenListsItsNewCards()
         {
             DeviceFixture.Type(Num + " record 531001 2025-07-03 09:00:00 0 0");
-            string listed = null;
+            DeviceFixture.Type(Num + " record 531002 2025-07-03 09:01:00 0 0");
+            string listed = null, registered = null, left = null;
             Fill = d =>
             {
+                if (d is Account.frmEmployee && Get<TextBox>(d, "txtEmployeeName").Text != "登记")   // 登记所双击的卡
+                {
+                    Get<TextBox>(d, "txtEmployeeName").Text = "登记";
+                    d.BeginInvoke(new Action(() => Get<Button>(d, "btnSave").PerformClick()));
+                }
+                if (d is Account.frmEmployee) return true;
                 if (!(d is Account.frmGetDataFromDevice)) return false;
                 ListViewItem door = Get<ListView>(d, "lvDoor").Items.Cast<ListViewItem>().FirstOrDefault(i => i.Tag.Equals(Num + "-1"));
                 if (door != null && !door.Focused)   // 双击门：确定采集数据？
@@ -520,13 +527,19 @@ namespace IxroTia.Tests
             };
             MainFormTests.When(d => d is Account.frmGetDataFromDevice && Get<DataGridView>(d, "dgData").Rows.Count > 0, d =>   // shown again
             {
-                listed = string.Join(",", Get<DataGridView>(d, "dgData").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["CardID"].Value));
+                DataGridView dg = Get<DataGridView>(d, "dgData");
+                listed = string.Join(",", dg.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["CardID"].Value));
+                registered = dg.Rows[0].Cells["CardID"].Value + "";   // 双击第一张（不是最后一张）登记
+                d.GetType().GetMethod("dgData_CellDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(d, new object[] { dg, new DataGridViewCellEventArgs(0, 0) });
+                left = string.Join(",", dg.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["CardID"].Value));
                 d.Close();
             });
             Run("mnuBatchEmployee", false, Num, false);
-            Assert.Equal(new[] { "确定采集数据？" }, Boxes);
+            Assert.Equal("确定采集数据？", Boxes[0]);
             Assert.Equal(1, Count("Select * from mData Where CardID Like '%531001' And TerminalNum = " + Num));
             Assert.Contains("0000000000531001", listed.Split(','));
+            Assert.Equal(1, Count("Select * from sEmployee Where EmployeeName = '登记' And CardID = '" + registered + "'"));
+            Assert.Equal(string.Join(",", listed.Split(',').Skip(1)), left);   // 登记的卡离开列表，其余的留下
             Assert.True(f.Enabled);
         }
     }

@@ -105,6 +105,7 @@ namespace IxroTia.Tests
                 SaveTeam(f);
                 SaveTeam(f);
                 SaveTeam(f);
+                SaveTeam(f);
                 Assert.Equal(new[] { "0-1-0000000000A1B2C3-2-0000000000D4E5F6-2026-07-01 08:00-2026-07-01 10:00-1", "1-1-0000000000A1B2C3-2-0000000000D4E5F6-2026-07-01 08:00-2026-07-01 10:00-1" },
                     Q("Select * from mOpenDoorTeam2014 Where TerminalNum = 25001 And TeamID < 2 Order by TeamID").Rows.Cast<DataRow>().Select(r => string.Join("-", new[] { r["TeamID"], r["Account1"], r["CardID1"], r["Account2"], r["CardID2"], r["sTime"], r["eTime"], r["dFlag"] })));
                 DataGridView dg = C<DataGridView>(f, "dgData");
@@ -112,9 +113,10 @@ namespace IxroTia.Tests
 
                 dg.CurrentCell = dg.Rows[0].Cells[dg.ColumnCount - 1];   // the delete column, on a team that is not the last
                 Answering(() => Handle(f, "dgData_CellClick", dg, new DataGridViewCellEventArgs(dg.ColumnCount - 1, 0)), Yes);
-                Assert.Equal("1,2", string.Join(",", dg.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["cTeamID"].Value)));
+                Assert.Equal("1,2,3", string.Join(",", dg.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["cTeamID"].Value)));
                 dg.ClearSelection();
-                dg.Rows[0].Selected = true;                                   // 批量删除 the first of the two left
+                dg.Rows[0].Selected = true;                                   // 批量删除 the first and the last of the three left
+                dg.Rows[2].Selected = true;
                 Answering(() => C<ToolStripMenuItem>(f, "tmDeleteTeam").PerformClick(), DialogResult.OK);
                 Assert.Equal("2|2", string.Join(",", dg.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["cTeamID"].Value)) + "|" + string.Join(",", Q("Select TeamID from mOpenDoorTeam2014").Rows.Cast<DataRow>().Select(r => r[0])));
 

@@ -122,7 +122,7 @@ namespace IxroTia.Account
                 // mData.
                 txtCardID.Text = r["CardID"].ToString().Replace("00000000", "");
                 txtCardID.Tag = txtCardID.Text;
-                dtpActiveDate.Text = r["ActiveDate"].ToString();
+                if (!(r["ActiveDate"] is DBNull)) dtpActiveDate.Value = Convert.ToDateTime(r["ActiveDate"]);
                 txtOpenPwd.Text = gFunction.EncryptDecrypt.Decrypt(r["OpenPwd"].ToString());
                 txtAccountStatus.Text = r["Status"].ToString().Replace("N", "正常").Replace("X", "销户").Replace("G", "挂失").Replace("J", "解挂").Replace("H", "换卡");
                 txtRemark.Text = r["Remark"].ToString();

@@ -144,7 +144,7 @@ namespace IxroTia.Account
             // saved in the dialog.
             DataSet dsEmployee = dal.GetDataSet("Select Account from sEmployee Where CardID = '" + sCardID.Replace("'", "''") + "'");
             if (dsEmployee.Tables[0].Rows.Count > 0)
-                dgData.Rows.RemoveAt(e.RowIndex);
+                ((DataRowView)dgData.Rows[e.RowIndex].DataBoundItem).Delete();
             dsEmployee.Dispose();
         }
 
