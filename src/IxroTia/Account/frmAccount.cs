@@ -359,8 +359,11 @@ namespace IxroTia.Account
 
             TreeNode newNode = tvData.SelectedNode;
 
-            // Relies on the grid showing this department's people at the moment.
-            if (dgData.RowCount > 0)
+            // Checks the table for this department's people, whatever the grid filter shows.
+            DataSet xEmployee = dal.GetDataSet("Select * from sEmployee Where DepartmentID = '" + newNode.Tag.ToString().Replace("'", "''") + "'");
+            int xEmployeeCount = xEmployee.Tables[0].Rows.Count;
+            xEmployee.Dispose();
+            if (xEmployeeCount > 0)
             {
                 MessageBox.Show("该部门下有人员，请先删除人员！", "删除部门", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
@@ -697,10 +700,17 @@ namespace IxroTia.Account
                 MessageBox.Show("挂失成功,刷卡权限重新同步控制器权限信息后生效！", "挂失", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 Int32 xCurrentCell = dgData.CurrentCell.RowIndex;
                 GetEmployee();
-                // Reselects by index after reloading. The list is ordered by EmployeeID and a
-                // status change does not reorder it.
-                dgData.CurrentCell = dgData.Rows[xCurrentCell].Cells["EmployeeID"];
-                dgData.Rows[xCurrentCell].Selected = true;
+                // Reselects the same person by Account after reloading, if the reloaded list
+                // contains that person.
+                foreach (DataGridViewRow xRow in dgData.Rows)
+                {
+                    if (Convert.ToString(xRow.Cells["Account"].Value) == xAccount)
+                    {
+                        dgData.CurrentCell = xRow.Cells["EmployeeID"];
+                        xRow.Selected = true;
+                        break;
+                    }
+                }
             }
             else MessageBox.Show("挂失失败！", "挂失", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
@@ -716,10 +726,18 @@ namespace IxroTia.Account
                 string SQL = "Update mWarrant Set dFlag = 0,enDelete = 0 Where CardID = '" + xCardID.Replace("'", "''") + "'";
                 dal.ExecSQL(SQL);
                 MessageBox.Show("解挂成功，刷卡权限重新同步控制器权限信息后生效！", "解挂", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                Int32 xCurrentCell = dgData.CurrentCell.RowIndex;
                 GetEmployee();
-                dgData.CurrentCell = dgData.Rows[xCurrentCell].Cells["EmployeeID"];
-                dgData.Rows[xCurrentCell].Selected = true;
+                // Reselects the same person by Account after reloading, if the reloaded list
+                // contains that person.
+                foreach (DataGridViewRow xRow in dgData.Rows)
+                {
+                    if (Convert.ToString(xRow.Cells["Account"].Value) == xAccount)
+                    {
+                        dgData.CurrentCell = xRow.Cells["EmployeeID"];
+                        xRow.Selected = true;
+                        break;
+                    }
+                }
             }
             else MessageBox.Show("解挂失败！", "解挂", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
@@ -775,12 +793,12 @@ namespace IxroTia.Account
                 // Copies every warrant of the old card to the new card with dFlag 0 and enDelete
                 // 0. This must run before SQL[1], because SQL[1] zeroes Warrant on the old rows
                 // and a later copy would carry zeros.
-                SQL[0] += " Select Account,'" + xCardID.Replace("'", "''") + "',TerminalNum,DoorNum,TimeNum,Warrant,0,FirstCard,0 from mWarrant Where CardID = '" + oldCardID.Replace("'", "''") + "'";
-                SQL[1] = "Update mWarrant Set Warrant = 0,dFlag = 0,enDelete = 1 Where CardID = '" + oldCardID.Replace("'", "''") + "'";
+                SQL[0] += " Select Account,'" + xCardID.Replace("'", "''") + "',TerminalNum,DoorNum,TimeNum,Warrant,0,FirstCard,0 from mWarrant Where CardID = '" + oldCardID.Replace("'", "''") + "' And Account = " + xAccount;
+                SQL[1] = "Update mWarrant Set Warrant = 0,dFlag = 0,enDelete = 1 Where CardID = '" + oldCardID.Replace("'", "''") + "' And Account = " + xAccount;
                 SQL[2] = "Update sEmployee Set CardID = '" + xCardID.Replace("'", "''") + "' Where Account = " + xAccount;
                 // Repoints mData records from the old card to the new one so earlier records stay
                 // with this person.
-                SQL[3] = "Update mData Set CardID = '" + xCardID.Replace("'", "''") + "' Where CardID = '" + oldCardID.Replace("'", "''") + "'";
+                SQL[3] = "Update mData Set CardID = '" + xCardID.Replace("'", "''") + "' Where CardID = '" + oldCardID.Replace("'", "''") + "'" + (oldCardID.Trim('0').Length == 0 ? " And 1 = 0" : "");
 
                 if (dal.ExecSQL(SQL) > 0)
                 {
@@ -1085,9 +1103,10 @@ namespace IxroTia.Account
                 System.Data.DataSet xData = dal.GetDataSet(xSql);
                 foreach (System.Data.DataRow dr in xData.Tables[0].Rows)
                 {
-                    // Replaces every run of eight zeros, so both the 8-digit and the 16-digit
+                    // Clears only a whole blank ID, so both the 8-digit and the 16-digit
                     // blank IDs display as empty.
-                    dr["CardID"] = dr["CardID"].ToString().Replace("00000000", "");
+                    string xShownCardID = dr["CardID"].ToString();
+                    dr["CardID"] = (xShownCardID == "00000000" || xShownCardID == "0000000000000000") ? "" : xShownCardID;
                     System.Data.DataRow[] xSelect = xCardType.Tables[0].Select("CardType = '" + dr["CardType"] + "'");
                     if (xSelect.Length > 0) dr["xCardType"] = xSelect[0]["CardTypeName"].ToString();
                 }
@@ -1216,8 +1235,11 @@ namespace IxroTia.Account
                 string SQL = "Update mWarrant Set dFlag = 0,enDelete = 0 Where CardID = '" + xCardID.Replace("'", "''") + "'";
                 dal.ExecSQL(SQL);
                 MessageBox.Show(tsmBlack.Text + "成功,刷卡权限重新同步控制器权限信息后生效！", tsmBlack.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                Int32 xCurrentCell = dgData.CurrentCell.RowIndex;
+                Int32 xCurrentCell = -1;
                 GetEmployee();
+                foreach (DataGridViewRow xRow in dgData.Rows)
+                    if (Convert.ToString(xRow.Cells["Account"].Value) == xAccount) xCurrentCell = xRow.Index;
+                if (xCurrentCell < 0) return;
                 dgData.CurrentCell = dgData.Rows[xCurrentCell].Cells["EmployeeID"];
                 dgData.Rows[xCurrentCell].Selected = true;
                 if (tsmBlack.Text.StartsWith("设为"))
@@ -1254,8 +1276,11 @@ namespace IxroTia.Account
                 string SQL = "Update mWarrant Set dFlag = 0,enDelete = 0 Where CardID = '" + xCardID.Replace("'", "''") + "'";
                 dal.ExecSQL(SQL);
                 MessageBox.Show(tsmSuper.Text + "成功,刷卡权限重新同步控制器权限信息后生效！", tsmSuper.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                Int32 xCurrentCell = dgData.CurrentCell.RowIndex;
+                Int32 xCurrentCell = -1;
                 GetEmployee();
+                foreach (DataGridViewRow xRow in dgData.Rows)
+                    if (Convert.ToString(xRow.Cells["Account"].Value) == xAccount) xCurrentCell = xRow.Index;
+                if (xCurrentCell < 0) return;
                 dgData.CurrentCell = dgData.Rows[xCurrentCell].Cells["EmployeeID"];
                 dgData.Rows[xCurrentCell].Selected = true;
                 if (tsmSuper.Text.StartsWith("设为"))

@@ -117,10 +117,11 @@ namespace IxroTia.Account
                     rbSex1.Checked = true;
                 else
                     rbSex2.Checked = true;
-                // Undoes the zero-padding added at save. Every run of eight zeros is removed, not
-                // only leading ones. Tag keeps this value so the save can release the old card in
-                // mData.
-                txtCardID.Text = r["CardID"].ToString().Replace("00000000", "");
+                // Undoes the zero-padding added at save: eight leading zeros, and a blank ID. Tag
+                // keeps this value so the save can release the old card in mData.
+                string xCardID = r["CardID"].ToString();
+                if (xCardID.StartsWith("00000000")) xCardID = xCardID.Substring(8);
+                txtCardID.Text = xCardID == "00000000" ? "" : xCardID;
                 txtCardID.Tag = txtCardID.Text;
                 if (!(r["ActiveDate"] is DBNull)) dtpActiveDate.Value = Convert.ToDateTime(r["ActiveDate"]);
                 txtOpenPwd.Text = gFunction.EncryptDecrypt.Decrypt(r["OpenPwd"].ToString());
