@@ -266,6 +266,7 @@ namespace IxroTia.Account
                 if (ReBuf.StartsWith("Err"))
                 {
                     MessageBox.Show(ReBuf.Replace("Err:", ""), "操作提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    txtCardID.Text = cardID;
                     return;
                 }
 
