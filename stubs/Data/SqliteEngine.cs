@@ -147,6 +147,14 @@ namespace System.Data.SqliteEngine
             s = Regex.Replace(s, @"^\s*select\s+(.*?)\s+into\s+(\w+)\s+from\b", "CREATE TABLE $2 AS SELECT $1 FROM", I | RegexOptions.Singleline);
             s = Ddl(s);
             s = Top(s);
+            // Like with a character class ('%[0-9]'): SQLite's GLOB has the classes, with * and ? for % and _
+            s = Regex.Replace(s, @"\blike\s*" + Open_ + @"(\d+)" + Close_, m =>
+            {
+                int n = int.Parse(m.Groups[1].Value);
+                if (literals[n].IndexOf('[') < 0) return m.Value;
+                literals[n] = literals[n].Replace('%', '*').Replace('_', '?');
+                return "GLOB " + Open_ + n + Close_;
+            }, I);
             s = Call(s, "cstr", a => "CAST(" + a[0] + " AS TEXT)");
             s = Call(s, "len", a => "length(" + a[0] + ")");
             s = Call(s, "left", a => "CAST(substr(" + a[0] + ",1," + a[1] + ") AS TEXT)");

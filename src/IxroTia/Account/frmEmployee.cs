@@ -201,15 +201,14 @@ namespace IxroTia.Account
         private string GetNewEmployeeID()
         {
             string _Ac = "E0001";
-            DataSet ds = dal.GetDataSet("Select * from sEmployee Order by EmployeeID");
+            DataSet ds = dal.GetDataSet("Select * from sEmployee Where EmployeeID Like '%[0-9]' Order by EmployeeID");
             if (ds.Tables[0].Rows.Count > 0)
             {
                 string eID = ds.Tables[0].Rows[0]["EmployeeID"].ToString();
                 int sp = 0;
                 // sp is where the longest all-digit suffix starts. When the whole ID is digits, sp
-                // stays 0 and the whole ID is incremented. The ID must end in a digit or
-                // Convert.ToInt64 throws; the save check on the last character keeps that true for
-                // numbers saved here.
+                // stays 0 and the whole ID is incremented. Only IDs ending in a digit are read, so
+                // the suffix is never empty.
                 for (int ss = eID.Length-1; ss >=0; ss--)
                 {
                     if (!(gFunction.Match.IsNumber(eID.Substring(ss))))

@@ -173,7 +173,7 @@ namespace IxroTia.Account
             // The tail's width keeps generated IDs the same length, but PadLeft never cuts, so
             // "999" with width 3 is followed by "1000".
             int xLen = sEmployeeID.Split(new char[] { ',' })[1].Length;
-            int xNum = Convert.ToInt32(sEmployeeID.Split(new char[] { ',' })[1]);
+            long xNum = Convert.ToInt64(sEmployeeID.Split(new char[] { ',' })[1]);
             sEmployeeID = sEmployeeID.Split(new char[] { ',' })[0];
             // Account numbers start at 10000001 on an empty table, otherwise one above the current
             // maximum. Each inserted card takes the next one.
@@ -220,7 +220,7 @@ namespace IxroTia.Account
         {
             // 先从最大值开始分离序号应该长度
             string xEmployeeID = "E,000001";
-            DataSet ds = dal.GetDataSet("Select Top 1 EmployeeID from sEmployee Order by EmployeeID DESC");
+            DataSet ds = dal.GetDataSet("Select Top 1 EmployeeID from sEmployee Where EmployeeID Like '%[0-9]' Order by Len(EmployeeID) DESC, EmployeeID DESC");
             if (ds.Tables[0].Rows.Count > 0)
             {
                 string xMaxID = ds.Tables[0].Rows[0]["EmployeeID"].ToString();
@@ -234,7 +234,7 @@ namespace IxroTia.Account
                     }
                 }
                 xEmployeeID = xMaxID.Substring(0, iIndex);
-                xEmployeeID = xEmployeeID + "," + Convert.ToString(Convert.ToInt32(xMaxID.Substring(iIndex)) + 1).PadLeft(xMaxID.Length - iIndex, '0');
+                xEmployeeID = xEmployeeID + "," + Convert.ToString(Convert.ToInt64(xMaxID.Substring(iIndex)) + 1).PadLeft(xMaxID.Length - iIndex, '0');
             }
             return xEmployeeID;
         }
