@@ -284,7 +284,8 @@ namespace IxroTia.Account
                 }
                 catch (Exception ex)
                 {
-                    throw ex;
+                    MessageBox.Show("具体原因：" + ex.Message, "打开文件出错了");
+                    return null;
                 }
             }
             else
