@@ -121,6 +121,7 @@ namespace IxroTia.Account
                 {
                     frmGetCardID frm1 = new frmGetCardID();
                     frm1.ShowDialog();
+                    _CardID = frm1.CardID;
 
                 }
                 else
@@ -128,7 +129,7 @@ namespace IxroTia.Account
                     frmReadCardID frm1 = new frmReadCardID();
 
                     frm1.DeviceType = iType;
-                    frm1.ShowDialog();
+                    if (frm1.ShowDialog() == DialogResult.OK) _CardID = frm1.CardID;
                 }
             }
             ds1.Dispose();

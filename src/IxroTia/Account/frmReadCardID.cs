@@ -430,6 +430,8 @@ namespace IxroTia.Account
                     if (SN.Equals(0))
                     {
                         MessageBox.Show("寻卡失败 ，请重新放置卡片！", "操作提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        d.ReSet_RD800M();
+                        return;
                     }
                     d.dc_beep(5);//设置蜂鸣
                     this.txtCardID.Text = SN.ToString("X8");
@@ -534,12 +536,18 @@ namespace IxroTia.Account
                 {
                     frmGetCardID f1 = new frmGetCardID();
                     f1.ShowDialog();
+                    _CardID = f1.CardID;
+                    if (!string.IsNullOrEmpty(_CardID)) DialogResult = DialogResult.OK;
                 }
                 else
                 {
                     frmReadCardID f1 = new frmReadCardID();
                     f1.DeviceType = signtype;
-                    f1.ShowDialog();
+                    if (f1.ShowDialog() == DialogResult.OK)
+                    {
+                        _CardID = f1.CardID;
+                        DialogResult = DialogResult.OK;
+                    }
                 }
             }
             ds.Dispose();
