@@ -513,6 +513,8 @@ namespace IxroTia.Controller
         private void mnuPaste_Click(object sender, EventArgs e)
         {
             //先清空当前权限
+            if (tvData.SelectedNode == null || tvData.SelectedNode.Tag.ToString().Split('-').Length < 2) return;
+            if (tvData.SelectedNode.Tag.ToString() == _CopyTag) return;
             string CurrAccount = SqlNumber(tvData.SelectedNode.Tag.ToString().Split('-')[0]);
             string CurrCardID = SqlText(tvData.SelectedNode.Tag.ToString().Split('-')[1]);
             string[] SQLString = new string[2];
@@ -555,6 +557,11 @@ namespace IxroTia.Controller
         //菜单
         private void mnuDeleteDeadline_Click(object sender, EventArgs e)
         {
+            if (frmLogin.GetOperaRole() == 1)
+            {
+                MessageBox.Show("你没有权限！", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
             DialogResult res = MessageBox.Show("确定删除选定有效期信息吗？", "删除有效期", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
             if (res == DialogResult.Cancel) return;
             // Each selected row gets one delete by ID.
