@@ -116,6 +116,7 @@ namespace IxroTia.Controller
 
 		private void tvData_NodeMouseClick(object sender, System.Windows.Forms.TreeNodeMouseClickEventArgs e)
 		{
+			tvData.SelectedNode = e.Node;
 			lvEmployee.Items.Clear();
 			// Only leaf nodes pass. The root has no parent, and a controller without doors has the
 			// root as parent with a null Tag, so only door nodes reach the query.
@@ -189,7 +190,7 @@ namespace IxroTia.Controller
 			{
 				MessageBox.Show("请选择门信息！", "设置首卡开门", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			}
-			else if (tvData.SelectedNode.ImageIndex == 0)
+			else if (tvData.SelectedNode.ImageIndex != 1)
 			{
 				MessageBox.Show("请选择以红色文字标识的门信息！", "设置首卡开门", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			}
