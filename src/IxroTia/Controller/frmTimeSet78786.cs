@@ -112,7 +112,7 @@ namespace IxroTia.Controller
 			// AccessibleDescription carries the terminal number and must be numeric; when it is
 			// empty, nothing is preloaded. Setting the text box also refills cmbTimeNum through
 			// its TextChanged handler.
-			if(this.AccessibleDescription.Length > 0)
+			if(!string.IsNullOrEmpty(this.AccessibleDescription))
 			{
 				int iTerminalNum = Convert.ToInt32(this.AccessibleDescription);
 				txtTerminalNum.Text = iTerminalNum.ToString();
@@ -127,10 +127,10 @@ namespace IxroTia.Controller
 						string Start = Convert.ToDateTime(MyDataRow["sTime"+i]).ToString("HH:mm");
 						string End = Convert.ToDateTime(MyDataRow["eTime"+i]).ToString("HH:mm");
 
-						// A window counts as set only when neither end is 00:00; otherwise it
+						// A window counts as set unless both ends are 00:00; otherwise it
 						// stays unchecked. Checking it fires chkChange, which enables the next
 						// window.
-						if(Start != "00:00" && End != "00:00")
+						if(Start != "00:00" || End != "00:00")
 						{
 							(gbArea.Controls["chkArea"+i] as CheckBox).Checked = true;
 							(gbArea.Controls["dtpArea"+i+"1"] as DateTimePicker).Text = Start;
@@ -261,7 +261,7 @@ namespace IxroTia.Controller
 		{
 			if(MessageBox.Show("确定删除当前信息吗？", "删除", MessageBoxButtons.OKCancel, MessageBoxIcon.Question)==DialogResult.Cancel) return;
 
-			if(dal.UpdateRecordset("Delete from sTimeArea Where TimeNum = "+cmbTimeNum.SelectedItem+" and TerminalNum = "+txtTerminalNum.Text.Trim())>0)
+			if(dal.UpdateRecordset("Delete from sTimeArea Where TimeNum = 2 and TerminalNum = "+txtTerminalNum.Text.Trim())>0)
 				this.DialogResult = DialogResult.OK;
 			else
 				MessageBox.Show("信息删除失败！", "删除", MessageBoxButtons.OK, MessageBoxIcon.Stop);
