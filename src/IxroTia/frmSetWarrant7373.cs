@@ -283,9 +283,7 @@ namespace IxroTia
                 dal.UpdateRecordset("Update mWarrant Set dFlag = 0 Where TerminalNum in (" + _TerminalNumList + ")");
                 for (int i = 0; i < _TerminalNumList.Split(new char[] { ',' }).Length; i++)
                 {
-                    // Each number needs at least five characters; Substring(0, 5) throws on
-                    // shorter ones and keeps only the first five.
-                    ClearInnerWarrant2013(Convert.ToInt32(_TerminalNumList.Split(new char[] { ',' })[i].Substring(0, 5)));
+                    ClearInnerWarrant2013(Convert.ToInt32(_TerminalNumList.Split(new char[] { ',' })[i]));
                 }
             }
             else DialogResult = DialogResult.OK;

@@ -75,7 +75,7 @@ namespace IxroTia.Controller
             {
                 OleDbDataReader dr2 = dal.GetRecordset(CommandType.Text, "Select * from sGroup Where GroupID = " +
                     dr["CardID"]);
-                if (dr2.Read())
+                if (dr2.Read() && dr2["GroupMember"].ToString().Trim().Length > 0)
                 {
                     string sEmpList = dr2["GroupMember"].ToString();
                     // GroupMember is a comma-separated list of Account values, placed straight
@@ -101,6 +101,7 @@ namespace IxroTia.Controller
                         dr4["TimeNum"] = dr["TimeNum"];
                         dr4["Warrant"] = dr["Warrant"];
                         dr4["dFlag"] = dr["dFlag"];
+                        dr4["Direction"] = dr["Direction"];
                         // 判断是否已经存在了。
 
                         Boolean bflag = true;
@@ -329,7 +330,7 @@ namespace IxroTia.Controller
                     dTerminalNum + ")");
 
                 // 将所有的权限清0
-                ClearInnerWarrant2013(Convert.ToInt32(dTerminalNum.ToString().Substring(0,5)));
+                ClearInnerWarrant2013(dTerminalNum);
             }
 
             DialogResult = DialogResult.OK;
