@@ -625,7 +625,7 @@ namespace IxroTia.Controller
                 TerminalList = GetUniqueTerminal(TerminalList);
                 string[] TlAll = TerminalList.Split(',');
                 string OldElevatorFloorWarrant1 = "";
-                int Warrant = 0, TimeNumber = 0;
+                int Warrant = 0, TimeNumber = 0, xWarrantSet = xWarrant, TimeNumSet = TimeNum;
                 // The previous row is looked up by card and DoorNum only, because Oldds already
                 // holds just one controller's rows.
                 DataRow[] drOld = Oldds.Tables[0].Select("CardID = '" + xCardID + "' and DoorNum = " + xDN);
@@ -726,8 +726,10 @@ namespace IxroTia.Controller
                      OldElevatorFloorWarrant1 = "";
                      Warrant = 0;
                      TimeNumber = 0;
-                    DataRow[] drTnOldO = Oldds.Tables[0].Select("CardID = '" + xCardID + "' and DoorNum = " + xDN);
-                    if (drOld.Length != 0)
+                    xWarrant = xWarrantSet;
+                    TimeNum = TimeNumSet;
+                    DataRow[] drTnOldO = dal.GetDataSet("select * from mWarrant Where enDelete = 0 and TerminalNum = " + xTN).Tables[0].Select("CardID = '" + xCardID + "' and DoorNum = " + xDN);
+                    if (drTnOldO.Length != 0)
                     {
                         OldElevatorFloorWarrant1 = drTnOldO[0]["ElevatorFloorWarrant1"].ToString();
                         Warrant = Convert.ToInt32(drTnOldO[0]["Warrant"].ToString());
@@ -790,14 +792,14 @@ namespace IxroTia.Controller
 
 
         /// <summary>
-        /// Saves one person on door items. Any tvGroupDoor selection whose node is not named "MJ"
+        /// Saves one person on door items. A tvGroupDoor selection whose node is named "DT"
         /// is handed to the elevator routine instead.
         /// </summary>
         private void SaveWarrantS(TreeNode tnNode, int xWarrant,bool FirstCard,int TimeNum)
         {
             int DoorGroupType = 0;
             // A node must be selected in tvGroupDoor; this line runs before the try block.
-            if (tvGroupDoor.SelectedNode.Name.Equals("MJ"))
+            if (!tvGroupDoor.SelectedNode.Name.Equals("DT"))
                 DoorGroupType = 1;
             if (DoorGroupType == 0 || DoorGroupType == 3)    // 同步梯控楼层
             {
@@ -1226,7 +1228,7 @@ namespace IxroTia.Controller
         {
             if (dgData.CurrentCell == null)
                 return;
-            if (dgData.CurrentCell.ColumnIndex == dgData.ColumnCount - 1)   // 删除操作
+            if (dgData.CurrentCell.ColumnIndex == DeleteWarrant.Index)   // 删除操作
             {
                 // Role 1 is refused here, matching the controls hidden from it in timer1_Tick.
                 if (frmLogin.GetOperaRole() == 1)
@@ -1249,7 +1251,7 @@ namespace IxroTia.Controller
                 {
                     var xd = dgData.CurrentRow.Cells["DoorNum"].Value.ToString().PadLeft(2, '0');
                     ElevatorFloorWarrant1 = XCDEFINE.ASubB(ElevatorFloorWarrant1, xd, 2);
-                    iRecordsAffected = dal.UpdateRecordset("Update mWarrant Set Warrant = 0,dFlag = 0,ElevatorFloorWarrant1='"+ ElevatorFloorWarrant1 + "' Where ID = "+ xID);
+                    iRecordsAffected = dal.UpdateRecordset("Update mWarrant Set " + (ElevatorFloorWarrant1.Length == 0 ? "Warrant = 0," : "") + "dFlag = 0,ElevatorFloorWarrant1='"+ ElevatorFloorWarrant1 + "' Where ID = "+ xID);
                 }
                 // Only the grid cell is updated; the rows are not reloaded.
                 dgData.CurrentRow.Cells["权限"].Value = "禁止通行";
@@ -1282,6 +1284,7 @@ namespace IxroTia.Controller
             if (dr == DialogResult.Cancel)
                 return;
             string[] xSql = new string[dgData.SelectedRows.Count];
+            Dictionary<int, string> xFloors = new Dictionary<int, string>();
             for (int i = 0; i < dgData.SelectedRows.Count; i++)
             {
                 int xID = Convert.ToInt32(dgData.SelectedRows[i].Cells["ID"].Value);
@@ -1291,8 +1294,11 @@ namespace IxroTia.Controller
                 else
                 {
                     var xd = dgData.SelectedRows[i].Cells["DoorNum"].Value.ToString().PadLeft(2, '0');
+                    if (xFloors.ContainsKey(xID))
+                        ElevatorFloorWarrant1 = xFloors[xID];
                     ElevatorFloorWarrant1 = XCDEFINE.ASubB(ElevatorFloorWarrant1, xd, 2);
-                    xSql[i] = "Update mWarrant Set Warrant = 0,dFlag = 0,ElevatorFloorWarrant1='" + ElevatorFloorWarrant1 + "' Where ID = " + xID;
+                    xFloors[xID] = ElevatorFloorWarrant1;
+                    xSql[i] = "Update mWarrant Set " + (ElevatorFloorWarrant1.Length == 0 ? "Warrant = 0," : "") + "dFlag = 0,ElevatorFloorWarrant1='" + ElevatorFloorWarrant1 + "' Where ID = " + xID;
                 }
                 dgData.SelectedRows[i].Cells["权限"].Value = "禁止通行";
             }
@@ -1327,9 +1333,9 @@ namespace IxroTia.Controller
             xSQL[0] = "Update mWarrant Set Warrant = 0,enDelete = 1,dFlag = 0 Where Account = " + xEmployeeAccount + " and CardID = '" + xEmployeeCardID + "'";
             xSQL[1] = "Delete from mWarrant Where  CardID = '" + xEmployeeCardID + "' and TerminalNum in ";
             xSQL[1] += "( Select TerminalNum from mWarrant Where Account = " + _CopyTag.Split(new char[] { '-' })[0] + " and CardID = '" + xCopyCardID + "')";
-            xSQL[2] = " Select " + xEmployeeAccount + ",'" + xEmployeeCardID + "',TerminalNum,DoorNum,TimeNum,Warrant,0,0 from mWarrant ";
+            xSQL[2] = " Select " + xEmployeeAccount + ",'" + xEmployeeCardID + "',TerminalNum,DoorNum,TimeNum,Warrant,0,0,Direction,FirstCard,ElevatorFloorWarrant1 from mWarrant ";
             xSQL[2] += "Where Account = " + _CopyTag.Split(new char[] { '-' })[0] + " and CardID = '" + xCopyCardID + "' and enDelete = 0";
-            xSQL[2] = "Insert into mWarrant(Account,CardID,TerminalNum,DoorNum,TimeNum,Warrant,dFlag,enDelete) " + xSQL[2];
+            xSQL[2] = "Insert into mWarrant(Account,CardID,TerminalNum,DoorNum,TimeNum,Warrant,dFlag,enDelete,Direction,FirstCard,ElevatorFloorWarrant1) " + xSQL[2];
             if (dal.DAOExecSQL(xSQL) > 0)
             {
                 MessageBox.Show("权限复制成功！", "粘贴权限", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -1396,15 +1402,10 @@ namespace IxroTia.Controller
                 MessageBox.Show("请选择控制器信息！", "权限设置", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
-            NormalFunction xnm = new NormalFunction();
-            string sid = "";
-            // The controller number is read back from the node text. In "2009" versions the label
-            // looks like "27001_234-Name" and this yields "27001234". Otherwise the first five
-            // characters are used.
-            if (xnm.GetVersion().StartsWith("2009"))
-                sid = tvGroupDoor.SelectedNode.Text.Substring(0, 5) + tvGroupDoor.SelectedNode.Text.Substring(6, 3);
-            else
-                sid = tvGroupDoor.SelectedNode.Text.Substring(0, 5);
+            // The controller number is read back from the node: an elevator node holds it in Tag,
+            // and a door node's text looks like "20001-Name" or, in "2009" versions,
+            // "27001_234-Name", which yields "27001234".
+            string sid = tvGroupDoor.SelectedNode.Name.Equals("DT") ? tvGroupDoor.SelectedNode.Tag.ToString() : tvGroupDoor.SelectedNode.Text.Split('-')[0].Replace("_", "");
 
             int xTerminalNum = Convert.ToInt32(sid);
             _TerminalNumList = sid;
@@ -1897,7 +1898,7 @@ namespace IxroTia.Controller
                 TreeNode tnName = tnXTName.Nodes.Add(dr["DoorGroupID"].ToString(), dr["DoorGroupName"].ToString());
                 tnName.Tag = dr["DoorGroupMember"].ToString();
                 tnName.ImageIndex = 0;
-                FindChildNode(tnXTName);
+                FindChildNode(tnName);
             }
             dsGroup.Dispose();
 
@@ -2133,12 +2134,14 @@ namespace IxroTia.Controller
                 return;
             }
 
-            _TerminalNumList = tvGroupDoor.SelectedNode.Text.Substring(0, 5);
+            // An elevator node holds its full number in Tag; a door node's text reads "20001-Name"
+            // or "27001_234-Name".
+            _TerminalNumList = tvGroupDoor.SelectedNode.Name.Equals("DT") ? tvGroupDoor.SelectedNode.Tag.ToString() : tvGroupDoor.SelectedNode.Text.Split('-')[0].Replace("_", "");
             int xTerminalNum = Convert.ToInt32(_TerminalNumList);
             // 先把下传标志和批次号清零
             dal.UpdateRecordset("Update mWarrant Set dFlag = 0 Where TerminalNum in (" + xTerminalNum + ")");
             dal.UpdateRecordset("Update sTerminal Set BatchNumber = '00000000000000' Where TerminalNum in (" + xTerminalNum + ")");
-            ClearInnerWarrant2013(Convert.ToInt32(xTerminalNum.ToString().Substring(0,5)));
+            ClearInnerWarrant2013(xTerminalNum);
             DialogResult = DialogResult.OK;
 
         }
