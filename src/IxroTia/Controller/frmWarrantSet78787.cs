@@ -317,7 +317,7 @@ namespace IxroTia.Controller
                         //原来的权限与现在相同（不变），提高处理速度
                         if (lvItem.ToolTipText.Length > 0)
                         {
-                            if (Convert.ToInt32(lvItem.ToolTipText).Equals(Convert.ToInt32(lvItem.Checked)))
+                            if (!(enClearWarrant && lvItem.Checked) && Convert.ToInt32(lvItem.ToolTipText).Equals(Convert.ToInt32(lvItem.Checked)))
                             {
                                 continue;
                             }
@@ -687,6 +687,9 @@ namespace IxroTia.Controller
         /// </summary>
         private void mnuPaste_Click(object sender, EventArgs e)
         {
+            if (tvData.SelectedNode == null || tvData.SelectedNode.Tag.ToString().Split('-').Length < 2)
+                return;
+            if (tvData.SelectedNode.Tag.ToString() == _CopyTag) return;
             string Account = SqlNumber(tvData.SelectedNode.Tag.ToString().Split('-')[0]);
             string CardID = SqlText(tvData.SelectedNode.Tag.ToString().Split('-')[1]);
             string CopyAccount = SqlNumber(_CopyTag.Split('-')[0]);
@@ -907,6 +910,8 @@ namespace IxroTia.Controller
             {
                 this.GetDepartment();
                 tvData.CheckBoxes = true;
+                this.mnuPerDepartment.ForeColor = SystemColors.GradientActiveCaption;
+                this.mnuPerGroup.ForeColor = SystemColors.ControlText;
             }
             else
             {
@@ -1071,6 +1076,8 @@ namespace IxroTia.Controller
 
         private void tvGroupDoor_Click(object sender, EventArgs e)
         {
+            if (tvGroupDoor.SelectedNode == null)
+                return;
             this.GetCurrItems(tvGroupDoor.SelectedNode.Tag.ToString());
         }
         #endregion
