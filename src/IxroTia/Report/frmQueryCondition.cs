@@ -113,7 +113,7 @@ namespace IxroTia.Report
             txtQuerySQL.Text = "";
             string querySQL = "";
             if (this.rbSingle.Checked)
-                querySQL = GetSQL(this.tabCondition.SelectedTab);
+                querySQL = this.tabCondition.SelectedTab != null ? GetSQL(this.tabCondition.SelectedTab) : "";
             else
             {
                 for (int i = 0; i <this.tabCondition.TabPages.Count; i++)
