@@ -113,7 +113,7 @@ namespace IxroTia.SCA_6730
             if (ds.Tables[0].Rows.Count == 0)
             {
                 dal.UpdateRecordset("Insert into sDepartment(DepartmentID,DepartmentName,ParentID,ReaderID) Values('001','总部','000',1)");
-                tvData.Nodes.Add("总部");
+                tvData.Nodes.Add("总部[1]");
                 tvData.Nodes[0].Tag = "001";
             }
             else
