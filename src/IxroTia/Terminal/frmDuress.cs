@@ -243,7 +243,7 @@ namespace IxroTia.Terminal
             string strSelect = "";
             foreach (TreeNode tn in xNode.Nodes)
             {
-                if (tn.Nodes.Count == 0 && tn.Checked)
+                if (tn.Nodes.Count == 0 && tn.Checked && tn.Tag is string)
                     strSelect += tn.Tag + ",";
                 if (tn.Nodes.Count > 0)
                     strSelect += GetSelect(tn);
@@ -366,6 +366,12 @@ namespace IxroTia.Terminal
                     }
                     // The loop runs on the UI thread, so the strip is repainted by hand to show
                     // progress.
+                    statusStrip1.Refresh();
+                }
+                else
+                {
+                    this.tsInfo.Text += "：失败";
+                    allSuccess = false;
                     statusStrip1.Refresh();
                 }
             }
