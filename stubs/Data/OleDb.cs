@@ -60,6 +60,7 @@ namespace System.Data.OleDb
         public OleDbParameterCollection Parameters { get; private set; }
         public OleDbCommand() { Parameters = new OleDbParameterCollection(); }
         public OleDbCommand(string text, OleDbConnection conn) : this() { CommandText = text; Connection = conn; }
+        public OleDbCommand(string text, OleDbConnection conn, OleDbTransaction trans) : this(text, conn) { Transaction = trans; }
 
         internal SqliteCommand Make()
         {

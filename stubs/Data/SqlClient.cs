@@ -65,6 +65,7 @@ namespace System.Data.SqlClient
         public SqlParameterCollection Parameters { get; private set; }
         public SqlCommand() { Parameters = new SqlParameterCollection(); }
         public SqlCommand(string text, SqlConnection conn) : this() { CommandText = text; Connection = conn; }
+        public SqlCommand(string text, SqlConnection conn, SqlTransaction trans) : this(text, conn) { Transaction = trans; }
 
         internal SqliteCommand Make()
         {

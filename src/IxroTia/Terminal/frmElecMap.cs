@@ -497,8 +497,6 @@ namespace IxroTia.Terminal
                 ds.Dispose();
             }
 
-            dal.ExecSQL("Delete from mMapDot where MapName ='" + SqlText(strMapName) + "'");
-            dal.ExecSQL("Delete from mMap where MapName ='" + SqlText(strMapName) + "'");
             if (gFunction.Reg.isNet_DataBase())
             {
                 using (SqlConnection myConnection = new SqlConnection(SQLDAL.SQLHelper.GetConnectionString()))
@@ -521,7 +519,14 @@ namespace IxroTia.Terminal
                         myCommand.Parameters.Add(paramGif);
 
                         myConnection.Open();
+                        SqlTransaction myTrans = myConnection.BeginTransaction();
+                        myCommand.Transaction = myTrans;
+                        SqlCommand delCommand = new SqlCommand("Delete from mMapDot where MapName ='" + SqlText(strMapName) + "'", myConnection, myTrans);
+                        delCommand.ExecuteNonQuery();
+                        delCommand.CommandText = "Delete from mMap where MapName ='" + SqlText(strMapName) + "'";
+                        delCommand.ExecuteNonQuery();
                         int i = myCommand.ExecuteNonQuery();
+                        myTrans.Commit();
                         myConnection.Close();
                         tabControl1.SelectedTab.Text = strMapName;
                     }
@@ -554,7 +559,14 @@ namespace IxroTia.Terminal
                         myCommand.Parameters.Add(paramGif);
 
                         myConnection.Open();
+                        OleDbTransaction myTrans = myConnection.BeginTransaction();
+                        myCommand.Transaction = myTrans;
+                        OleDbCommand delCommand = new OleDbCommand("Delete from mMapDot where MapName ='" + SqlText(strMapName) + "'", myConnection, myTrans);
+                        delCommand.ExecuteNonQuery();
+                        delCommand.CommandText = "Delete from mMap where MapName ='" + SqlText(strMapName) + "'";
+                        delCommand.ExecuteNonQuery();
                         int i = myCommand.ExecuteNonQuery();
+                        myTrans.Commit();
                         myConnection.Close();
                         tabControl1.SelectedTab.Text = strMapName;
                     }
@@ -897,7 +909,7 @@ namespace IxroTia.Terminal
         private void nupRefreshTime_ValueChanged(object sender, EventArgs e)
         {
             dal.ExecSQL("Update sSystemPara Set RefreshTime = " + nupRefreshTime.Value);
-            timer1.Interval = System.Convert.ToInt32(nupRefreshTime.Value * 1000);
+            if (nupRefreshTime.Value > 0) timer1.Interval = System.Convert.ToInt32(nupRefreshTime.Value * 1000);
         }
 
         private void timer1_Tick(object sender, EventArgs e)
@@ -906,7 +918,10 @@ namespace IxroTia.Terminal
             tsInfo.Text = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             picPhoto.SizeMode = PictureBoxSizeMode.CenterImage;
             picPhoto.Image = Image.FromFile(Path.Combine(Application.StartupPath, "NoPhoto.gif"));
+            object xTag = tmRefreshStatus.Tag;
+            tmRefreshStatus.Tag = null;
             tmRefreshStatus_Click(sender, e);
+            tmRefreshStatus.Tag = xTag;
             timer1.Enabled = true;
         }
 
@@ -1042,7 +1057,7 @@ namespace IxroTia.Terminal
                             //解决车检网口超过900字节数据处理
                             xcEasy.xcKey easyKey;
                             xcEasy.xcKey.TransRecvData STransRData;
-                            if (MyBytes[0].Equals(0x02) && MyBytes[1].Equals(0x03))
+                            if (MyBytes.Length >= 4 && MyBytes[0].Equals(0x02) && MyBytes[1].Equals(0x03))
                             {
                                 if (((MyBytes[2] << 8) + MyBytes[3]) == (MyBytes.Length - 4))
                                 {
@@ -1051,7 +1066,7 @@ namespace IxroTia.Terminal
                                     MyBytes = STransRData.RealDataBuff;
                                 }
                             }
-                            else if (MyBytes[0].Equals(0x02) && MyBytes[1].Equals(0x04))
+                            else if (MyBytes.Length >= 4 && MyBytes[0].Equals(0x02) && MyBytes[1].Equals(0x04))
                             {
                                 if (((MyBytes[2] << 8) + MyBytes[3]) == (MyBytes.Length - 4))
                                 {
@@ -1061,7 +1076,7 @@ namespace IxroTia.Terminal
                                 }
                             }
                             string[] strArray = ParseData(MyBytes, xIP).Split(',');
-                            ToTable(strArray[0], strArray[1], strArray[2], strArray[3] + "(UDP)");
+                            if (strArray.Length >= 4) ToTable(strArray[0], strArray[1], strArray[2], strArray[3] + "(UDP)");
                         });
                     }
                 }
@@ -1161,7 +1176,7 @@ namespace IxroTia.Terminal
                             DoThreadSafe(dgData, () =>
                             {
                                 string[] strArray = ParseData(newDataBuff, tcClient.Client.RemoteEndPoint.ToString().Split(':')[0]).Split(',');
-                                ToTable(strArray[0], strArray[1], strArray[2], strArray[3] + "(TCP)");
+                                if (strArray.Length >= 4) ToTable(strArray[0], strArray[1], strArray[2], strArray[3] + "(TCP)");
                             });
                             break;
                         }
@@ -1175,7 +1190,7 @@ namespace IxroTia.Terminal
                                 DoThreadSafe(dgData, () =>
                                 {
                                     string[] strArray = ParseData(DataBuff, tcClient.Client.RemoteEndPoint.ToString().Split(':')[0]).Split(',');
-                                    ToTable(strArray[0], strArray[1], strArray[2], strArray[3] + "(TCP)");
+                                    if (strArray.Length >= 4) ToTable(strArray[0], strArray[1], strArray[2], strArray[3] + "(TCP)");
                                 });
                                 break;
                             }
@@ -1190,7 +1205,7 @@ namespace IxroTia.Terminal
                                 DoThreadSafe(dgData, () =>
                                 {
                                     string[] strArray = ParseData(DataBuff, tcClient.Client.RemoteEndPoint.ToString().Split(':')[0]).Split(',');
-                                    ToTable(strArray[0], strArray[1], strArray[2], strArray[3] + "(TCP)");
+                                    if (strArray.Length >= 4) ToTable(strArray[0], strArray[1], strArray[2], strArray[3] + "(TCP)");
                                 });
                                 break;
                             }
