@@ -36,11 +36,12 @@ namespace IxroTia.Terminal
         private void SearchNode()
         {
             dgData.Rows.Clear();
+            System.Net.Sockets.Socket S = null;
 
             try
             {
                 //创建Socket
-                System.Net.Sockets.Socket S = new System.Net.Sockets.Socket(System.Net.Sockets.AddressFamily.InterNetwork, System.Net.Sockets.SocketType.Dgram, System.Net.Sockets.ProtocolType.Udp);
+                S = new System.Net.Sockets.Socket(System.Net.Sockets.AddressFamily.InterNetwork, System.Net.Sockets.SocketType.Dgram, System.Net.Sockets.ProtocolType.Udp);
 
                 //构造广播地址
                 System.Net.IPAddress BroadAddress = System.Net.IPAddress.Parse("255.255.255.255");
@@ -148,6 +149,11 @@ namespace IxroTia.Terminal
             }
             catch
             { }
+            finally
+            {
+                if (S != null)
+                    S.Close();
+            }
 
             // Every search hides the action buttons. They come back only when a row is clicked.
             btnOk.Visible = false;
@@ -276,11 +282,13 @@ namespace IxroTia.Terminal
                         tsInfo.Text = "";
 
                         dgData.Rows.Clear();
-                        // Searches again and again until at least one controller answers, so the
-                        // dialog stays busy for as long as none reply.
+                        // Searches again until at least one controller answers or the user
+                        // chooses not to retry.
                         while (dgData.Rows.Count == 0)
                         {
                             SearchNode();
+                            if (dgData.Rows.Count == 0 && MessageBox.Show("未找到设备，是否重试？", "DS Manager", MessageBoxButtons.RetryCancel, MessageBoxIcon.Question) != DialogResult.Retry)
+                                break;
                         }
                     }
                 }
@@ -355,7 +363,11 @@ namespace IxroTia.Terminal
                 dgData.Rows.Clear();
                 // The same repeat-until-found search as after an address change.
                 while (dgData.Rows.Count == 0)
+                {
                     SearchNode();
+                    if (dgData.Rows.Count == 0 && MessageBox.Show("未找到设备，是否重试？", "DS Manager", MessageBoxButtons.RetryCancel, MessageBoxIcon.Question) != DialogResult.Retry)
+                        break;
+                }
 
                 tsInfo.Text = "";
             }
