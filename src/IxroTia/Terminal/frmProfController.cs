@@ -1930,6 +1930,8 @@ private System.ComponentModel.IContainer components = null;
                         DoThreadSafe(dgData,
                             () =>
                             {
+                                try
+                                {
                                 string remoteIP = ipEndPoint.Address.ToString();
                                 if (MyBytes[0].Equals(0x02) && MyBytes[1].Equals(0x03))
                                 {
@@ -1950,6 +1952,8 @@ private System.ComponentModel.IContainer components = null;
                                     }//if -- Data Len
                                 }//else
                                 ParseResult(MyBytes, remoteIP, "UDP");
+                                }
+                                catch (Exception xParseErr) { string xpErr = xParseErr.ToString(); }
                             }); SubTreadCount--;
                     }
 
@@ -2180,9 +2184,9 @@ private System.ComponentModel.IContainer components = null;
                                     byte[] xCardData = { gAskCardBuff[0], gAskCardBuff[1], gAskCardBuff[2]
                                                    ,0,0,0
                                     };
-                                    xCardData[3] = Convert.ToByte(ss_CardID.Substring(2, 2), 16);
-                                    xCardData[4] = Convert.ToByte(ss_CardID.Substring(4, 2), 16);
-                                    xCardData[5] = Convert.ToByte(ss_CardID.Substring(6, 2), 16);
+                                    xCardData[3] = Convert.ToByte(ss_CardID.Substring(ss_CardID.Length - 6, 2), 16);
+                                    xCardData[4] = Convert.ToByte(ss_CardID.Substring(ss_CardID.Length - 4, 2), 16);
+                                    xCardData[5] = Convert.ToByte(ss_CardID.Substring(ss_CardID.Length - 2, 2), 16);
                                     gFunction.Trade gTrade = new gFunction.Trade();
                                     byte[] RecvBuff = xSocket.csjSendTrans(gAskTerminalNum, gTrade.Encoder(gAskTerminalNum, 0x8B, 0, xCardData, ""), 3);
                                     xSocket.csjDisConnectSocket();
