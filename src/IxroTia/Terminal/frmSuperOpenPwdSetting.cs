@@ -61,6 +61,8 @@ namespace IxroTia.Terminal
             {
                 //获取信息
                 txtTerminalNum.Text = _CurrRow.Cells["TerminalNum"].Value.ToString();
+                // The edit keeps the row's controller.
+                btnSelect.Enabled = false;
                 txtSuperOpenPwd.Text = _CurrRow.Cells["SuperPwd"].Value.ToString();
                 chkDoor1Enabled.Checked = Convert.ToBoolean(_CurrRow.Cells["Door1Enabled"].Value);
                 chkDoor2Enabled.Checked = Convert.ToBoolean(_CurrRow.Cells["Door2Enabled"].Value);
@@ -88,6 +90,9 @@ namespace IxroTia.Terminal
         {
             if (txtTerminalNum.Text.Trim().Length > 0)
             {
+                chkDoor2Enabled.Visible = true;
+                chkDoor3Enabled.Visible = true;
+                chkDoor4Enabled.Visible = true;
                 switch (txtTerminalNum.Text.Substring(0, 1))
                 {
                     case "1":
