@@ -474,9 +474,9 @@ namespace IxroTia.Terminal
                 if (xstrtname.Length == 0)
                     xstrtname = xstrtid;
                 // "0" is the default firmware version and means it is unknown. It is read from the
-                // device over the network fields before saving. On the serial tab, xPortNum is
-                // still 0 here.
-                if (this.txtInnerVersion.Text.Trim().Equals("0"))
+                // device over the network fields before saving, on the network tab only. On the
+                // serial tab, xPortNum is still 0 here.
+                if (tabControl1.SelectedIndex == 0 && this.txtInnerVersion.Text.Trim().Equals("0"))
                 {
                     MyTrans2013.ToSocket tSocket = new MyTrans2013.ToSocket();
                     if (tSocket.csjConnectSocket(xIP, xPortNum, Convert.ToInt32(xstrtid)))
