@@ -383,6 +383,7 @@ namespace IxroTia.Terminal
                     // 010125：胁迫码
                     if (this.txtForceWarnPwd.Visible)
                     {
+                        txtForceWarnPwd.Text = txtForceWarnPwd.Text.PadLeft(6, '0');
                         // With two doors or fewer, each door owns two readers: A is door index × 2
                         // and B is door index × 2 + 1. With more doors, each door has one reader,
                         // whose index equals the door index.
