@@ -185,11 +185,11 @@ namespace IxroTia.Terminal
                             t = j;
 
                         // The reader index goes in the high byte and the six password digits in
-                        // three BCD bytes, so reader 1 with "123456" gives 0x01123456. The
-                        // password must be six characters long.
-                        xData = (t << 8) + Convert2BCD(txtForceWarnPwd.Text.Substring(0, 2));
-                        xData = (xData << 8) + Convert2BCD(txtForceWarnPwd.Text.Substring(2, 2));
-                        xData = (xData << 8) + Convert2BCD(txtForceWarnPwd.Text.Substring(4, 2));
+                        // three BCD bytes, so reader 1 with "123456" gives 0x01123456. A
+                        // shorter password is padded with leading zeros.
+                        xData = (t << 8) + Convert2BCD(txtForceWarnPwd.Text.PadLeft(6, '0').Substring(0, 2));
+                        xData = (xData << 8) + Convert2BCD(txtForceWarnPwd.Text.PadLeft(6, '0').Substring(2, 2));
+                        xData = (xData << 8) + Convert2BCD(txtForceWarnPwd.Text.PadLeft(6, '0').Substring(4, 2));
 
                         InstepInfo(xIsTcp, _TerminalNum, xIP, 0x25, xSetting, xData, null, xPortNum, 3, "读头" + (t + 1) + "胁迫码", xInnerVersion);
                         xData = (t << 8) + cmbForceWarnType.SelectedIndex;   //读头胁迫码工作模式
