@@ -143,13 +143,20 @@ namespace IxroTia.Terminal
 
             foreach (TreeNode node in treeNode.Nodes)
             {
-                // In reverse mode each node flips from its own state and nodeChecked is ignored.
+                // In reverse mode each leaf flips from its own state, a node with children then
+                // follows them, and nodeChecked is ignored.
                 if (isReverse) node.Checked = !node.Checked;
                 else node.Checked = nodeChecked;
+                if (node.Nodes.Count > 0) this.CheckAllChildNodes(node, nodeChecked);
+                if (isReverse && node.Nodes.Count > 0)
+                {
+                    node.Checked = false;
+                    foreach (TreeNode child in node.Nodes)
+                        if (child.Checked) node.Checked = true;
+                }
                 // RootChecked ends true if any node under the starting node is checked after the
                 // pass. btnReverse resets it before each root and copies it onto that root.
                 if (node.Checked) RootChecked = true;
-                if (node.Nodes.Count > 0) this.CheckAllChildNodes(node, nodeChecked);
             }
         }
 
@@ -339,8 +346,7 @@ namespace IxroTia.Terminal
 
         private void btnSelectAll_Click(object sender, EventArgs e)
         {
-            // Must be cleared, or a select-all after a reverse would flip nodes instead of
-            // checking them.
+            // Cleared so that select-all always checks nodes rather than flipping them.
             isReverse = false;
             for (int i = 0; i < tvData.Nodes.Count; i++)
             {
@@ -360,6 +366,7 @@ namespace IxroTia.Terminal
                 tvData_AfterCheck(tvData.Nodes[i], new TreeViewEventArgs(tvData.Nodes[i], TreeViewAction.ByMouse));
                 tvData.Nodes[i].Checked = RootChecked;
             }
+            isReverse = false;
         }
 
         #region Windows Form Designer generated code
