@@ -176,9 +176,8 @@ namespace IxroTia.Terminal
             string[] sPorts = gFunction.EnumSerialPort.ListSerialPorts();
             for (int i = 0; i < sPorts.Length; i++)
                 cmbComID.Items.Add(sPorts[i]);
-            // Needs at least one listed serial port. With none, index 0 throws
-            // ArgumentOutOfRangeException.
-            cmbComID.SelectedIndex = 0;
+            // The first listed serial port is selected. With none, nothing is selected.
+            if (cmbComID.Items.Count > 0) cmbComID.SelectedIndex = 0;
             cmbBaud.SelectedIndex = 0;
 
             GetTerminal();
@@ -690,7 +689,7 @@ namespace IxroTia.Terminal
                     TimeD = (DateTime.Now).Subtract(TimeS);
                     // Whole seconds are compared, so with WaitSeconds 3 the wait ends once 4
                     // seconds have passed.
-                    if (TimeD.Seconds > WaitSeconds)
+                    if ((int)TimeD.TotalSeconds > WaitSeconds)
                     {
                         this.txtResult.Text = "通讯超时，请重试！";
                         this.sPb.Value = 0;
