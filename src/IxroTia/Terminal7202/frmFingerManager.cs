@@ -129,6 +129,8 @@ namespace IxroTia.Terminal7202
             // matching line below re-enables it.
             if (Fk528KM1.EnableDevice(xDeviceId, 0))  //入参:连接号,使能(0:禁止用户操作 1:允许用户操作)
             {
+                try
+                {
                 // A failed read only shows the error code in the status bar. The loop below still
                 // runs and stops at the first false from GetAllGLogData.
                 if (!Fk528KM1.ReadAllGLogData(xDeviceId))  //读取全部考勤记录 入参:连接号
@@ -159,7 +161,11 @@ namespace IxroTia.Terminal7202
                     string aTime = xAdata5 + "-" + xAdata6 + "-" + xAdata7 + " " + xAdata8 + ":" + xAdata9 + ":" + xAdata10;
                     VAdd.Cells["colDateTime"].Value = Convert.ToDateTime(aTime).ToString("yyyy-MM-dd HH:mm:ss");
                 }
+                }
+                finally
+                {
                 Fk528KM1.EnableDevice(xDeviceId, 1); //入参:连接号,使能(0:禁止用户操作 1:允许用户操作)
+                }
             }
             else
             {
