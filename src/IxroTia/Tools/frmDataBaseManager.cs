@@ -65,6 +65,10 @@ namespace IxroTia.Tools
             }
             catch (Exception e)
             {
+                if (File.Exists(mdwfilename))
+                {
+                    File.Delete("TempDB.mdb");
+                }
                 MessageBox.Show(e.Message + "\r\n\r\n请检查数据库是否已被打开！", "压缩数据库……", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
@@ -100,6 +104,7 @@ namespace IxroTia.Tools
         {
             using (System.Data.SqlClient.SqlConnection conn = new System.Data.SqlClient.SqlConnection(SQLHelper.GetConnectionString()))
             {
+                conn.Open();
                 string sql = "sp_dropdevice";
                 System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand(sql, conn);
                 cmd.CommandType = CommandType.StoredProcedure;
@@ -119,7 +124,7 @@ namespace IxroTia.Tools
                 sql = "sp_addumpdevice";
                 cmd = new System.Data.SqlClient.SqlCommand(sql, conn);
                 cmd.CommandType = CommandType.StoredProcedure;
-                myParameter = cmd.Parameters.Add("@", SqlDbType.VarChar, 20);
+                myParameter = cmd.Parameters.Add("@devtype", SqlDbType.VarChar, 20);
                 myParameter.Direction = ParameterDirection.Input;
                 myParameter.Value = "disk";
                 myParameter = cmd.Parameters.Add("@logicalname", SqlDbType.VarChar, 20);
@@ -141,7 +146,7 @@ namespace IxroTia.Tools
                 }
                 // Object names cannot be passed as parameters in BACKUP, so each name is
                 // bracket-quoted instead.
-                sql = "BACKUP DATABASE " + QuoteName(DbName) + " TO " + QuoteName(BackuptoDbName) + " WITH INIT";
+                sql = "BACKUP DATABASE " + QuoteName(DbName) + " TO " + QuoteName(DbName) + " WITH INIT";
                 cmd = new System.Data.SqlClient.SqlCommand(sql, conn);
                 cmd.CommandType = CommandType.Text;
                 try
