@@ -88,6 +88,7 @@ namespace IxroTia.Account
             if (f.ShowDialog() == DialogResult.Cancel) return;
 
             btnOpenFile.Enabled = false;
+            btnImport.Enabled = false;
             int intCount = 0;
 
             Cursor.Current = Cursors.WaitCursor;
@@ -239,6 +240,7 @@ namespace IxroTia.Account
             sPb.Value = 0;
             Cursor.Current = Cursors.Default;
             btnOpenFile.Enabled = true;
+            btnImport.Enabled = true;
 
             Cursor.Current = Cursors.Default;
         }

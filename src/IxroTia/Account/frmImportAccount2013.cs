@@ -91,6 +91,7 @@ namespace IxroTia.Account
 			// Stays disabled while DoEvents runs, so a new file cannot rebind the grid during the
 			// loop.
 			this.btnOpenFile.Enabled = false;
+			this.btnImport.Enabled = false;
 			int num = 0;
 			Cursor.Current = Cursors.WaitCursor;
 			string text = "Select DepartmentID from sDepartment";
@@ -318,6 +319,7 @@ namespace IxroTia.Account
 				base.Text = text3;
 				this.sPb.Value = 0;
 				this.btnOpenFile.Enabled = true;
+				this.btnImport.Enabled = true;
 				Cursor.Current = Cursors.Default;
 			}
 			catch

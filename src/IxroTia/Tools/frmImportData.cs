@@ -84,12 +84,18 @@ namespace IxroTia.Tools
         {
             Cursor.Current = Cursors.WaitCursor;
             btnOpenFile.Enabled = false;
+            btnImport.Enabled = false;
 
             try
             {
                 DialogResult result = MessageBox.Show("确定导入数据吗？", "数据导入", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
                 if (result == DialogResult.Cancel)
+                {
+                    btnImport.Enabled = true;
+                    btnOpenFile.Enabled = true;
+                    Cursor.Current = Cursors.Default;
                     return;
+                }
 
                 StopImport = false;
 
@@ -108,8 +114,8 @@ namespace IxroTia.Tools
 
                 for (int i = 0; i < lstData.Items.Count; i++)
                 {
-                    // DoEvents lets a Cancel click set StopImport. Breaking out of the loop still
-                    // writes the rows built so far.
+                    // DoEvents lets a Cancel click set StopImport. Breaking out of the loop skips
+                    // the write step.
                     Application.DoEvents();
                     if (StopImport)
                         break;
@@ -207,6 +213,7 @@ namespace IxroTia.Tools
                     }
                 }
                 ds.Dispose();
+                if (!StopImport)
                 try
                 {
                     this.Text = "导入刷卡数据 （正在写数据，请稍候……）";
@@ -230,6 +237,7 @@ namespace IxroTia.Tools
             this.Text = "导入刷卡数据";
             this.Refresh();
             btnOpenFile.Enabled = true;
+            btnImport.Enabled = true;
             Cursor.Current = Cursors.Default;
         }
 
