@@ -171,13 +171,15 @@ namespace IxroTia.Tools
 			{
 				// On first run a default row is inserted. It uses the textbox password (designer
 				// default "ffffff"), times 06:00/22:00, wait 60 s, open-door 30 s and the temp
-				// table. The form's controls keep their designer values.
+				// table. The form's controls keep their designer values, except the interval list,
+				// which is set to the inserted value.
 				string str = "Insert into sSystemPara(SuperOpenPwd,AutoReceiveTime1,AutoReceiveTime2,AutoAdjustTime,AutoExitSystem,PortNum,AutoGive,";
 				str+="EnFirstCard,RefreshTime,DeviceJoinType,enSnapImage,enAutoListen,ccLetMeGo,ccWaitTime,ccOpenDoorTime,enToDatabase,DatabaseName,enDeadline,enClearWarrant,enSnapImageToSD) Values(";
 				str += "'"+gFunction.EncryptDecrypt.Encrypt(txtOpenPwd.Text.Trim()).Replace("'", "''")+"'";
 				
 				str +=",'06:00','22:00',0,0,20001,0,0,30,500,0,0,0,60,30,0,'mDataTemp',0,0,0)";
 				dal.UpdateRecordset(str);
+				cmbDeviceJoinType.Text = "500";
 			}
 			else
 			{
