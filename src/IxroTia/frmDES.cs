@@ -344,7 +344,7 @@ namespace IxroTia
                 for (int i = 0; i < bBuff.Length; i++) sBuff[28 + i] = bBuff[i];
                 this.Refresh();
                 for (int i = 5 + 15 + 8 + 10; i < bSource.Length; i++) sBuff[i] = bSource[i];
-                if (!SendAPDU(D8, sBuff, ref rSta, ref rBuff)) { MessageBox.Show("写文件失败！错误码：" + rBuff[rSta - 2].ToString("X2") + " " + rBuff[rSta - 1].ToString("X2"), "操作提示", MessageBoxButtons.OK, MessageBoxIcon.Error); }
+                if (!SendAPDU(D8, sBuff, ref rSta, ref rBuff)) { MessageBox.Show("写文件失败！错误码：" + (rSta >= 2 ? rBuff[rSta - 2].ToString("X2") + " " + rBuff[rSta - 1].ToString("X2") : ""), "操作提示", MessageBoxButtons.OK, MessageBoxIcon.Error); }
                 else
                     xResult = DialogResult.OK;
                 D8.ReSet_RD800M();
