@@ -133,7 +133,7 @@ namespace IxroTia
                     // failure. A result of 0 ends the attempts at once.
                     for (int i = 0; i < 3; i++)
                     {
-                        N = gFunction.CastleBZ.Login(xTerminalNum, xTxIP, xPortNum, "admin", "admin");
+                        N = gFunction.CastleBZ.Login(xPass, xTxIP, xPortNum, "admin", "admin");
                         X = gFunction.CastleBZ.QueryElevatorQX(N, I, ref BTemp[0]);
                         gFunction.CastleBZ.Logout(N);
                         if (X == 0) break;
@@ -694,7 +694,7 @@ namespace IxroTia
                 // For the correction value 4.03, 403 % 100 = 3 gives 0x03 and the whole part gives
                 // 0x04. The result is 00 04 03.
                 gDataBuff0x08[8] = Convert.ToByte(Convert.ToString(Math.Abs(Convert.ToInt32(standard * 100)) % 100), 16);
-                gDataBuff0x08[7] = Convert.ToByte(Convert.ToString(Math.Abs(Convert.ToInt32(standard)) % 256), 16);
+                gDataBuff0x08[7] = Convert.ToByte(Convert.ToString(Math.Abs(Convert.ToInt32(Math.Truncate(standard))) % 256), 16);
                 gDataBuff0x08[6] = Convert.ToByte(standard < 0 ? 1 : 0);
 
                 ReceiveDataFlag = false;
