@@ -900,7 +900,7 @@ namespace IxroTia
                 }
                 j++;
             }           
-            gFunction.CastleBZ.Logout(xTerminalNum);
+            gFunction.CastleBZ.Logout(XTime);
             txtResult.SelectedText = "\r\n";
             if (j == AllWarrantCount)
             {
