@@ -582,11 +582,12 @@ namespace IxroTia
                     sqllist[0] = "select * into mWarrant_old from  mWarrant";
                     sqllist[1] = "drop table mWarrant ";
                     sqllist[2] = "Create table [dbo].[mWarrant]([ID] [int] IDENTITY (1, 1) NOT NULL ,[Account] [int]  NOT NULL  default 0,";
-                    sqllist[2] += "[CardID] [varchar] （20） NOT NULL,[TerminalNum] [int]  NOT NULL  default 0, [DoorNum] [int]  NOT NULL  default 0,";
+                    sqllist[2] += "[CardID] [varchar] (20) NOT NULL,[TerminalNum] [int]  NOT NULL  default 0, [DoorNum] [int]  NOT NULL  default 0,";
                     sqllist[2] += " [TimeNum] [int]  NOT NULL  default 0,";
                     sqllist[2] += " [Warrant] [bit]  NOT NULL  default 0,";
                     sqllist[2] += " [dFlag] [bit]  NOT NULL  default  0,";
-                    sqllist[2] += " [enDelate] [bit]  NOT NULL  default  0,";
+                    sqllist[2] += " [enDelete] [bit]  NOT NULL  default  0,";
+                    sqllist[2] += " [FirstCard] [bit]  NOT NULL  default  0,";
                     sqllist[2] += " [Direction] [int]  NOT NULL  default  1) ON [PRIMARY]";
 
                     // On SQL Server the key includes Account. The Access key is CardID,
@@ -1314,8 +1315,12 @@ namespace IxroTia
                     }
                     tdata.Dispose();
                     TerName = TerName.Split(' ')[0];
+                }
+                foreach (DataRow dr in rdata.Tables[0].Rows)
+                {
+                    int TerNum = Convert.ToInt32(dr["TerminalNum"]);
                     string cmd = "";
-                    // Once every card on this floor reader is merged, the 701 records move onto
+                    // Once every floor reader is merged, the 701 records move onto
                     // the five-digit controller number. For example, 12345701 becomes 12345.
                     cmd = "update   mwarrant set TerminalNum =" + (TerNum / 1000).ToString() + " where  TerminalNum=" + (TerNum / 1000).ToString() + "701";
                     dal.ExecSQL(cmd);
