@@ -660,7 +660,7 @@ namespace IxroTia
             mNode.SelectedImageKey = mNode.ImageKey = "XCRE";
             string xDoor = "Select * from sDoor";
             if (BaseVersion.StartsWith("78786"))
-                xDoor = xDoor.Replace("Where", "Where DoorNum = 1 And ");
+                xDoor = xDoor + " Where DoorNum = 1";
             DataSet dDoor = dal.GetDataSet(xDoor);
             DataSet dReader = dal.GetDataSet("Select * from sReader");
             for (int i = 0; i < cds.Tables[0].Rows.Count; i++)                  //遍历循环所有的门禁机
