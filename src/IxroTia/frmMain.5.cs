@@ -214,6 +214,15 @@ namespace IxroTia
 			}
 			catch(Exception y) 
 			{
+				if (this.StopMonitor==true)
+				{
+					this.mnuCommunication.Enabled=true;
+					this.mnuBatchOperation.Enabled=true;
+					mnu1111.Enabled=true;
+					mnuOpenDoor.Enabled=true;
+					pic3.Enabled=true;
+				}
+				picInfo.Visible = false;
 				MessageBox.Show(y.Message,"通讯中……",MessageBoxButtons.OK,MessageBoxIcon.Error);
 			}
 			// These lines run even after an exception, so the result box is re-enabled and
@@ -231,6 +240,8 @@ namespace IxroTia
 			if (this.OpenComm((short)xComID, PortRate) == true)
 			{
 				btnStopComm.Enabled=true;
+				try
+				{
 				#region 循环所有交易码
 				foreach(byte Txcode in TradeArray)
 				{
@@ -343,9 +354,13 @@ namespace IxroTia
 					}
 				}
 				#endregion
-				// The port is closed after the loop, also when a stop ended it.
+				}
+				finally
+				{
+				// The port is closed after the loop, also when a stop or an error ended it.
 				btnStopComm.Enabled=false;
 				this.ColseComm();
+				}
 				return true;			
 			}
 			else
@@ -526,6 +541,7 @@ namespace IxroTia
                         // plus Warrant from the first door row: TimeNum 3 and Warrant 1 give 13.
                         if (mnf.GetVersion().StartsWith("7373"))
                         {
+                            Array.Clear(TmpData, 0, TmpData.Length);
                             DataRow[] dr = frmMain.dtEmployee.Select("CardID = '" + TmpCardID + "'");
                             if (dr.Length > 0)
                             {
@@ -551,7 +567,7 @@ namespace IxroTia
                             // A 16-byte record only carries card IDs beginning with "00". Other
                             // IDs are skipped but still advance the progress bar, so the run can
                             // still reach completion and mark all rows.
-                            if (TmpSendBigBag.GetLength(1)==16 && !TmpCardID.StartsWith("00")) continue;
+                            if (TmpSendBigBag.GetLength(1)==16 && !TmpCardID.StartsWith("00")) { sPbNum.Value = i + 1; continue; }
                             this.SetDataBuff(ref TmpData, TmpCardID, dtEmployee, xInnerVersion);
                             #endregion
 
