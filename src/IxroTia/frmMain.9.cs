@@ -852,10 +852,15 @@ namespace IxroTia
         private string GetNewEmployeeID()
         {
             string xEmployeeID = "E001";
-            DataSet ds = dal.GetDataSet("Select EmployeeID from sEmployee Order by EmployeeID DESC");
+            DataSet ds = dal.GetDataSet("Select EmployeeID from sEmployee Where EmployeeID Like '%[0-9]' Order by EmployeeID DESC");
             if (ds.Tables[0].Rows.Count > 0)
             {
                 string xx = ds.Tables[0].Rows[0]["EmployeeID"].ToString();
+                foreach (DataRow xRow in ds.Tables[0].Rows)
+                {
+                    string xs = xRow["EmployeeID"].ToString();
+                    if (xs.Length > xx.Length) xx = xs;
+                }
                 int yy = 0;
                 for (int kk = xx.Length - 1; kk >= 0; kk--)
                 {
@@ -868,10 +873,10 @@ namespace IxroTia
                 xEmployeeID = xx.Substring(0, yy);
                 // Takes the trailing part that passes Match.IsNumber as the counter, adds 1 and
                 // keeps its width. With "E009", that gives "E" + "010". If the whole ID passes,
-                // the prefix is empty. If no trailing part passes, the suffix is empty and
-                // Convert.ToInt32 throws. "E999" grows to "E1000". The row is picked by text
-                // order, not by number.
-                xEmployeeID += Convert.ToString(Convert.ToInt32(xx.Substring(yy)) + 1).PadLeft((xx.Length - yy), '0');
+                // the prefix is empty. Only IDs ending in a digit are read. "E999" grows to
+                // "E1000". The row picked is the longest ID, and the highest by text order among
+                // IDs of that length.
+                xEmployeeID += Convert.ToString(Convert.ToInt64(xx.Substring(yy)) + 1).PadLeft((xx.Length - yy), '0');
             }
             if (ds != null) ds.Dispose();
 
