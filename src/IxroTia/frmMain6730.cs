@@ -99,7 +99,7 @@ namespace IxroTia
             if (ds.Tables[0].Rows.Count == 0)
             {
                 dal.UpdateRecordset("Insert into sDepartment(DepartmentID,DepartmentName,ParentID,ReaderID) Values('001','总部','000',1)");
-                tvData.Nodes.Add("001", "总部");
+                tvData.Nodes.Add("001", "总部[1]");
                 tvData.Nodes[0].Tag = "001";
             }
             else
@@ -216,7 +216,7 @@ namespace IxroTia
 
         private void tcDoorInfo_SelectedIndexChanged(object sender, EventArgs e)
         {
-            int terminalNum = Convert.ToInt32(lblDepartmentID.Text.Trim());
+            int terminalNum = Convert.ToInt32(lblDepartmentID.Text.Trim().Split(' ')[0]);
             int doorNum = 1;
             string sql = "Select * from sDoor,sReader Where sDoor.TerminalNum = sReader.TerminalNum and sReader.ReaderNum Like 'R" + doorNum + "%'";
             sql += " and sDoor.TerminalNum = " + terminalNum + " and sDoor.DoorNum = " + doorNum + " Order by ReaderNum";
@@ -699,7 +699,7 @@ namespace IxroTia
                                 {
                                     for (int j = 0; j < 3; j++)
                                     {
-                                        MyReader.DES.strHex2arrayByte(pHexData.Substring(xLocate, 32), ref temp);
+                                        MyReader.DES.strHex2arrayByte(pHexData.Substring(xLocate % pHexData.Length, 32), ref temp);
                                         strT = rd.dc_Write_Data(i, StrSectmp, j, temp);
                                         if (strT.StartsWith("Err"))
                                         {
@@ -927,6 +927,8 @@ namespace IxroTia
 
         private void btnCellDelete_Click(object sender, EventArgs e)
         {
+            if (tvData.SelectedNode == null || tvData.SelectedNode.Parent == null)
+                return;
             if (MessageBox.Show("确定删除当前单元楼？", "操作提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                 return;
             if (dal.ExecSQL("Delete from sDepartment Where DepartmentID Like '" + tvData.SelectedNode.Name + "%'") > 0)
