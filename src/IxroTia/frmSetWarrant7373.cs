@@ -348,9 +348,8 @@ namespace IxroTia
         {
             foreach (TreeNode Node in ParentNode.Nodes)
             {
-                // ImageIndex 1 is the "VIP" key in imageList1, so only nodes loaded with that
-                // image are saved.
-                if (Node.Checked && Node.ImageIndex == 1) SaveWarrantS(Node, xWarrant, FirstCard, TimeNum);                
+                // Only nodes loaded with the "VIP" image key are saved.
+                if (Node.Checked && Node.ImageKey == "VIP") SaveWarrantS(Node, xWarrant, FirstCard, TimeNum);                
                 if (Node.Nodes.Count > 0) SaveWarrant(Node, xWarrant, FirstCard, TimeNum);
             }
         }
