@@ -366,14 +366,14 @@ namespace MyFinger
                     // On a failed save the counter is still persisted before leaving.
                     dal.ExecSQL("Update zEnrollSerial Set EnrollSerial = " + EnrollSerial);
                     f.Dispose();
-                    if (m_hHID<0) XCClose();
+                    if (m_hHID<0) XCClose(); else HIDClose(m_hHID);
                     return;
                 }
             }
             // The counter is stored once, after the loop. Starting at 10 with two fingers saved,
             // 12 is written and the next enrollment starts there.
             dal.ExecSQL("Update zEnrollSerial Set EnrollSerial = " + EnrollSerial);
-            if (m_hHID < 0) XCClose();
+            if (m_hHID < 0) XCClose(); else HIDClose(m_hHID);
         }
 
         /// <summary>

@@ -17,6 +17,12 @@ int HIDOpen(const char *hidPath)
     opened = getenv("XCFINGER_TEMPLATE") != NULL;
     return opened ? 1 : -1;
 }
+
+int HIDClose(int h)
+{
+    opened = 0;
+    return 1;
+}
 #else
 #define HANDLE
 int XCOpen(int Port, int Baud)
