@@ -228,6 +228,13 @@ namespace MyTerminal
                             lblInfo.Refresh();
                         });
                         System.Threading.Thread.Sleep(3000);
+                        try
+                        {
+                            MySocket.Shutdown(SocketShutdown.Both);
+                            MySocket.Close();
+                        }
+                        catch { }
+                        MySocket = null;
                         isOK = true;
                         return;
                     }
@@ -426,6 +433,7 @@ namespace MyTerminal
             if (fm.ShowDialog() == DialogResult.OK)
             {
                 isStop = true;
+                while (!isOK) { Application.DoEvents(); }
                 SearchTerminal(fm.IPAddress);
             }
         }
