@@ -25,7 +25,7 @@ namespace MyTrans2013
                 foreach (DataRow dr in dtTable.Rows)
                 {
                     for (int i = 0; i < contents.Length; i++)
-                        contents[i] = dr.ItemArray.GetValue(i).ToString();
+                        contents[i] = "\"" + dr.ItemArray.GetValue(i).ToString().Replace("\"", "\"\"") + "\"";
 
                     sw.WriteLine(string.Join(",", contents));
                 }
@@ -63,7 +63,7 @@ namespace MyTrans2013
                     {
                         string tempstr = Convert.ToString(dgData.Rows[i].Cells[j].Value);
                         if (dgData.Rows[i].Cells[j].Visible)
-                            tempContent = tempContent + "\"" + tempstr + "\"" + ",";
+                            tempContent = tempContent + "\"" + tempstr.Replace("\"", "\"\"") + "\"" + ",";
 
                     }
                     if (tempContent.Length > 0)  sw.WriteLine(tempContent.Substring(0, tempContent.Length - 1));
