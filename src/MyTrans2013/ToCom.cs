@@ -54,6 +54,7 @@ namespace MyTrans2013
         }
         public void ComClose()
         {
+            _keepReading = false;
             try
             {
                 MySerialPort.Close();
@@ -78,7 +79,15 @@ namespace MyTrans2013
                     if (MySerialPort.IsOpen)
                     {
                         Byte[] rb = new Byte[MySerialPort.ReadBufferSize + 1];
-                        Int32 rbCount = MySerialPort.Read(rb, 0, MySerialPort.ReadBufferSize);
+                        Int32 rbCount;
+                        try
+                        {
+                            rbCount = MySerialPort.Read(rb, 0, MySerialPort.ReadBufferSize);
+                        }
+                        catch (TimeoutException)
+                        {
+                            continue;
+                        }
                         String err = System.Text.Encoding.ASCII.GetString(rb, 0, rbCount);
 
                         //加入接收数据处理函数
@@ -112,13 +121,13 @@ namespace MyTrans2013
             {
                 if ((ReceiveBufLen >= 8) && (ReceiveBuf[ReceiveBufLen - 1] == 0xb7))
                 {
-                    _keepReading = false;
                     tmpbts = new byte[ReceiveBufLen];
                     for (int i = 0; i < ReceiveBufLen; i++)
                         tmpbts[i] = ReceiveBuf[i];
                     break;
                 }
             }
+            _keepReading = false;
             MySerialPort.Close();
             return tmpbts;
         }
@@ -137,7 +146,6 @@ namespace MyTrans2013
             {
                 if ((ReceiveBufLen >= 8) && (ReceiveBuf[ReceiveBufLen - 1] == 0xb7))
                 {
-                    _keepReading = false;
                     tmpbts = new byte[ReceiveBufLen];
                     for (int i = 0; i < ReceiveBufLen; i++)
                         tmpbts[i] = ReceiveBuf[i];
