@@ -239,7 +239,7 @@ namespace gFunction
             bool correct = false;
             //读取交易码模型
             if (!HaveTxcode())
-                correct = true;
+                return true;
             string modelCode = "";
             DataSet aDataset = dal.GetDataSet("Select * from sTerminal Where TerminalNum = " + xTerminalNum);
             if (aDataset.Tables[0].Rows.Count > 0)
