@@ -178,6 +178,51 @@ namespace IxroTia.Tests
         }
 
         [Fact]
+        public void Account_DeletesAnEmptyDepartment_NotOneWhosePeopleTheFilterHides()
+        {
+            Employees();
+            dal.ExecSQL("Insert into sDepartment(DepartmentID,DepartmentName,ParentID,iDepartmentID) Values('003','空部门','001',3)");
+            frmLogin.CurrOperaName = "admin";
+            var f = new Account.frmAccount();
+            Show(f, boxes =>
+            {
+                TreeView tv = C<TreeView>(f, "tvData");
+                Wait(() => tv.Nodes.Count > 0 && tv.Nodes[0].Nodes.Count == 2);
+                ToolStripMenuItem delete = (ToolStripMenuItem)typeof(Account.frmAccount).GetField("mnuDeleteDepartment", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f);
+                tv.SelectedNode = tv.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Name == "002");
+                C<RadioButton>(f, "rbNone").Checked = true;   // 仅显示未发卡住户：李四有卡，列表为空
+                delete.PerformClick();
+                tv.SelectedNode = tv.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Name == "003");
+                delete.PerformClick();
+            }, DialogResult.Yes);
+            Assert.Equal(1, Rows("Select * from sEmployee Where Account = 2").Rows.Count);
+            Assert.Equal(new[] { "001", "002" }, Rows("Select DepartmentID from sDepartment Order by DepartmentID").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+        }
+
+        [Fact]
+        public void Deadline_PastesAPersonsPeriodsOntoAnother_AndOntoHimselfKeepsThem()
+        {
+            Employees();
+            dal.ExecSQL("Insert into mDeadline(Account,CardID,TerminalNum,DoorNum,StartDate,EndDate,TimeArea) Values(1,'00A1B2C3',20001,1,'2026-01-01','2026-12-31','08:00-18:00')");
+            frmLogin.CurrOperaName = "admin";
+            var f = new Controller.frmDeadline();
+            Show(f, boxes =>
+            {
+                TreeView tv = C<TreeView>(f, "tvData");
+                Wait(() => tv.Nodes.Count > 0);
+                Func<string, ToolStripMenuItem> menu = name => (ToolStripMenuItem)typeof(Controller.frmDeadline).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f);
+                Func<string, TreeNode> person = text => tv.Nodes[0].Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>().Concat(new[] { n })).First(n => n.Text == text);
+                tv.SelectedNode = person("E1-张三");
+                menu("mnuCopy").PerformClick();
+                tv.SelectedNode = person("E2-李四");
+                menu("mnuPaste").PerformClick();
+                tv.SelectedNode = person("E1-张三");
+                menu("mnuPaste").PerformClick();
+            });
+            Assert.Equal(new[] { "00A1B2C3", "00D4E5F6" }, Rows("Select CardID from mDeadline Where TimeArea = '08:00-18:00' Order by CardID").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+        }
+
+        [Fact]
         public void Account_ColoursOnlyTheSuperCardRow()
         {
             Employees();

@@ -507,6 +507,9 @@ namespace IxroTia.Tests
         {
             DeviceFixture.Type(Num + " record 531001 2025-07-03 09:00:00 0 0");
             DeviceFixture.Type(Num + " record 531002 2025-07-03 09:01:00 0 0");
+            dal.ExecSQL(new[] { "Delete from sEmployee Where EmployeeID Like 'ZZ%'",   // 工号已进位：按文字 ZZ99999999 最大，按长度 ZZ100000000 最大
+                "Insert into sEmployee(Account,EmployeeID,EmployeeName,DepartmentID,CardID,Status) Values(5301,'ZZ99999999','满','001','00530001','N')",
+                "Insert into sEmployee(Account,EmployeeID,EmployeeName,DepartmentID,CardID,Status) Values(5302,'ZZ100000000','进位','001','00530002','N')" });
             string listed = null, registered = null, left = null;
             Fill = d =>
             {
@@ -532,6 +535,7 @@ namespace IxroTia.Tests
                 registered = dg.Rows[0].Cells["CardID"].Value + "";   // 双击第一张（不是最后一张）登记
                 d.GetType().GetMethod("dgData_CellDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(d, new object[] { dg, new DataGridViewCellEventArgs(0, 0) });
                 left = string.Join(",", dg.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["CardID"].Value));
+                Get<Button>(d, "btnSave").PerformClick();   // 保存所有卡信息：其余的卡各得一个新工号
                 d.Close();
             });
             Run("mnuBatchEmployee", false, Num, false);
@@ -540,6 +544,8 @@ namespace IxroTia.Tests
             Assert.Contains("0000000000531001", listed.Split(','));
             Assert.Equal(1, Count("Select * from sEmployee Where EmployeeName = '登记' And CardID = '" + registered + "'"));
             Assert.Equal(string.Join(",", listed.Split(',').Skip(1)), left);   // 登记的卡离开列表，其余的留下
+            Assert.Equal(1, Count("Select * from sEmployee Where EmployeeID = 'ZZ100000000'"));
+            Assert.Equal(1, Count("Select * from sEmployee Where EmployeeID = 'ZZ100000001'"));
             Assert.True(f.Enabled);
         }
     }
