@@ -194,6 +194,16 @@ namespace IxroTia.Tests
             Assert.Equal("127.0.0.1", Q("Select * from sTerminal Where TerminalNum = 20011").Rows[0]["tComID"]);
             Assert.Equal(2, Q("Select * from sDoor Where TerminalNum = 20011").Rows.Count);     // 编号首位为门数
             Assert.Equal(4, Q("Select * from sReader Where TerminalNum = 20011").Rows.Count);
+
+            frmTerminal7878 s = new frmTerminal7878();   // 串口页：版本号保持 0，不经网络读取
+            s.Show();
+            C<TabControl>(s, "tabControl1").SelectedIndex = 1;
+            C<TextBox>(s, "txtTerminalNum").Text = "20012";
+            C<TextBox>(s, "txtComListenPortNum").Text = "20002";
+            OnMessageBox(DialogResult.OK);
+            C<Button>(s, "btnSave").PerformClick();
+            Assert.Equal(DialogResult.OK, s.Ret);
+            Assert.Equal("0", Q("Select * from sTerminal Where TerminalNum = 20012").Rows[0]["InnerVersion"]);
         }
 
         [Fact]
