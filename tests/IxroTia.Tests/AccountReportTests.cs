@@ -200,6 +200,34 @@ namespace IxroTia.Tests
         }
 
         [Fact]
+        public void Account_ReportsLossOfAPersonFoundBySearch()
+        {
+            Employees();
+            frmLogin.CurrOperaName = "admin";
+            var f = new Account.frmAccount();
+            Func<string, ToolStripMenuItem> menu = name => (ToolStripMenuItem)typeof(Account.frmAccount).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f);
+            Show(f, boxes =>
+            {
+                DataGridView dg = C<DataGridView>(f, "dgData");
+                C<RadioButton>(f, "rbAll").Checked = true;
+                Wait(() => dg.Rows.Count > 0);                  // 001 总部：张三
+                menu("tmQueryEx").PerformClick();               // 查找张三与李四
+                dg.CurrentCell = dg.Rows.Cast<DataGridViewRow>().First(r => r.Cells["EmployeeName"].Value.ToString() == "李四").Cells["EmployeeID"];
+                menu("mnuLoss").PerformClick();                 // 挂失后重新列出总部的一人
+            }, DialogResult.OK, nested =>
+            {
+                var list = nested as Account.frmEmployeeList;
+                if (list == null) return false;
+                TreeView tv = C<TreeView>(list, "tvData");
+                tv.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text == "002-财务").Nodes[0].Checked = true;
+                tv.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text == "E1-张三").Checked = true;
+                Click(list, "btnOK");
+                return true;
+            });
+            Assert.Equal("G", Rows("Select * from sEmployee Where Account = 2").Rows[0]["Status"]);
+        }
+
+        [Fact]
         public void Deadline_PastesAPersonsPeriodsOntoAnother_AndOntoHimselfKeepsThem()
         {
             Employees();
