@@ -17,7 +17,7 @@
 
 -- --------------------------------------------------------------- operators
 -- Operators of frmLogin / frmUser / frmChangePwd. OperaRole: 0 administrator (every menu),
--- 1 read-only, 2 operator (no user, database, import or option menus), as frmMain.3.cs reads
+-- 1 read-only, 2 operator (no user, database, import or option menus), as frmMain.Startup.cs reads
 -- frmLogin.GetOperaRole(). The password is kept as typed; "admin" starts with an empty one.
 CREATE TABLE sOperator (
   OperaName TEXT COLLATE NOCASE NOT NULL UNIQUE,
@@ -430,7 +430,7 @@ CREATE TABLE mInnerWarrant2013 (
   xTxcode       INT DEFAULT 0
 );
 
--- Column order matters: frmMain.11.cs:749 does INSERT ... SELECT without a column list.
+-- Column order matters: frmMain.WarrantRead.cs:749 does INSERT ... SELECT without a column list.
 CREATE TABLE mOpenDoorTeam2014 (
   TeamID      INT NOT NULL,
   TerminalNum INT NOT NULL,
@@ -490,7 +490,7 @@ CREATE TABLE mMapDot (
 );
 
 -- ------------------------------------------------------------ views
--- vWarrant: the program's own third definition (frmMain.2.cs:754), joins unchanged.
+-- vWarrant: the program's own third definition (frmMain.DatabaseUpgrade.cs:754), joins unchanged.
 CREATE VIEW vWarrant AS
 SELECT mWarrant.ID, mWarrant.Account, mWarrant.CardID, mWarrant.TerminalNum, mWarrant.DoorNum,
        mWarrant.TimeNum, mWarrant.Warrant, mWarrant.dFlag, sEmployee.EmployeeID, sEmployee.EmployeeName,
@@ -516,7 +516,7 @@ FROM ((mWarrant LEFT JOIN sDoor ON (mWarrant.DoorNum = sDoor.DoorNum) AND (mWarr
      LEFT JOIN sGroup ON mWarrant.CardID = CAST(sGroup.GroupID AS TEXT)
 WHERE mWarrant.Account = 0;
 
--- vInnerWarrant2013: created only on the SQL Server path (frmMain.11.cs:240); read by the
+-- vInnerWarrant2013: created only on the SQL Server path (frmMain.WarrantRead.cs:240); read by the
 -- missing frmCompareWarrant. SQLite form of the same statement.
 CREATE VIEW vInnerWarrant2013 AS
 SELECT mWarrant.*, IFNULL(mInnerWarrant2013.Warrant, 0) AS xWarrant,

@@ -114,16 +114,16 @@ namespace IxroTia.Tests
 
         /// <summary>Access SQL of the code (file of origin noted) on SQLite: each statement runs and gives Jet's answer.</summary>
         [Theory]
-        [InlineData("TOP n (frmMain.8.cs)", "Select Top 1 CardID from mData Where TerminalNum = 31337 Order by ID desc", "B")]
+        [InlineData("TOP n (frmMain.Replies.cs)", "Select Top 1 CardID from mData Where TerminalNum = 31337 Order by ID desc", "B")]
         [InlineData("TOP n in a sub-select (frmQueryCondition.cs)", "Select count(*) from mData Where CardID = (Select Top 1 CardID from mData Where TerminalNum = 31337 Order by ID)", "1")]
         [InlineData("cstr + '-' + cstr (frmDeadline.cs)", "Select (cstr(sDoor.TerminalNum) + '-' + cstr(sDoor.DoorNum)) from sDoor Where TerminalNum = 31337701", "31337701-2")]
-        [InlineData("cstr() in an unquoted list (frmMain.6.cs)", "Select count(*) from sDoor Where cstr(DoorNum) in (2,3) and TerminalNum = 31337701", "1")]
-        [InlineData("len() and left() compared with numbers (frmMain.2.cs)", "Select count(*) from sTerminal where len(TerminalNum)=8 and left(TerminalNum,5)= 31337", "1")]
-        [InlineData("fix() (frmMain.2.cs)", "Select fix(TerminalNum/100) from sTerminal Where TerminalNum = 31337701", "313377")]
+        [InlineData("cstr() in an unquoted list (frmMain.WarrantData.cs)", "Select count(*) from sDoor Where cstr(DoorNum) in (2,3) and TerminalNum = 31337701", "1")]
+        [InlineData("len() and left() compared with numbers (frmMain.DatabaseUpgrade.cs)", "Select count(*) from sTerminal where len(TerminalNum)=8 and left(TerminalNum,5)= 31337", "1")]
+        [InlineData("fix() (frmMain.DatabaseUpgrade.cs)", "Select fix(TerminalNum/100) from sTerminal Where TerminalNum = 31337701", "313377")]
         [InlineData("cdbl() ordering (frmEmployee.cs)", "Select CardType from mCardType Where CardTypeName = 'T31337' ORDER BY cdbl(CardType)", "9")]
         [InlineData("Yes/No = true (frmFirstCard.cs)", "Select count(*) from mWarrant Where mWarrant.FirstCard = true and TerminalNum = 31337", "1")]
-        [InlineData("& keeps a Null field as '' (frmMain.2.cs)", "Update mWarrant Set ElevatorFloorWarrant1=ElevatorFloorWarrant1&'03' Where TerminalNum = 31337|Select ElevatorFloorWarrant1 from mWarrant Where TerminalNum = 31337", "03")]
-        [InlineData("'00000000'+ CardID (frmMain.2.cs)", "update mData set CardID = '00000000'+ CardID where Len(CardID)=1 and TerminalNum = 31337|Select max(CardID) from mData Where TerminalNum = 31337", "00000000B")]
+        [InlineData("& keeps a Null field as '' (frmMain.DatabaseUpgrade.cs)", "Update mWarrant Set ElevatorFloorWarrant1=ElevatorFloorWarrant1&'03' Where TerminalNum = 31337|Select ElevatorFloorWarrant1 from mWarrant Where TerminalNum = 31337", "03")]
+        [InlineData("'00000000'+ CardID (frmMain.DatabaseUpgrade.cs)", "update mData set CardID = '00000000'+ CardID where Len(CardID)=1 and TerminalNum = 31337|Select max(CardID) from mData Where TerminalNum = 31337", "00000000B")]
         public void AccessDialect(string rule, string statements, string expected)
         {
             dal.ExecSQL(new[] { "Delete from mData Where TerminalNum = 31337", "Delete from sDoor Where TerminalNum = 31337701",
