@@ -52,16 +52,16 @@ namespace IxroTia.Account
 			{
 				Cursor.Current = Cursors.WaitCursor;
 				this.txtFileName.Text = this.openFileDialog1.FileName;
-				DataTable dataTable = this.CreateDataSource(this.openFileDialog1.FileName);
-				if (dataTable == null)
+				DataTable dtExcel = this.CreateDataSource(this.openFileDialog1.FileName);
+				if (dtExcel == null)
 				{
 					return;
 				}
 				this.dgData.AutoGenerateColumns = false;
-				this.dgData.DataSource = dataTable;
-				dataTable.Dispose();
+				this.dgData.DataSource = dtExcel;
+				dtExcel.Dispose();
 				this.sPb.Value = 0;
-				this.sPb.Maximum = dataTable.Rows.Count;
+				this.sPb.Maximum = dtExcel.Rows.Count;
 				this.btnImport.Visible = false;
 				this.btnParseDepartment.Visible = true;
 				Cursor.Current = Cursors.Default;
@@ -92,53 +92,42 @@ namespace IxroTia.Account
 			// loop.
 			this.btnOpenFile.Enabled = false;
 			this.btnImport.Enabled = false;
-			int num = 0;
+			int intCount = 0;
 			Cursor.Current = Cursors.WaitCursor;
-			string text = "Select DepartmentID from sDepartment";
-			DataTable dataTable = this.dal.GetDataSet(text).Tables[0];
-			string text2 = "Select Account,EmployeeID,EmployeeName,CardID from sEmployee Order by Account DESC";
-			DataTable dataTable2 = this.dal.GetDataSet(text2).Tables[0];
+			DataTable dtDepartment = this.dal.GetDataSet("Select DepartmentID from sDepartment").Tables[0];
+			DataTable dtEmployee = this.dal.GetDataSet("Select Account,EmployeeID,EmployeeName,CardID from sEmployee Order by Account DESC").Tables[0];
 			// Accounts continue from the highest existing Account, one per insert attempt. On an
 			// empty table the first one is 10000001.
-			int num2 = 10000000;
-			if (dataTable2.Rows.Count > 0)
+			int intNewAccount = 10000000;
+			if (dtEmployee.Rows.Count > 0)
 			{
-				num2 = int.Parse(dataTable2.Rows[0]["Account"].ToString());
+				intNewAccount = int.Parse(dtEmployee.Rows[0]["Account"].ToString());
 			}
 			Cursor.Current = Cursors.WaitCursor;
 			this.dgData.ClearSelection();
 			this.rtErrorReport.Text = "【关闭本信息框，请双击本信息框的任意位置！】";
-			string text3 = base.Text;
+			string strTitle = base.Text;
 			for (int i = 0; i < this.dgData.Rows.Count; i++)
 			{
-				DataGridViewRow dataGridViewRow = this.dgData.Rows[i];
+				DataGridViewRow dr = this.dgData.Rows[i];
 				Application.DoEvents();
-				ToolStripProgressBar progressBar = sPb;
-				int value = progressBar.Value;
-				progressBar.Value = value + 1;
+				this.sPb.Value++;
 				base.Text = 
-					string.Concat(new object[]
-					{
-						text3, 
-						" ", 
-						this.sPb.Value, 
-						"\\", 
-						this.sPb.Maximum
-					});
+					strTitle + " " + this.sPb.Value + "\\" + this.sPb.Maximum;
 				try
 				{
-					string text4 = dataGridViewRow.Cells["卡号"].Value.ToString();
-					string text5 = dataGridViewRow.Cells["编号"].Value.ToString();
+					string strCardID = dr.Cells["卡号"].Value.ToString();
+					string strEmployeeID = dr.Cells["编号"].Value.ToString();
 					// sPb.Value already counts this row, so it is the 1-based row number used in
 					// every message.
-					if (text4.Length == 0)
+					if (strCardID.Length == 0)
 					{
 						this.rtErrorReport.SelectedText = 
 							"第<" + this.sPb.Value + ">条数据必须输入卡号！\r\n";
 					}
 					else
 					{
-						if (text5.Length == 0)
+						if (strEmployeeID.Length == 0)
 						{
 							this.rtErrorReport.SelectedText = 
 								"第<" + this.sPb.Value + ">条数据必须输入编号！\r\n";
@@ -147,7 +136,7 @@ namespace IxroTia.Account
 						{
 							// Empty numbers were rejected just above, so Substring(Length - 1)
 							// always has a character.
-							if (!gFunction.Match.IsInt(text5.Substring(text5.Length 
+							if (!gFunction.Match.IsInt(strEmployeeID.Substring(strEmployeeID.Length 
 								- 1)))
 							{
 								this.rtErrorReport.SelectedText = 
@@ -156,7 +145,7 @@ namespace IxroTia.Account
 							}
 							else
 							{
-								if (this.CheckChineseChar(text5))
+								if (this.CheckChineseChar(strEmployeeID))
 								{
 									this.rtErrorReport.SelectedText = 
 										"第<" + this.sPb.Value + 
@@ -164,24 +153,24 @@ namespace IxroTia.Account
 								}
 								else
 								{
-									int num4 = 0;
-									for (int j = text5.Length - 1; j >= 0; j--)
+									int intSuffixStart = 0;
+									for (int j = strEmployeeID.Length - 1; j >= 0; j--)
 									{
 										if (!gFunction.Match.IsNumber(
-											text5.Substring(j)))
+											strEmployeeID.Substring(j)))
 										{
-											num4 = j + 1;
+											intSuffixStart = j + 1;
 											break;
 										}
 									}
 									// Zero-pads the trailing run of characters that IsNumber
-									// accepts to at least three. num4 is the index just past the
+									// accepts to at least three. intSuffixStart is the index just past the
 									// last suffix IsNumber rejects, or 0 if every suffix passes.
 									// If IsNumber takes "7" but not "A7", then "A7" becomes
 									// "A007". Longer runs are never cut, so "1234" stays as it is.
-									text5 = text5.Substring(0, num4) 
-										+ text5.Substring(num4).PadLeft(3, '0');
-									if (text4.Length > 0)
+									strEmployeeID = strEmployeeID.Substring(0, intSuffixStart) 
+										+ strEmployeeID.Substring(intSuffixStart).PadLeft(3, '0');
+									if (strCardID.Length > 0)
 									{
 										// Converts only when the two chosen formats differ. Target
 										// 16 reads the card as decimal and writes hex: "255" gives
@@ -190,40 +179,39 @@ namespace IxroTia.Account
 										if (!cardTypeForm.OriginalType.Equals(
 											cardTypeForm.TargetType))
 										{
-											int num5 = cardTypeForm.TargetType;
-											if (num5.Equals(16))
+											if (cardTypeForm.TargetType.Equals(16))
 											{
-												text4 = Convert.ToString(
-													Convert.ToInt64(text4), 16);
+												strCardID = Convert.ToString(
+													Convert.ToInt64(strCardID), 16);
 											}
 											else
 											{
-												text4 = Convert.ToInt64(
-													text4, 16).ToString();
+												strCardID = Convert.ToInt64(
+													strCardID, 16).ToString();
 											}
 										}
-										text4 = text4.PadLeft(8, '0').ToUpper();
+										strCardID = strCardID.PadLeft(8, '0').ToUpper();
 										try
 										{
 											// After ToUpper, every character must be 0-9 or A-F.
 											// Otherwise the row is reported and continue skips its
 											// insert.
-											bool flag = true;
-											for (int k = 0; k < text4.Length; k++)
+											bool b16 = true;
+											for (int k = 0; k < strCardID.Length; k++)
 											{
-												char c = Convert.ToChar(text4.Substring(
+												char c = Convert.ToChar(strCardID.Substring(
 													k, 1));
 												if ((c < 'A' || c > 'F') && (c 
 													< '0' || c > '9'))
 												{
-													flag = false;
+													b16 = false;
 												}
 											}
-											if (!flag)
+											if (!b16)
 											{
 												this.rtErrorReport.SelectedText 
 													= "第<" + this.sPb.Value + 
-													">条数据卡号[" + text4 + 
+													">条数据卡号[" + strCardID + 
 													"]编码错误！\r\n";
 												continue;
 											}
@@ -232,68 +220,46 @@ namespace IxroTia.Account
 										{
 										}
 									}
-									text4 = text4.PadLeft(8, '0');
+									strCardID = strCardID.PadLeft(8, '0');
 									// Every imported employee gets the same OpenPwd and CardType
 									// 1, whatever the 开门密码 column holds.
-									string text6 = 
+									string strOpenPWD = 
 										gFunction.EncryptDecrypt.Encrypt("FFFFFF");
-									string text7 = "Insert into sEmployee(Account,EmployeeID,EmployeeName,DepartmentID,CardID,Sex,OpenDate,ActiveDate,Remark,OpenPwd,CardType) Values(";
-									text7 = text7 + ++num2 + ",'" + this.SqlText(text5) 
-										+ "','" + this.SqlText(dataGridViewRow.Cells["姓名"].Value) 
-										+ "','" + this.SqlText(dataGridViewRow.Cells["部门号"].Value) 
-										+ "','" + text4 + "','" + 
-										this.SqlText(dataGridViewRow.Cells["性别"].Value) + "'";
+									string strSql = "Insert into sEmployee(Account,EmployeeID,EmployeeName,DepartmentID,CardID,Sex,OpenDate,ActiveDate,Remark,OpenPwd,CardType) Values(";
+									strSql = strSql + ++intNewAccount + ",'" + this.SqlText(strEmployeeID) 
+										+ "','" + this.SqlText(dr.Cells["姓名"].Value) 
+										+ "','" + this.SqlText(dr.Cells["部门号"].Value) 
+										+ "','" + strCardID + "','" + 
+										this.SqlText(dr.Cells["性别"].Value) + "'";
 									// OpenDate is today and ActiveDate is ten years on.
-									text7 = string.Concat(new object[]
-									{
-										text7, 
-										",'", 
-										DateTime.Now.ToString("yyyy-MM-dd"), 
-										"','", 
-										DateTime.Now.AddYears(10).ToString(
-											"yyyy-MM-dd"), 
-										"','", 
-										this.SqlText(dataGridViewRow.Cells["备注"].Value), 
-										"','", 
-										text6, 
-										"',1)"
-									});
-									// A failed insert is reported and not counted; num adds only
+									strSql = strSql + ",'" + DateTime.Now.ToString("yyyy-MM-dd") 
+										+ "','" + DateTime.Now.AddYears(10).ToString("yyyy-MM-dd") 
+										+ "','" + this.SqlText(dr.Cells["备注"].Value) 
+										+ "','" + strOpenPWD + "',1)";
+									// A failed insert is reported and not counted; intCount adds only
 									// what ExecSQL returns.
 									try
 									{
-										num += this.dal.ExecSQL(text7);
+										intCount += this.dal.ExecSQL(strSql);
 									}
 									catch (Exception ex)
 									{
 										this.rtErrorReport.SelectedText = 
-											string.Concat(new object[]
-											{
-												"第<", 
-												this.sPb.Value, 
-												">条数据导入时出错！\r\n具体原因：", 
-												ex.Message, 
-												"\r\n"
-											});
+											"第<" + this.sPb.Value + 
+											">条数据导入时出错！\r\n具体原因：" + ex.Message + "\r\n";
 									}
 								}
 							}
 						}
 					}
 				}
-				catch (Exception ex2)
+				catch (Exception ex)
 				{
-					this.rtErrorReport.SelectedText = string.Concat(new object[]
-					{
-						"第<", 
-						this.sPb.Value, 
-						">条数据导入时出错！\r\n具体原因：", 
-						ex2.Message, 
-						"\r\n"
-					});
+					this.rtErrorReport.SelectedText = "第<" + this.sPb.Value + 
+						">条数据导入时出错！\r\n具体原因：" + ex.Message + "\r\n";
 				}
 			}
-			if (num == 0)
+			if (intCount == 0)
 			{
 				MessageBox.Show("没有数据导入到数据库！", "数据操作", MessageBoxButtons.OK, 
 					MessageBoxIcon.Exclamation);
@@ -301,11 +267,11 @@ namespace IxroTia.Account
 			}
 			else
 			{
-				MessageBox.Show("共导入" + num + "条记录！", "数据操作", MessageBoxButtons.OK, 
+				MessageBox.Show("共导入" + intCount + "条记录！", "数据操作", MessageBoxButtons.OK, 
 					MessageBoxIcon.Asterisk);
 				// The form closes only when every grid row was inserted. Otherwise the error
 				// report stays reachable.
-				if (num == this.sPb.Maximum)
+				if (intCount == this.sPb.Maximum)
 				{
 					base.Close();
 				}
@@ -316,7 +282,7 @@ namespace IxroTia.Account
 			}
 			try
 			{
-				base.Text = text3;
+				base.Text = strTitle;
 				this.sPb.Value = 0;
 				this.btnOpenFile.Enabled = true;
 				this.btnImport.Enabled = true;
@@ -333,15 +299,15 @@ namespace IxroTia.Account
 			{
 				// Only a sheet named Sheet1 is read. Its header row must match the grid's
 				// DataPropertyName names, because AutoGenerateColumns is off.
-				string connectionString = 
+				string strConn = 
 					"Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + 
 					FileName + "; Extended Properties=Excel 8.0;";
-				OleDbConnection oleDbConnection = new OleDbConnection(connectionString);
-				OleDbDataAdapter oleDbDataAdapter = 
-					new OleDbDataAdapter("SELECT * FROM [Sheet1$]", connectionString);
-				DataSet dataSet = new DataSet();
-				oleDbDataAdapter.Fill(dataSet);
-				result = dataSet.Tables[0];
+				OleDbConnection conn = new OleDbConnection(strConn);
+				OleDbDataAdapter adapter = 
+					new OleDbDataAdapter("SELECT * FROM [Sheet1$]", strConn);
+				DataSet dsExcel = new DataSet();
+				adapter.Fill(dsExcel);
+				result = dsExcel.Tables[0];
 			}
 			catch (Exception ex)
 			{
@@ -353,17 +319,16 @@ namespace IxroTia.Account
 		}
 		private int GetNewAccount()
 		{
-			int result = 1;
-			string text = "Select Account from sEmployee Order by Account DESC";
-			DataSet dataSet = this.dal.GetDataSet(text);
-			if (dataSet.Tables[0].Rows.Count > 0)
+			int iAccount = 1;
+			DataSet dsAccount = this.dal.GetDataSet("Select Account from sEmployee Order by Account DESC");
+			if (dsAccount.Tables[0].Rows.Count > 0)
 			{
-				result 
-					= Convert.ToInt32(dataSet.Tables[0].Rows[0]["Account"]) + 
+				iAccount 
+					= Convert.ToInt32(dsAccount.Tables[0].Rows[0]["Account"]) + 
 					1;
 			}
-			dataSet.Dispose();
-			return result;
+			dsAccount.Dispose();
+			return iAccount;
 		}
 		private bool CheckChineseChar(string oString)
 		{
@@ -415,12 +380,12 @@ namespace IxroTia.Account
 					MessageBoxIcon.Hand);
 			}
 			while (true);
-			// A descending sort puts rows with equal paths next to each other. The text2
+			// A descending sort puts rows with equal paths next to each other. The strLastPath
 			// comparison then skips a path already handled by the row before.
 			this.dgData.Sort(this.dgData.Columns["部门"], 
 				System.ComponentModel.ListSortDirection.Descending);
-			string text = "";
-			string text2 = "";
+			string strDepartmentID = "";
+			string strLastPath = "";
 			// Every employee and department is deleted before rebuilding. Department IDs therefore
 			// start again from the fixed first row's layout.
 			this.dal.ExecSQL(new string[]
@@ -428,16 +393,16 @@ namespace IxroTia.Account
 				"Delete from sEmployee", 
 				"Delete from sDepartment"
 			});
-			DataSet dataSet = this.dal.GetDataSet("Select * from sDepartment Order by iDepartmentID");
-			string text3 = this.Text;
+			DataSet dsDepartment = this.dal.GetDataSet("Select * from sDepartment Order by iDepartmentID");
+			string strTitle = this.Text;
 			Cursor.Current = Cursors.WaitCursor;
 			for (int i = 0; i < this.dgData.Rows.Count; i++)
 			{
 				this.Text = 
-					text3 + " " + (i + 1) + "/" + this.dgData.Rows.Count;
+					strTitle + " " + (i + 1) + "/" + this.dgData.Rows.Count;
 				Application.DoEvents();
-				string text4 = this.dgData.Rows[i].Cells["部门"].Value.ToString();
-				string[] array = text4.Split(new char[]
+				string strPath = this.dgData.Rows[i].Cells["部门"].Value.ToString();
+				string[] arrDepartment = strPath.Split(new char[]
 				{
 					'\\'
 				});
@@ -445,80 +410,74 @@ namespace IxroTia.Account
 				// right to five digits: "A\B\C" gives B=10000 (parent 00001, tNote "A") and
 				// C=20000 (parent 10000, tNote "A\B").
 				string beginDepartmentID = "00001";
-				if (!text4.Equals(text2)) text = beginDepartmentID;//只有根部门的路径取根部门号
+				if (!strPath.Equals(strLastPath)) strDepartmentID = beginDepartmentID;//只有根部门的路径取根部门号
 				if (i.Equals(0))
 				{
-					this.dal.ExecSQL("Insert into sDepartment(DepartmentID,DepartmentName,ParentID,tNote) Values('00001','" + this.SqlText(array[0]) + "','000','')");
-					for (int j = 1; j < array.Length; j++)
+					this.dal.ExecSQL("Insert into sDepartment(DepartmentID,DepartmentName,ParentID,tNote) Values('00001','" + this.SqlText(arrDepartment[0]) + "','000','')");
+					for (int j = 1; j < arrDepartment.Length; j++)
 					{
-						string oldDepartment = array[0];
+						string oldDepartment = arrDepartment[0];
 						for (int l = 1; l < j; l++)
 						{
-							oldDepartment = oldDepartment + "\\" + array[l];
+							oldDepartment = oldDepartment + "\\" + arrDepartment[l];
 						}
-						text = j.ToString().PadRight(5, '0');
-						this.dal.ExecSQL("Insert into sDepartment(DepartmentID,DepartmentName,ParentID,tNote) Values('" + text + "','" + this.SqlText(array[j]) + "','" + beginDepartmentID + "','" + this.SqlText(oldDepartment) + "')");
-						beginDepartmentID = text;
+						strDepartmentID = j.ToString().PadRight(5, '0');
+						this.dal.ExecSQL("Insert into sDepartment(DepartmentID,DepartmentName,ParentID,tNote) Values('" + strDepartmentID + "','" + this.SqlText(arrDepartment[j]) + "','" + beginDepartmentID + "','" + this.SqlText(oldDepartment) + "')");
+						beginDepartmentID = strDepartmentID;
 					}
 				}
 				else
 				{
-					// Later rows never insert array[0]; the first row's root is reused. A level
+					// Later rows never insert arrDepartment[0]; the first row's root is reused. A level
 					// matches an existing row on name, ID prefix m and ancestor path in tNote. A
 					// new level takes the highest ID with prefix m plus one, for example 10000
 					// then 10001, or m followed by 0001 when there is none.
-					if (!text4.Equals(text2))
+					if (!strPath.Equals(strLastPath))
 					{
-						for (int m = 1; m < array.Length; m++)
+						for (int m = 1; m < arrDepartment.Length; m++)
 						{
-							string oldDepartment2 = array[0];
+							string oldDepartment = arrDepartment[0];
 							for (int n = 1; n < m; n++)
 							{
-								oldDepartment2 = oldDepartment2 + "\\" + array[n];
+								oldDepartment = oldDepartment + "\\" + arrDepartment[n];
 							}
-							DataSet dataSet2 = this.dal.GetDataSet(string.Concat(new object[]
+							DataSet dsLevel = this.dal.GetDataSet(
+								"Select * from sDepartment Where DepartmentName = '" + 
+								this.SqlText(arrDepartment[m]) + "' and DepartmentID Like '" + m + 
+								"%' and tNote = '" + this.SqlText(oldDepartment) + "'");
+							if (dsLevel.Tables[0].Rows.Count == 0)
 							{
-								"Select * from sDepartment Where DepartmentName = '", 
-								this.SqlText(array[m]), 
-								"' and DepartmentID Like '", 
-								m, 
-								"%' and tNote = '", 
-								this.SqlText(oldDepartment2), 
-								"'"
-							}));
-							if (dataSet2.Tables[0].Rows.Count == 0)
-							{
-								dataSet2.Dispose();
-								dataSet2 = this.dal.GetDataSet(
+								dsLevel.Dispose();
+								dsLevel = this.dal.GetDataSet(
 									"Select Top 1 * from sDepartment Where DepartmentID Like '" + m + 
 										"%' Order by iDepartmentID DESC");
-								text = m + "0001";
-								if (dataSet2.Tables[0].Rows.Count > 0)
+								strDepartmentID = m + "0001";
+								if (dsLevel.Tables[0].Rows.Count > 0)
 								{
-									text = (Convert.ToInt32(
-										dataSet2.Tables[0].Rows[0][
+									strDepartmentID = (Convert.ToInt32(
+										dsLevel.Tables[0].Rows[0][
 											"DepartmentID"]) + 
 										1).ToString();
 								}
-								this.dal.ExecSQL("Insert into sDepartment(DepartmentID,DepartmentName,ParentID,tNote) Values('" + text + "','" + this.SqlText(array[m]) + "','" + beginDepartmentID + "','" + this.SqlText(oldDepartment2) + "')");
-								beginDepartmentID = text;
+								this.dal.ExecSQL("Insert into sDepartment(DepartmentID,DepartmentName,ParentID,tNote) Values('" + strDepartmentID + "','" + this.SqlText(arrDepartment[m]) + "','" + beginDepartmentID + "','" + this.SqlText(oldDepartment) + "')");
+								beginDepartmentID = strDepartmentID;
 							}
 							else
 							{
-								text = beginDepartmentID = 
-									dataSet2.Tables[0].Rows[0]["DepartmentID"].ToString();
+								strDepartmentID = beginDepartmentID = 
+									dsLevel.Tables[0].Rows[0]["DepartmentID"].ToString();
 							}
-							dataSet2.Dispose();
+							dsLevel.Dispose();
 						}
 					}
 				}
-				// text carries over between rows. A row whose path equals the previous row's
+				// strDepartmentID carries over between rows. A row whose path equals the previous row's
 				// computes nothing and receives the previous row's value.
-				this.dgData.Rows[i].Cells["部门号"].Value = text;
-				text2 = text4;
+				this.dgData.Rows[i].Cells["部门号"].Value = strDepartmentID;
+				strLastPath = strPath;
 			}
-			dataSet.Dispose();
-			this.Text = text3;
+			dsDepartment.Dispose();
+			this.Text = strTitle;
 			this.GetDepartment();
 			MessageBox.Show("部门结构解析完毕！");
 			Cursor.Current = Cursors.Default;
@@ -531,9 +490,9 @@ namespace IxroTia.Account
 		private void GetDepartment()
 		{
 			this.tvDepartment.Nodes.Clear();
-			DataSet dataSet = this.dal.GetDataSet(
+			DataSet dsRoot = this.dal.GetDataSet(
 				"Select * from sDepartment Where ParentID = '000' order by iDepartmentID");
-			if (dataSet.Tables[0].Rows.Count == 0)
+			if (dsRoot.Tables[0].Rows.Count == 0)
 			{
 				gFunction.NormalFunction normalFunction = new gFunction.NormalFunction();
 				if (normalFunction.GetVersion().StartsWith("9999"))
@@ -553,13 +512,13 @@ namespace IxroTia.Account
 			}
 			else
 			{
-				this.tvDepartment.Nodes.Add(dataSet.Tables[0].Rows[0]["DepartmentID"] 
+				this.tvDepartment.Nodes.Add(dsRoot.Tables[0].Rows[0]["DepartmentID"] 
 					+ "-" + 
-					dataSet.Tables[0].Rows[0]["DepartmentName"]);
+					dsRoot.Tables[0].Rows[0]["DepartmentName"]);
 				this.tvDepartment.Nodes[0].Tag = 
-					dataSet.Tables[0].Rows[0]["DepartmentID"];
+					dsRoot.Tables[0].Rows[0]["DepartmentID"];
 			}
-			dataSet.Dispose();
+			dsRoot.Dispose();
 			this.tvDepartment.Nodes[0].ImageIndex = 0;
 			this.tvDepartment.Nodes[0].SelectedImageIndex = 0;
 			this.FindChildNode(this.tvDepartment.Nodes[0], 
@@ -572,27 +531,26 @@ namespace IxroTia.Account
 		/// </summary>
 		private void FindChildNode(TreeNode ParentNode, string ParentID)
 		{
-			string text = "Select * from sDepartment Where ParentID = '" + ParentID + "' order by iDepartmentID";
-			DataSet dataSet = this.dal.GetDataSet(text);
-			if (dataSet.Tables[0].Rows.Count == 0)
+			DataSet dsChild = this.dal.GetDataSet("Select * from sDepartment Where ParentID = '" + ParentID + "' order by iDepartmentID");
+			if (dsChild.Tables[0].Rows.Count == 0)
 			{
-				dataSet.Dispose();
+				dsChild.Dispose();
 			}
 			else
 			{
 				ParentNode.ImageIndex = 0;
 				ParentNode.SelectedImageIndex = 0;
-				foreach (DataRow dataRow in dataSet.Tables[0].Rows)
+				foreach (DataRow dr in dsChild.Tables[0].Rows)
 				{
-					TreeNode treeNode = new TreeNode(dataRow["DepartmentID"] 
-						+ "-" + dataRow["DepartmentName"]);
-					treeNode.Tag = dataRow["DepartmentID"];
+					TreeNode treeNode = new TreeNode(dr["DepartmentID"] 
+						+ "-" + dr["DepartmentName"]);
+					treeNode.Tag = dr["DepartmentID"];
 					treeNode.ImageIndex = 1;
 					treeNode.SelectedImageIndex = 1;
 					ParentNode.Nodes.Add(treeNode);
-					this.FindChildNode(treeNode, dataRow["DepartmentID"].ToString());
+					this.FindChildNode(treeNode, dr["DepartmentID"].ToString());
 				}
-				dataSet.Dispose();
+				dsChild.Dispose();
 			}
 		}
 		private void rtErrorReport_DoubleClick(object sender, EventArgs e)
