@@ -970,6 +970,12 @@ namespace IxroTia
                 DepartmentID = (Convert.ToInt32(DepartmentID) + 1).ToString("D" + DepartmentID.Length);
             }
             ds.Dispose();
+            //单元号只有一位：第10个单元会进位到下一幢楼的编号中
+            if (tvData.SelectedNode.Parent != null && !DepartmentID.StartsWith(HeadDepartmentID))
+            {
+                MessageBox.Show("本幢楼的单元已满，不能再新增单元楼！", "操作提示", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                return;
+            }
             #endregion
 
             try

@@ -257,7 +257,7 @@ namespace IxroTia.Tests
         }
 
         [Fact]
-        public void Community6730_EachNewBuildingGetsTheNextNumber()
+        public void Community6730_EachNewBuildingGetsTheNextNumber_AndABuildingHoldsNineUnits()
         {
             frmMain6730 f = Open6730();
             try
@@ -269,6 +269,12 @@ namespace IxroTia.Tests
                     Answering(() => C<Button>(f, "btnCellNew").PerformClick(), Input(name), Yes);
                 }
                 Assert.Equal("01-01幢,02-02幢,03-3号楼", string.Join(",", Q("Select * from sDepartment Where ParentID = '0101' Order by DepartmentID").Rows.Cast<DataRow>().Select(r => r["DepartmentID"] + "-" + r["DepartmentName"])));
+
+                // 单元号只有一位：01幢已有 011-019 时，第10个单元（020）会落到02幢之下
+                dal.ExecSQL(Enumerable.Range(2, 8).Select(u => "Insert into sDepartment(DepartmentID,DepartmentName,ParentID,iDepartmentID,ReaderID) Values('01" + u + "','01幢" + u + "单元','01'," + (10 + u) + ",0)").ToArray());
+                ClickNode(f, "tvData_NodeMouseClick", tv.Nodes[0].Nodes[0]);
+                Answering(() => C<Button>(f, "btnCellNew").PerformClick(), Input("01幢10单元"), Yes, DialogResult.OK);   // 单元已满
+                Assert.Equal(0, Q("Select * from sDepartment Where ParentID = '02' or DepartmentName = '01幢10单元'").Rows.Count);
             }
             finally { Leave(f); }
         }

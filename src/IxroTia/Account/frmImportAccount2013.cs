@@ -302,6 +302,9 @@ namespace IxroTia.Account
 				string strConn = 
 					"Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + 
 					FileName + "; Extended Properties=Excel 8.0;";
+				// Jet 4.0 reads only .xls; the newer formats that the file filter offers need ACE 12.0.
+				if (!FileName.EndsWith(".xls", StringComparison.OrdinalIgnoreCase))
+					strConn = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + FileName + "; Extended Properties=Excel 12.0;";
 				OleDbConnection conn = new OleDbConnection(strConn);
 				OleDbDataAdapter adapter = 
 					new OleDbDataAdapter("SELECT * FROM [Sheet1$]", strConn);

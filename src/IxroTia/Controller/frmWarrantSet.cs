@@ -2119,7 +2119,7 @@ namespace IxroTia.Controller
         /// <summary>
         /// Full sync. Clears dFlag on all rows of the controller so the grid shows every right as
         /// not yet synced. Then resets the controller's BatchNumber and sends the clear command
-        /// before ending the dialog.
+        /// before ending the dialog, with Cancel when the controller refuses the clear.
         /// </summary>
         private void button3_Click(object sender, EventArgs e)      // 全量下传
         {
@@ -2142,7 +2142,7 @@ namespace IxroTia.Controller
             dal.UpdateRecordset("Update mWarrant Set dFlag = 0 Where TerminalNum in (" + xTerminalNum + ")");
             dal.UpdateRecordset("Update sTerminal Set BatchNumber = '00000000000000' Where TerminalNum in (" + xTerminalNum + ")");
             ClearInnerWarrant2013(xTerminalNum);
-            DialogResult = DialogResult.OK;
+            if (DialogResult != DialogResult.Cancel) DialogResult = DialogResult.OK;   //清除失败时不同步
 
         }
 

@@ -219,7 +219,7 @@ namespace IxroTia.Terminal
 
         private void btnInitDevice_Click(object sender, EventArgs e)
         {
-            if (dgData.SelectedRows == null)
+            if (dgData.SelectedRows.Count == 0)
             {
                 MessageBox.Show("请选择待初始化的网络设备", "Ds Manager", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
@@ -289,7 +289,7 @@ namespace IxroTia.Terminal
             }
 
             #region 退出参数配置模式
-            BufSend[0] = Convert.ToByte('E');
+            BufSend = System.Text.Encoding.ASCII.GetBytes("E");
             recvLen = SocketTrans(currIP, 65535, BufSend, 50, ref BufRead, ref currIP);
             // This blocks the UI thread for 5 s before the search below runs.
             Sleep(5000);
@@ -310,9 +310,10 @@ namespace IxroTia.Terminal
         private int SocketTrans(string strIP, int PortNum, byte[] SendBuff, int SleepTime, ref byte[] RecBuff, ref string DeviceIP)
         {
             // Sends one datagram to strIP:PortNum, waits SleepTime ms, then reads a single reply.
-            // Any failure, including the 250 ms timeout, returns 0. RecBuff is not cleared between
-            // calls.
+            // Any failure, including the 250 ms timeout, returns 0. RecBuff is cleared first, so no
+            // earlier reply is read again.
             Cursor.Current = Cursors.WaitCursor;
+            Array.Clear(RecBuff, 0, RecBuff.Length);
             int recvLen = 0;
             try
             {
@@ -337,7 +338,7 @@ namespace IxroTia.Terminal
 
         private void btnChangeIP_Click(object sender, EventArgs e)
         {
-            if (dgData.SelectedRows == null)
+            if (dgData.CurrentRow == null)
             {
                 MessageBox.Show("请选择待修改IP的网络设备", "Ds Manager", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
@@ -441,7 +442,7 @@ namespace IxroTia.Terminal
                 }
                 // Terminals stored under the old address are moved to the new one. This runs only
                 // after the device steps above have passed.
-                dal.UpdateRecordset("Update sTerminal Set tComID = '" + newIP.Replace("'", "''") + "' Where tComID = '" + currIP.Replace("'", "''") + "'");
+                dal.UpdateRecordset("Update sTerminal Set tComID = '" + newIP.Replace("'", "''") + "' Where tComID = '" + dgData.CurrentRow.Cells["xIP"].Value.ToString().Replace("'", "''") + "'");
                 MessageBox.Show("修改IP地址成功！", "DS Manager", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 btnSearchNode_Click(sender, e);
             }
@@ -449,6 +450,7 @@ namespace IxroTia.Terminal
 
         private int xSocketTrans(string strIP, int PortNum, byte[] SendBuff, int SleepTime, ref byte[] RecBuff, ref string DeviceIP)
         {
+            byte[] PlainBuff = SendBuff;                                    //重发时重新加密未加密的数据
             Cursor.Current = Cursors.WaitCursor;
             int recvLen = 0;
             try
@@ -505,7 +507,7 @@ namespace IxroTia.Terminal
                 if (DeviceIP != "255.255.255.255")
                 {
                     DeviceIP = "255.255.255.255";
-                    return xSocketTrans(DeviceIP, PortNum, SendBuff, SleepTime, ref RecBuff, ref DeviceIP);
+                    return xSocketTrans(DeviceIP, PortNum, PlainBuff, SleepTime, ref RecBuff, ref DeviceIP);
                 }
             }
             Cursor.Current = Cursors.Default;
